@@ -72,6 +72,112 @@ public partial class Ftp2 : CkObject
     public delegate void VerifyUploadDir([MarshalAs(UnmanagedType.LPWStr)] string path, [MarshalAs(UnmanagedType.Bool)] out bool skip);
 
 
+	public Ftp2()
+	{
+		m_pObj = CkFtp2U_Create2W(1);
+		m_needDisposal = true;
+	}
+
+	public Ftp2(IntPtr p)
+	{
+		m_pObj = p;
+		m_needDisposal = true;
+	}
+
+	~Ftp2()
+	{
+		disposeUnmanaged();
+	}
+
+	protected override void disposeUnmanaged()
+	{
+		if (m_needDisposal) {
+			m_needDisposal = false;
+			IntPtr tmp = m_pObj;
+			m_pObj = IntPtr.Zero;
+			CkFtp2U_DisposeW(tmp);
+		}
+	}
+
+	public IntPtr getImpl()
+	{
+		return m_pObj;
+	}
+
+	/// <summary>
+	/// The domain name or IP address of the FTP server.
+	/// </summary>
+	public string Hostname
+	{
+		get { return ckFromUni(CkFtp2U_hostnameW(m_pObj)); }
+		set { CkFtp2U_putHostnameW(m_pObj, value); }
+	}
+
+	/// <summary>
+	/// The port of the FTP server (21 by default).
+	/// </summary>
+	public int Port
+	{
+		get { return CkFtp2U_getPortW(m_pObj); }
+		set { CkFtp2U_putPortW(m_pObj, value); }
+	}
+
+	/// <summary>
+	/// The login name.
+	/// </summary>
+	public string Username
+	{
+		get { return ckFromUni(CkFtp2U_usernameW(m_pObj)); }
+		set { CkFtp2U_putUsernameW(m_pObj, value); }
+	}
+
+	/// <summary>
+	/// The login password.
+	/// </summary>
+	public string Password
+	{
+		get { return ckFromUni(CkFtp2U_passwordW(m_pObj)); }
+		set { CkFtp2U_putPasswordW(m_pObj, value); }
+	}
+
+	/// <summary>
+	/// Information about the last method call.
+	/// </summary>
+	public string LastErrorText
+	{
+		get { return ckFromUni(CkFtp2U_lastErrorTextW(m_pObj)); }
+	}
+
+	/// <summary>
+	/// True if the last method call succeeded.
+	/// </summary>
+	public bool LastMethodSuccess
+	{
+		get { return CkFtp2U_getLastMethodSuccessW(m_pObj) != 0; }
+		set { CkFtp2U_putLastMethodSuccessW(m_pObj, value ? 1 : 0); }
+	}
+
+	/// <summary>
+	/// Connects to the FTP server and logs in.
+	/// </summary>
+	/// <returns>Returns <c>true</c> for succcess, <c>false</c> for failure.</returns>
+	public bool Connect()
+	{
+		int retV_ = CkFtp2U_ConnectW(m_pObj);
+		return (retV_ == 0) ? false : true;
+	}
+
+	/// <summary>
+	/// Closes the connection to the FTP server.
+	/// </summary>
+	/// <returns>Returns <c>true</c> for succcess, <c>false</c> for failure.</returns>
+	public bool Disconnect()
+	{
+		int retV_ = CkFtp2U_DisconnectW(m_pObj);
+		return (retV_ == 0) ? false : true;
+	}
+
+
 	/// <summary>
 	/// Begins an asynchronous task to call SyncLocalDir. Returns NULL if failure, otherwise returns a task that is already running.
     /// <para><b>LocalRoot</b>: The local directory to be synchronized with the remote.
