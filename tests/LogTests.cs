@@ -40,9 +40,11 @@ public class LogTests
     {
         var log = new Chilkat.Log();
         log.LeaveContext();
+        log.EnterContext("empty");
         log.LeaveContext();
-        log.LogData("a", "b");
-        Assert.Equal("Log:\n  a: b\n", log.LastErrorText);
+        log.LeaveContext();
+        log.LogData("a", "");
+        Assert.Equal("Log:\n  empty:\n  a: \n", log.LastErrorText);
         Assert.False(log.SaveLastError(Path.Combine(Path.GetTempPath(), "no-such-dir-" + Guid.NewGuid(), "x.txt")));
     }
 }

@@ -18,14 +18,14 @@ public sealed partial class LogObj : CkBase
     public void Leave() => cur = Cur.Parent ?? Root;
     public void Add(string tag, string value) => Cur.Add(new XElement(Name(tag), value ?? ""));
 
-    /// <summary>"tag:" for a context, "tag: value" for an entry, two spaces deeper per level.</summary>
+    /// <summary>"tag:" for a context (an element made empty), "tag: value" for an entry, two spaces deeper per level.</summary>
     public string Text()
     {
         var sb = new System.Text.StringBuilder();
         void Walk(XElement e, string ind)
         {
             sb.Append(ind).Append(XmlConvert.DecodeName(e.Name.LocalName)).Append(':');
-            if (!e.HasElements && e.Parent != null) { sb.Append(' ').Append(e.Value).Append('\n'); return; }
+            if (!e.HasElements && !e.IsEmpty) { sb.Append(' ').Append(e.Value).Append('\n'); return; }
             sb.Append('\n');
             foreach (var c in e.Elements()) Walk(c, ind + "  ");
         }
