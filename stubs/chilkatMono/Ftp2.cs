@@ -95,7 +95,7 @@ public sealed partial class Ftp2Obj : CkBase
 static unsafe class Ftp2Api
 {
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_Create2W")] static IntPtr Create2(int callbackOwned) => N.New(new Ftp2Obj());
-    [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_DisposeW")] static void Dispose(IntPtr p) { N.Ref<Ftp2Obj>(p)?.Disconnect(); N.Free(p); }
+    [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_DisposeW")] static void Dispose(IntPtr p) { N.B<Ftp2Obj>(p, o => o.Disconnect()); N.Free(p); }
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_hostnameW")] static IntPtr hostname(IntPtr p) => N.Base(p).Ret(N.Obj<Ftp2Obj>(p).Hostname);
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_putHostnameW")] static void putHostname(IntPtr p, IntPtr v) => N.Obj<Ftp2Obj>(p).Hostname = N.S(v) ?? "";
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_getPortW")] static int getPort(IntPtr p) => N.Obj<Ftp2Obj>(p).Port;
