@@ -44,7 +44,6 @@ public sealed partial class Ftp2Obj : CkBase
         if (string.IsNullOrEmpty(localRoot) || mode != 1 && !Directory.Exists(localRoot)) throw new DirectoryNotFoundException("no such local directory: " + localRoot);
         string remoteRoot = C.GetWorkingDirectory().TrimEnd('/');
         if (!preview && mode == 1) Directory.CreateDirectory(localRoot);
-        int done = 0;
         void Walk(string rel)
         {
             string ld = Path.Combine(localRoot, rel), rd = remoteRoot + "/" + rel.Replace('\\', '/');
@@ -84,7 +83,6 @@ public sealed partial class Ftp2Obj : CkBase
                     if (C.DownloadFile(lp, rp, FtpLocalExists.Overwrite) != FtpStatus.Success) throw new IOException("download failed: " + relName);
                     File.SetLastWriteTimeUtc(lp, r.Modified);
                 }
-                PercentDone(++done);
             }
         }
         Walk("");
