@@ -14,7 +14,8 @@ public class StreamTests
         File.WriteAllBytes(src, Enumerable.Range(0, 250).Select(i => (byte)i).ToArray());
         var s = new Stream { SourceFile = src, SourceFilePartSize = 100, SourceFilePart = 3, DefaultChunkSize = 16, SinkFile = dst };
         var pct = new List<int>();
-        s.setPercentDoneCb((int p, out bool abort) => { pct.Add(p); abort = false; });
+        Stream.PercentDone progress = (int p, out bool abort) => { pct.Add(p); abort = false; };
+        s.setPercentDoneCb(progress);
         Assert.True(s.RunStream(), s.LastErrorText);
         Assert.Equal(Enumerable.Range(200, 50).Select(i => (byte)i), File.ReadAllBytes(dst));
         Assert.Equal(50, s.NumReceived);
@@ -33,6 +34,7 @@ public class StreamTests
         var missing = new Stream { SourceFile = src + ".none", SinkFile = dst };
         Assert.False(missing.RunStream());
         Assert.Contains("Could not find file", missing.LastErrorText);
+        GC.KeepAlive(progress);
     }
 
     [Fact]
@@ -123,7 +125,8 @@ public class StreamTests
         string dst = Temp(".out");
         var s = new Stream { SinkFile = dst };
         var done = new List<int>();
-        s.setTaskIdCompletedCb(id => done.Add(id));
+        Stream.TaskIdCompleted completed = id => { lock (done) done.Add(id); };
+        s.setTaskIdCompletedCb(completed);
         Task run = s.RunStreamAsync();
         Assert.True(run.Run());
         Task w = s.WriteStringAsync("from a task;");
@@ -133,6 +136,7 @@ public class StreamTests
         Assert.Equal(true, run.Finish());
         Assert.Equal("from a task;from this thread", File.ReadAllText(dst));
         Assert.Equal(2, done.Count);
+        GC.KeepAlive(completed);
 
         var r = new Stream();
         r.SetSourceString("x=1\r\n", "utf-8");
@@ -145,8 +149,10 @@ public class StreamTests
     {
         var s = new Stream { DefaultChunkSize = 10, SinkFile = Temp(".out") };
         s.SetSourceBytes(new byte[100]);
-        s.setPercentDoneCb((int p, out bool abort) => abort = p >= 30);
+        Stream.PercentDone stop = (int p, out bool abort) => abort = p >= 30;
+        s.setPercentDoneCb(stop);
         Assert.False(s.RunStream());
+        GC.KeepAlive(stop);
         Assert.Contains("aborted", s.LastErrorText);
         Assert.Equal(30, s.NumSent);
     }
