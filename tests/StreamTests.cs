@@ -51,6 +51,13 @@ public class StreamTests
         Assert.True(c.EndOfStream);
         Assert.False(c.CanRead);
 
+        // ReadBytes takes one chunk of a file source; ReadString takes all the rest.
+        string txt = Temp(".txt");
+        File.WriteAllText(txt, new string('x', 40));
+        var f = new Stream { SourceFile = txt, DefaultChunkSize = 16 };
+        Assert.Equal(16, f.ReadBytes().Length);
+        Assert.Equal(new string('x', 24), f.ReadString());
+
         var bytes = new Stream();
         Assert.True(bytes.SetSourceBytes(new byte[] { 1, 2, 3 }));
         Assert.Equal("010203", bytes.ReadBytesENC("hex"));

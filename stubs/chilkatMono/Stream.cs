@@ -113,8 +113,13 @@ public sealed partial class StreamObj : CkBase
 
     T Read<T>(Func<BytePipe, T> f) { ReadFailReason = 0; var p = AppIn; lock (p) return f(p); }
 
-    /// <summary>What is there (waiting for at least one byte).</summary>
-    public byte[] ReadAvail() => Read(p => p.More(0, this) ? Got(p.Take(p.Count)) : throw Eos());
+    /// <summary>What is there (waiting for at least one byte); rest: a source (bytes, string, file, Stream) to its end.</summary>
+    public byte[] ReadAvail(bool rest = false) => Read(p =>
+    {
+        if (!p.More(0, this)) throw Eos();
+        while (rest && p.Pull != null && p.More(p.Count, this)) { }
+        return Got(p.Take(p.Count));
+    });
 
     public byte[] ReadN(int n) => Read(p =>
     {
@@ -272,16 +277,16 @@ static unsafe class StreamApi
     static bool ReadBd(StreamObj o, BinDataObj b) { var r = o.ReadAvail(); b.Data = [.. b.Data, .. r]; return true; }
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadBytesW")] static int ReadBytes(IntPtr p, IntPtr outData) => N.Bytes<StreamObj>(p, outData, o => o.ReadAvail());
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadBytesAsyncW")] static IntPtr ReadBytesAsync(IntPtr p) => N.Async<StreamObj>(p, o => o.ReadAvail());
-    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readBytesENCW")] static IntPtr readBytesENC(IntPtr p, IntPtr enc) => N.Str<StreamObj>(p, o => StreamObj.Enc(N.S(enc), o.ReadAvail));
-    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadBytesENCAsyncW")] static IntPtr ReadBytesENCAsync(IntPtr p, IntPtr enc) { var e = N.S(enc); return N.Async<StreamObj>(p, o => StreamObj.Enc(e, o.ReadAvail)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readBytesENCW")] static IntPtr readBytesENC(IntPtr p, IntPtr enc) => N.Str<StreamObj>(p, o => StreamObj.Enc(N.S(enc), () => o.ReadAvail()));
+    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadBytesENCAsyncW")] static IntPtr ReadBytesENCAsync(IntPtr p, IntPtr enc) { var e = N.S(enc); return N.Async<StreamObj>(p, o => StreamObj.Enc(e, () => o.ReadAvail())); }
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadNBytesW")] static int ReadNBytes(IntPtr p, int n, IntPtr outData) => N.Bytes<StreamObj>(p, outData, o => o.ReadN(n));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadNBytesAsyncW")] static IntPtr ReadNBytesAsync(IntPtr p, int n) => N.Async<StreamObj>(p, o => o.ReadN(n));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readNBytesENCW")] static IntPtr readNBytesENC(IntPtr p, int n, IntPtr enc) => N.Str<StreamObj>(p, o => StreamObj.Enc(N.S(enc), () => o.ReadN(n)));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadNBytesENCAsyncW")] static IntPtr ReadNBytesENCAsync(IntPtr p, int n, IntPtr enc) { var e = N.S(enc); return N.Async<StreamObj>(p, o => StreamObj.Enc(e, () => o.ReadN(n))); }
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadSbW")] static int ReadSb(IntPtr p, IntPtr sb) => N.B<StreamObj>(p, o => Arg<StringBuilderObj>(sb).Sb.Append(o.Text(o.ReadAvail())) != null);
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadSbAsyncW")] static IntPtr ReadSbAsync(IntPtr p, IntPtr sb) { var s = N.Ref<StringBuilderObj>(sb); return N.Async<StreamObj>(p, o => (s ?? throw new ArgumentNullException("StringBuilder")).Sb.Append(o.Text(o.ReadAvail())) != null); }
-    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readStringW")] static IntPtr readString(IntPtr p) => N.Str<StreamObj>(p, o => o.Text(o.ReadAvail()));
-    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadStringAsyncW")] static IntPtr ReadStringAsync(IntPtr p) => N.Async<StreamObj>(p, o => o.Text(o.ReadAvail()));
+    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readStringW")] static IntPtr readString(IntPtr p) => N.Str<StreamObj>(p, o => o.Text(o.ReadAvail(true)));
+    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadStringAsyncW")] static IntPtr ReadStringAsync(IntPtr p) => N.Async<StreamObj>(p, o => o.Text(o.ReadAvail(true)));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readToCRLFW")] static IntPtr readToCRLF(IntPtr p) => N.Str<StreamObj>(p, o => o.Text(o.ReadUntil("\r\n"u8.ToArray(), true)));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadToCRLFAsyncW")] static IntPtr ReadToCRLFAsync(IntPtr p) => N.Async<StreamObj>(p, o => o.Text(o.ReadUntil("\r\n"u8.ToArray(), true)));
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_readUntilMatchW")] static IntPtr readUntilMatch(IntPtr p, IntPtr m) => N.Str<StreamObj>(p, o => o.Text(o.ReadUntil(o.Bytes(N.S(m)), false)));
