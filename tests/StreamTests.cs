@@ -114,10 +114,13 @@ public class StreamTests
     public void ReadsWaitForDataAndTimeOut()
     {
         var s = new Stream { ReadTimeoutMs = 300 };
+        Assert.False(s.DataAvailable);
         s.WriteString("abc");
+        Assert.True(s.DataAvailable);
         Assert.Empty(s.ReadNBytes(5));
         Assert.Equal(1, s.ReadFailReason);
         Assert.Equal("abc", s.ReadString());
+        Assert.False(s.DataAvailable);
 
         // A blocked read gets data written later by another thread.
         var later = new Thread(() => { Thread.Sleep(100); s.WriteString("def\r\n"); });
