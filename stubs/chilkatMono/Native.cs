@@ -222,7 +222,12 @@ public static unsafe class N
     public static IntPtr Out<T>(IntPtr p, Func<T, object> f, [CallerMemberName] string m = "") where T : CkBase, new()
     { var o = Obj<T>(p); return New(o.Do(m, () => f(o))); }
     /// <summary>A task that runs f on the object later; copy the arguments before calling this.</summary>
-    public static IntPtr Async<T>(IntPtr p, Func<T, object> f, [CallerMemberName] string m = "") where T : CkBase, new()
+    public static IntPtr Async<T>(IntPtr p, Func<T, object> f, [CallerMemberName] string m = "") where T : CkBase, new() => Task<T, object>(p, f, m);
+    /// <summary>As Async, for a method whose bool result must stay false (not null) when it fails.</summary>
+    public static IntPtr Async<T>(IntPtr p, Func<T, bool> f, [CallerMemberName] string m = "") where T : CkBase, new() => Task<T, bool>(p, f, m);
+    public static IntPtr Async<T>(IntPtr p, Func<T, int> f, [CallerMemberName] string m = "") where T : CkBase, new() => Task<T, int>(p, f, m);
+
+    static IntPtr Task<T, R>(IntPtr p, Func<T, R> f, string m) where T : CkBase, new()
     {
         var o = Obj<T>(p);
         string name = m.EndsWith("Async") ? m[..^5] : m;
