@@ -75,14 +75,17 @@ public sealed partial class ImapObj : CkBase
         }
         else if (SocksVersion is 4 or 5 && SocksHostname != "")
         {
-            var cred = SocksUsername != "" ? new System.Net.NetworkCredential(SocksUsername, SocksPassword) : null;
-            MailKit.Net.Proxy.ProxyClient proxy = SocksVersion == 5 ? new MailKit.Net.Proxy.Socks5Client(SocksHostname, SocksPort, cred) : new MailKit.Net.Proxy.Socks4Client(SocksHostname, SocksPort, cred);
+            var cred = new System.Net.NetworkCredential(SocksUsername, SocksPassword);
+            MailKit.Net.Proxy.ProxyClient proxy = SocksVersion == 5
+                ? SocksUsername != "" ? new MailKit.Net.Proxy.Socks5Client(SocksHostname, SocksPort, cred) : new MailKit.Net.Proxy.Socks5Client(SocksHostname, SocksPort)
+                : SocksUsername != "" ? new MailKit.Net.Proxy.Socks4Client(SocksHostname, SocksPort, cred) : new MailKit.Net.Proxy.Socks4Client(SocksHostname, SocksPort);
             s = proxy.Connect(host, port, ConnectTimeout * 1000);
         }
         else if (HttpProxyHostname != "")
         {
-            var cred = HttpProxyUsername != "" ? new System.Net.NetworkCredential(HttpProxyUsername, HttpProxyPassword, HttpProxyDomain) : null;
-            s = new MailKit.Net.Proxy.HttpProxyClient(HttpProxyHostname, HttpProxyPort, cred).Connect(host, port, ConnectTimeout * 1000);
+            var proxy = HttpProxyUsername != "" ? new MailKit.Net.Proxy.HttpProxyClient(HttpProxyHostname, HttpProxyPort, new System.Net.NetworkCredential(HttpProxyUsername, HttpProxyPassword, HttpProxyDomain))
+                : new MailKit.Net.Proxy.HttpProxyClient(HttpProxyHostname, HttpProxyPort);
+            s = proxy.Connect(host, port, ConnectTimeout * 1000);
         }
         else
         {
