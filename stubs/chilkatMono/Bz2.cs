@@ -1,4 +1,4 @@
-// Stand-in for the vendor's native library chilkatMono-9_5_0: class Bz2; hands the work to .NET.
+// Stand-in for the vendor's native library chilkatMono-9_5_0: class Bz2; hands the work to SharpZipLib's BZip2 (through Codec).
 namespace ChilkatMono;
 
 public sealed partial class Bz2Obj : CkBase
@@ -30,20 +30,20 @@ static unsafe class Bz2Api
     [UnmanagedCallersOnly(EntryPoint = "CkBz2U_versionW")] static IntPtr version(IntPtr p) => N.Version(p);
     [UnmanagedCallersOnly(EntryPoint = "CkBz2U_SaveLastErrorW")] static int SaveLastError(IntPtr p, IntPtr path) => N.SaveLastError(p, path);
     [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UnlockComponentW")] static int UnlockComponent(IntPtr p, IntPtr code) => N.Unlock(p, "UnlockComponent");
-    // TODO CkBz2U_CompressFileW: int(IntPtr,string,string)
-    // TODO CkBz2U_CompressFileAsyncW: IntPtr(IntPtr,string,string)
-    // TODO CkBz2U_CompressFileToMemW: int(IntPtr,string,IntPtr)
-    // TODO CkBz2U_CompressFileToMemAsyncW: IntPtr(IntPtr,string)
-    // TODO CkBz2U_CompressMemoryW: int(IntPtr,IntPtr,IntPtr)
-    // TODO CkBz2U_CompressMemoryAsyncW: IntPtr(IntPtr,IntPtr)
-    // TODO CkBz2U_CompressMemToFileW: int(IntPtr,IntPtr,string)
-    // TODO CkBz2U_CompressMemToFileAsyncW: IntPtr(IntPtr,IntPtr,string)
-    // TODO CkBz2U_UncompressFileW: int(IntPtr,string,string)
-    // TODO CkBz2U_UncompressFileAsyncW: IntPtr(IntPtr,string,string)
-    // TODO CkBz2U_UncompressFileToMemW: int(IntPtr,string,IntPtr)
-    // TODO CkBz2U_UncompressFileToMemAsyncW: IntPtr(IntPtr,string)
-    // TODO CkBz2U_UncompressMemoryW: int(IntPtr,IntPtr,IntPtr)
-    // TODO CkBz2U_UncompressMemoryAsyncW: IntPtr(IntPtr,IntPtr)
-    // TODO CkBz2U_UncompressMemToFileW: int(IntPtr,IntPtr,string)
-    // TODO CkBz2U_UncompressMemToFileAsyncW: IntPtr(IntPtr,IntPtr,string)
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressFileW")] static int CompressFile(IntPtr p, IntPtr a, IntPtr b) => N.B<Bz2Obj>(p, o => Codec.Files(o, "bzip2", N.S(a), N.S(b), true));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressFileAsyncW")] static IntPtr CompressFileAsync(IntPtr p, IntPtr a, IntPtr b) { string s = N.S(a), d = N.S(b); return N.Async<Bz2Obj>(p, o => Codec.Files(o, "bzip2", s, d, true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressFileToMemW")] static int CompressFileToMem(IntPtr p, IntPtr a, IntPtr r) => N.Bytes<Bz2Obj>(p, r, o => Codec.Mem(o, "bzip2", File.ReadAllBytes(N.S(a)), true));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressFileToMemAsyncW")] static IntPtr CompressFileToMemAsync(IntPtr p, IntPtr a) { string s = N.S(a); return N.Async<Bz2Obj>(p, o => Codec.Mem(o, "bzip2", File.ReadAllBytes(s), true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressMemoryW")] static int CompressMemory(IntPtr p, IntPtr d, IntPtr r) => N.Bytes<Bz2Obj>(p, r, o => Codec.Mem(o, "bzip2", N.Data(d), true));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressMemoryAsyncW")] static IntPtr CompressMemoryAsync(IntPtr p, IntPtr d) { var b = N.Data(d); return N.Async<Bz2Obj>(p, o => Codec.Mem(o, "bzip2", b, true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressMemToFileW")] static int CompressMemToFile(IntPtr p, IntPtr d, IntPtr a) => N.B<Bz2Obj>(p, o => Codec.MemToFile(o, "bzip2", N.Data(d), N.S(a), true));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_CompressMemToFileAsyncW")] static IntPtr CompressMemToFileAsync(IntPtr p, IntPtr d, IntPtr a) { var b = N.Data(d); string s = N.S(a); return N.Async<Bz2Obj>(p, o => Codec.MemToFile(o, "bzip2", b, s, true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressFileW")] static int UncompressFile(IntPtr p, IntPtr a, IntPtr b) => N.B<Bz2Obj>(p, o => Codec.Files(o, "bzip2", N.S(a), N.S(b), false));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressFileAsyncW")] static IntPtr UncompressFileAsync(IntPtr p, IntPtr a, IntPtr b) { string s = N.S(a), d = N.S(b); return N.Async<Bz2Obj>(p, o => Codec.Files(o, "bzip2", s, d, false)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressFileToMemW")] static int UncompressFileToMem(IntPtr p, IntPtr a, IntPtr r) => N.Bytes<Bz2Obj>(p, r, o => Codec.Mem(o, "bzip2", File.ReadAllBytes(N.S(a)), false));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressFileToMemAsyncW")] static IntPtr UncompressFileToMemAsync(IntPtr p, IntPtr a) { string s = N.S(a); return N.Async<Bz2Obj>(p, o => Codec.Mem(o, "bzip2", File.ReadAllBytes(s), false)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressMemoryW")] static int UncompressMemory(IntPtr p, IntPtr d, IntPtr r) => N.Bytes<Bz2Obj>(p, r, o => Codec.Mem(o, "bzip2", N.Data(d), false));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressMemoryAsyncW")] static IntPtr UncompressMemoryAsync(IntPtr p, IntPtr d) { var b = N.Data(d); return N.Async<Bz2Obj>(p, o => Codec.Mem(o, "bzip2", b, false)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressMemToFileW")] static int UncompressMemToFile(IntPtr p, IntPtr d, IntPtr a) => N.B<Bz2Obj>(p, o => Codec.MemToFile(o, "bzip2", N.Data(d), N.S(a), false));
+    [UnmanagedCallersOnly(EntryPoint = "CkBz2U_UncompressMemToFileAsyncW")] static IntPtr UncompressMemToFileAsync(IntPtr p, IntPtr d, IntPtr a) { var b = N.Data(d); string s = N.S(a); return N.Async<Bz2Obj>(p, o => Codec.MemToFile(o, "bzip2", b, s, false)); }
 }
