@@ -153,4 +153,37 @@ public class CompressionTests
         GC.KeepAlive(done);
         Assert.False(c.UnlockComponent("Anything"));
     }
+
+    [Fact]
+    public void StreamsGoFromSourceThroughTheCodecToSink()
+    {
+        string src = Tmp(".txt"), z = Tmp(".z"), back = Tmp(".out");
+        File.WriteAllBytes(src, Sample);
+        var c = new Compression { Algorithm = "lzw" };
+        Assert.True(c.CompressStream(new Stream { SourceFile = src, SinkFile = z, DefaultChunkSize = 1000 }));
+        Assert.Equal(Sample, c.DecompressBytes(File.ReadAllBytes(z)));
+
+        var fromBytes = new Stream();
+        Assert.True(fromBytes.SetSourceBytes(File.ReadAllBytes(z)));
+        Assert.True(c.DecompressStream(fromBytes));
+        var read = new MemoryStream();
+        while (!fromBytes.EndOfStream) read.Write(fromBytes.ReadBytes());
+        Assert.Equal(Sample, read.ToArray());
+
+        // The application writes the compressed data in pieces while the task decompresses it into the sink file.
+        var written = new Stream { SinkFile = back };
+        Task t = c.DecompressStreamAsync(written);
+        Assert.True(t.Run());
+        byte[] zs = File.ReadAllBytes(z);
+        for (int i = 0; i < zs.Length; i += 100) Assert.True(written.WriteBytes(zs[i..Math.Min(i + 100, zs.Length)]));
+        Assert.True(written.WriteClose());
+        Assert.True((bool)t.Finish());
+        Assert.Equal(Sample, File.ReadAllBytes(back));
+
+        var garbage = new Stream();
+        Assert.True(garbage.SetSourceBytes(Sample));
+        Assert.False(c.DecompressStream(garbage));
+        Assert.False(c.CompressStream(null));
+        foreach (var f in new[] { src, z, back }) File.Delete(f);
+    }
 }

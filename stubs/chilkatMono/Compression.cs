@@ -25,6 +25,15 @@ public sealed partial class CompressionObj : CkBase
     public string Enc(byte[] b) => N.Encode(b, EncodingMode);
     public byte[] Dec(string s) => N.Decode(s, EncodingMode);
     public byte[] Run(byte[] b, bool compress) => Codec.Mem(this, Algorithm, b, compress);
+    /// <summary>The Stream's source (or what the application writes to it) through the codec into its sink (or back to the application).</summary>
+    public bool Stream(StreamObj s, bool compress)
+    {
+        var io = new StreamIO(s ?? throw new ArgumentException("no Stream given"));
+        Codec.Run(this, Algorithm, io, io, compress);
+        s.WriteClose();
+        return true;
+    }
+
     public bool Bd(BinDataObj bd, bool compress) { (bd ?? throw new ArgumentException("no BinData given")).Data = Run(bd.Data, compress); return true; }
 
     // Incremental families; step 0 = Begin, 1 = More, 2 = End. The pieces joined give the one-call result.
@@ -172,7 +181,7 @@ public static class Codec
 /// <summary>Writes Unix compress (.Z): LZW codes of 9 to 16 bits in block mode, in groups of 8 codes as the classic
 /// compress writes them (readers skip to the next group when the width changes); a full table is cleared.
 /// SharpZipLib only reads this format.</summary>
-public sealed class LzwWriter : Stream
+public sealed class LzwWriter : WriteOnly
 {
     readonly Stream s;
     readonly Dictionary<int, int> codes = new();
@@ -216,7 +225,11 @@ public sealed class LzwWriter : Stream
         nBits = 0;
         base.Dispose(disposing);
     }
+}
 
+/// <summary>A .NET Stream that can only be written to in order.</summary>
+public abstract class WriteOnly : Stream
+{
     public override bool CanRead => false;
     public override bool CanSeek => false;
     public override bool CanWrite => true;
@@ -226,6 +239,26 @@ public sealed class LzwWriter : Stream
     public override int Read(byte[] buffer, int offset, int count) => throw new NotSupportedException();
     public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
     public override void SetLength(long value) => throw new NotSupportedException();
+}
+
+/// <summary>A Chilkat Stream as a .NET Stream: reads its chunks (ReadChunk) and writes to its sink (WriteBytes).</summary>
+sealed class StreamIO(StreamObj s) : WriteOnly
+{
+    byte[] chunk = [];
+    int pos;
+
+    public override bool CanRead => true;
+    public override void Write(byte[] b, int offset, int count) => s.WriteBytes(b[offset..(offset + count)]);
+
+    public override int Read(byte[] b, int offset, int count)
+    {
+        for (; pos == chunk.Length; pos = 0)
+            if ((chunk = s.ReadChunk()) == null) { chunk = []; return 0; }
+        count = Math.Min(count, chunk.Length - pos);
+        Array.Copy(chunk, pos, b, offset, count);
+        pos += count;
+        return count;
+    }
 }
 
 static unsafe class CompressionApi
@@ -329,10 +362,10 @@ static unsafe class CompressionApi
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressFileAsyncW")] static IntPtr CompressFileAsync(IntPtr p, IntPtr a, IntPtr b) { string s = N.S(a), d = N.S(b); return N.Async<CompressionObj>(p, o => Codec.Files(o, o.Algorithm, s, d, true)); }
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressFileW")] static int DecompressFile(IntPtr p, IntPtr a, IntPtr b) => N.B<CompressionObj>(p, o => Codec.Files(o, o.Algorithm, N.S(a), N.S(b), false));
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressFileAsyncW")] static IntPtr DecompressFileAsync(IntPtr p, IntPtr a, IntPtr b) { string s = N.S(a), d = N.S(b); return N.Async<CompressionObj>(p, o => Codec.Files(o, o.Algorithm, s, d, false)); }
-    // TODO CkCompressionU_CompressStreamW: int(IntPtr,IntPtr)
-    // TODO CkCompressionU_CompressStreamAsyncW: IntPtr(IntPtr,IntPtr)
-    // TODO CkCompressionU_DecompressStreamW: int(IntPtr,IntPtr)
-    // TODO CkCompressionU_DecompressStreamAsyncW: IntPtr(IntPtr,IntPtr)
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressStreamW")] static int CompressStream(IntPtr p, IntPtr s) => N.B<CompressionObj>(p, o => o.Stream(N.Ref<StreamObj>(s), true));
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressStreamAsyncW")] static IntPtr CompressStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<CompressionObj>(p, o => o.Stream(st, true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressStreamW")] static int DecompressStream(IntPtr p, IntPtr s) => N.B<CompressionObj>(p, o => o.Stream(N.Ref<StreamObj>(s), false));
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressStreamAsyncW")] static IntPtr DecompressStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<CompressionObj>(p, o => o.Stream(st, false)); }
 
     static CompressionObj O(IntPtr p) => N.Obj<CompressionObj>(p);
 }
