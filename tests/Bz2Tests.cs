@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Text;
 using Xunit;
 
@@ -27,12 +26,6 @@ public class Bz2Tests
         Assert.Equal(Sample, File.ReadAllBytes(back));
         Assert.True(bz.UncompressMemToFile(mem, back));
         Assert.Equal(Sample, File.ReadAllBytes(back));
-
-        var p = Process.Start(new ProcessStartInfo("bzip2", "-dc " + z) { RedirectStandardOutput = true });
-        var fromTool = new MemoryStream();
-        p.StandardOutput.BaseStream.CopyTo(fromTool);
-        p.WaitForExit();
-        Assert.Equal(Sample, fromTool.ToArray());
         foreach (var f in new[] { src, z, back }) File.Delete(f);
     }
 

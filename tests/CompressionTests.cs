@@ -123,8 +123,12 @@ public class CompressionTests
         string hex = c.CompressStringENC("€uro and € again");
         Assert.Equal("€uro and € again", c.BeginDecompressStringENC(hex[..5]) + c.MoreDecompressStringENC(hex[5..]) + c.EndDecompressStringENC());
         Assert.Equal(Encoding.UTF8.GetBytes("€uro and € again"), Join(c.BeginDecompressBytesENC(hex[..3]), c.MoreDecompressBytesENC(hex[3..]), c.EndDecompressBytesENC()));
-        byte[] zb = c.CompressString("€€€");
-        Assert.Equal("€€€", c.BeginDecompressString(zb[..1]) + c.MoreDecompressString(zb[1..]) + c.EndDecompressString());
+        // Pieces of the output cut through the 3-byte UTF-8 of €: the cut character waits for the next piece.
+        string euros = string.Concat(Enumerable.Range(0, 3000).Select(i => i % 7 == 0 ? "€" : ((char)('a' + i * 31 % 26)).ToString()));
+        byte[] zb = c.CompressString(euros);
+        var text = new System.Text.StringBuilder(c.BeginDecompressString(zb[..50]));
+        for (int i = 50; i < zb.Length; i += 50) text.Append(c.MoreDecompressString(zb[i..Math.Min(i + 50, zb.Length)]));
+        Assert.Equal(euros, text.Append(c.EndDecompressString()).ToString());
         Assert.Equal(hex, c.BeginCompressStringENC("€uro and ") + c.MoreCompressStringENC("€ again") + c.EndCompressStringENC());
 
         Assert.Empty(c.BeginDecompressBytes(whole[..10]));
