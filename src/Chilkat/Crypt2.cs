@@ -411,11 +411,11 @@ namespace Chilkat {
 		private static extern void CkCrypt2U_SetEncodedSaltW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string saltStr, [MarshalAs(UnmanagedType.LPWStr)]string encoding);
 		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_SetEncryptCertW", CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetEncryptCertW(System.IntPtr pObj, System.IntPtr cert);
-		[DllImport("chilkatMono-9_5_0", EntryPoint="CkWylbg9S_TuiKvbeNckHeukaM", CharSet = CharSet.Unicode)]
+		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_SetHmacKeyBytesW", CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyBytesW(System.IntPtr pObj, System.IntPtr keyBytes);
-		[DllImport("chilkatMono-9_5_0", EntryPoint="CkPiudc3P_OugSqemXtyRugnezuR", CharSet = CharSet.Unicode)]
+		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_SetHmacKeyEncodedW", CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyEncodedW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string key, [MarshalAs(UnmanagedType.LPWStr)]string encoding);
-		[DllImport("chilkatMono-9_5_0", EntryPoint="CkFhpcb4V_CjkCzwmGyvBmgizhA", CharSet = CharSet.Unicode)]
+		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_SetHmacKeyStringW", CharSet = CharSet.Unicode)]
 		private static extern void CkCrypt2U_SetHmacKeyStringW(System.IntPtr pObj, [MarshalAs(UnmanagedType.LPWStr)]string key);
 		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_SetMacKeyBytesW", CharSet = CharSet.Unicode)]
 		private static extern int CkCrypt2U_SetMacKeyBytesW(System.IntPtr pObj, System.IntPtr keyBytes);
