@@ -160,6 +160,23 @@ public class Crypt2Tests
     }
 
     [Fact]
+    public void EncryptsAndDecryptsStreams()
+    {
+        string src = Tmp("s-plain.txt"), enc = Tmp("s-enc.bin"), dec = Tmp("s-dec.txt");
+        File.WriteAllText(src, string.Concat(Enumerable.Repeat("stream text ", 5000)));
+        var c = Aes();
+        Assert.True(c.EncryptStream(new Stream { SourceFile = src, SinkFile = enc, DefaultChunkSize = 1000 }), c.LastErrorText);
+        Assert.Equal(c.EncryptBytes(File.ReadAllBytes(src)), File.ReadAllBytes(enc));
+        var t = c.DecryptStreamAsync(new Stream { SourceFile = enc, SinkFile = dec });
+        Assert.True(t.Run());
+        Assert.Equal(true, t.Finish());
+        Assert.Equal(File.ReadAllText(src), File.ReadAllText(dec));
+        Assert.False(c.DecryptStream(new Stream { SourceFile = src, SinkFile = dec }));
+        Assert.False(c.EncryptStream(null));
+        foreach (var f in new[] { src, enc, dec }) File.Delete(f);
+    }
+
+    [Fact]
     public void PasswordKeysBcryptKeyWrapMySql()
     {
         var c = new Crypt2();

@@ -203,6 +203,15 @@ public sealed partial class Crypt2Obj : CkBase
         return true;
     }
 
+    /// <summary>Encrypts or decrypts a Stream's source into its sink, then ends the sink.</summary>
+    public bool CryptStream(bool enc, StreamObj s)
+    {
+        Pump(enc, f => { for (byte[] b; (b = s.ReadChunk()) != null;) { f(b); if (Aborted()) throw new OperationCanceledException("aborted by the application"); } },
+            b => { if (b.Length > 0) s.WriteBytes(b); });
+        s.WriteClose();
+        return true;
+    }
+
     // Password-based keys.
     public byte[] GenerateSecretKey(string pw)
     {
@@ -610,10 +619,11 @@ static unsafe class Crypt2Api
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_CkDecryptFileAsyncW")] static IntPtr CkDecryptFileAsync(IntPtr p, IntPtr a, IntPtr b) { var (s, d) = (N.S(a), N.S(b)); return N.Async<Crypt2Obj>(p, o => o.CryptFile(false, s, d)); }
     static BinDataObj Bd(IntPtr h) => N.Ref<BinDataObj>(h) ?? throw new ArgumentException("no BinData given");
     static StringBuilderObj Sb(IntPtr h) => N.Ref<StringBuilderObj>(h) ?? throw new ArgumentException("no StringBuilder given");
-    // TODO CkCrypt2U_EncryptStreamW: int(System.IntPtr,System.IntPtr)
-    // TODO CkCrypt2U_EncryptStreamAsyncW: System.IntPtr(System.IntPtr,System.IntPtr)
-    // TODO CkCrypt2U_DecryptStreamW: int(System.IntPtr,System.IntPtr)
-    // TODO CkCrypt2U_DecryptStreamAsyncW: System.IntPtr(System.IntPtr,System.IntPtr)
+    static StreamObj Strm(IntPtr h) => N.Ref<StreamObj>(h) ?? throw new ArgumentException("no Stream given");
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_EncryptStreamW")] static int EncryptStream(IntPtr p, IntPtr s) => N.B<Crypt2Obj>(p, o => o.CryptStream(true, Strm(s)));
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_DecryptStreamW")] static int DecryptStream(IntPtr p, IntPtr s) => N.B<Crypt2Obj>(p, o => o.CryptStream(false, Strm(s)));
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_EncryptStreamAsyncW")] static IntPtr EncryptStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(true, st ?? Strm(0))); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_DecryptStreamAsyncW")] static IntPtr DecryptStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(false, st ?? Strm(0))); }
 
     // Keys, IVs, AEAD data.
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_RandomizeIVW")] static void RandomizeIV(IntPtr p) => N.V<Crypt2Obj>(p, o => o.RandomizeIV());
