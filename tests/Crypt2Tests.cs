@@ -237,6 +237,22 @@ public class Crypt2Tests
         Assert.Null(c.MacBytesENC(new byte[5]));
     }
 
+    [Theory] // HAVAL-256 vectors as PHP's hash() gives them
+    [InlineData(3, "", "4f6938531f0bc8991f62da7bbd6f7de3fad44562b8c6f4ebf146d5b4e46f7c17")]
+    [InlineData(4, "abc", "8f409f1bb6b30c5016fdce55f652642261575bedca0b9533f32f5455459142b5")]
+    [InlineData(5, "a1000", "895160426130860e829459269691913009542a6ac51752f154847a9359618f44")]
+    public void HavalDigests(int rounds, string text, string hex)
+    {
+        var c = new Crypt2 { HashAlgorithm = "haval", HavalRounds = rounds, EncodingMode = "hexlower" };
+        var data = text == "a1000" ? new string('a', 1000) : text;
+        Assert.Equal(hex, c.HashStringENC(data));
+        Assert.True(c.HashBeginString(data[..(data.Length / 2)]));
+        Assert.True(c.HashMoreString(data[(data.Length / 2)..]));
+        Assert.Equal(hex, c.HashFinalENC());
+        c.HavalRounds = 6;
+        Assert.Null(c.HashStringENC(data));
+    }
+
     [Theory]
     [InlineData("deflate")] [InlineData("zlib")] [InlineData("gzip")] [InlineData("bzip2")]
     public void CompressesAndInflates(string alg)

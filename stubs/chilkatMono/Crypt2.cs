@@ -222,16 +222,16 @@ public sealed partial class Crypt2Obj : CkBase
 
     static byte[] Pbkdf2(byte[] pw, byte[] salt, int iter, string hash, int bits)
     {
-        var g = new Pkcs5S2ParametersGenerator(Digest(hash));
+        var g = new Pkcs5S2ParametersGenerator(Digest1(hash));
         g.Init(pw, salt, iter);
         return ((KeyParameter)g.GenerateDerivedMacParameters(bits)).GetKey();
     }
 
     static byte[] Pbkdf1(byte[] pw, byte[] salt, int iter, string hash, int n)
     {
-        if (n > Digest(hash).GetDigestSize()) throw new ArgumentException("PBKDF1 gives at most the hash's length");
+        if (n > Digest1(hash).GetDigestSize()) throw new ArgumentException("PBKDF1 gives at most the hash's length");
         byte[] h = [.. pw, .. salt];
-        for (int i = 0; i < Math.Max(iter, 1); i++) h = Hash(Digest(hash), h);
+        for (int i = 0; i < Math.Max(iter, 1); i++) h = Hash(Digest1(hash), h);
         return h[..n];
     }
 
@@ -267,7 +267,8 @@ public sealed partial class Crypt2Obj : CkBase
     }
 
     // Hashes, CRC, MACs.
-    static IDigest Digest(string name) => DigestUtilities.GetDigest((name ?? "").Trim().ToUpperInvariant());
+    IDigest Digest(string name) => Lc(name) == "haval" ? new Haval(HavalRounds) : Digest1(name);
+    static IDigest Digest1(string name) => DigestUtilities.GetDigest((name ?? "").Trim().ToUpperInvariant());
     static byte[] Hash(IDigest g, byte[] d) { g.BlockUpdate(d, 0, d.Length); return DigestUtilities.DoFinal(g); }
     public byte[] Hash(byte[] d) => Hash(Digest(HashAlgorithm), d);
     public bool HashBegin(byte[] d) { hashing = Digest(HashAlgorithm); return HashMore(d); }
@@ -757,4 +758,98 @@ static unsafe class Crypt2Api
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_HasSignatureSigningTimeW")] static int HasSignatureSigningTime(IntPtr p, int i) => N.B<Crypt2Obj>(p, o => o.SigningTime(i) != null);
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_getSignatureSigningTimeStrW")] static IntPtr GetSignatureSigningTimeStr(IntPtr p, int i) => N.Str<Crypt2Obj>(p, o => o.SigningTimeStr(i));
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_pkcs7ExtractDigestW")] static IntPtr Pkcs7ExtractDigest(IntPtr p, int i, IntPtr s) => N.Str<Crypt2Obj>(p, o => o.ExtractDigest(i, N.S(s)));
+}
+
+/// <summary>HAVAL-256 with 3, 4 or 5 passes (Zheng, Pieprzyk, Seberry 1992), which neither .NET nor BouncyCastle has.</summary>
+sealed class Haval(int passes) : IDigest
+{
+    static readonly uint[] Pi = PiWords(136);
+    static readonly int[][] Order =
+    [
+        [.. Enumerable.Range(0, 32)],
+        [5, 14, 26, 18, 11, 28, 7, 16, 0, 23, 20, 22, 1, 10, 4, 8, 30, 3, 21, 9, 17, 24, 29, 6, 19, 12, 15, 13, 2, 25, 31, 27],
+        [19, 9, 4, 20, 28, 17, 8, 22, 29, 14, 25, 12, 24, 30, 16, 26, 31, 15, 7, 3, 1, 0, 18, 27, 13, 6, 21, 10, 23, 11, 5, 2],
+        [24, 4, 0, 14, 2, 7, 28, 23, 26, 6, 30, 20, 18, 25, 19, 3, 22, 11, 31, 21, 8, 27, 12, 9, 1, 29, 5, 15, 17, 10, 16, 13],
+        [27, 3, 21, 26, 17, 11, 20, 29, 19, 0, 12, 7, 13, 8, 31, 10, 5, 9, 14, 30, 18, 6, 28, 24, 2, 23, 16, 22, 4, 1, 25, 15],
+    ];
+    /// <summary>Per pass count, per pass: which of x6..x0 goes to each argument of the pass's function.</summary>
+    static readonly string[][] Phi =
+    [
+        ["1035624", "4210536", "6123450"],
+        ["2614530", "3520164", "1436025", "6405213"],
+        ["3410526", "6210345", "2604315", "1532046", "2506431"],
+    ];
+    readonly uint[] h = Pi[..8];
+    readonly byte[] buf = new byte[128];
+    int n;
+    long len;
+
+    public string AlgorithmName => "HAVAL";
+    public int GetDigestSize() => 32;
+    public int GetByteLength() => 128;
+
+    /// <summary>The fraction of pi in 32-bit words (Machin's formula).</summary>
+    static uint[] PiWords(int count)
+    {
+        var one = System.Numerics.BigInteger.One << (count * 32 + 64);
+        System.Numerics.BigInteger Atan(int x)
+        {
+            System.Numerics.BigInteger s = 0, t = one / x;
+            for (int k = 0; !t.IsZero; k++, t /= x * x) s += (k % 2 == 0 ? t : -t) / (2 * k + 1);
+            return s;
+        }
+        var f = (16 * Atan(5) - 4 * Atan(239) - 3 * one) >> 64;
+        var r = new uint[count];
+        for (int i = count - 1; i >= 0; i--, f >>= 32) r[i] = (uint)(f & uint.MaxValue);
+        return r;
+    }
+
+    static uint F(int fn, Func<int, uint> x) => fn switch
+    {
+        1 => x(1) & (x(0) ^ x(4)) ^ x(2) & x(5) ^ x(3) & x(6) ^ x(0),
+        2 => x(2) & (x(1) & ~x(3) ^ x(4) & x(5) ^ x(6) ^ x(0)) ^ x(4) & (x(1) ^ x(5)) ^ x(3) & x(5) ^ x(0),
+        3 => x(3) & (x(1) & x(2) ^ x(6) ^ x(0)) ^ x(1) & x(4) ^ x(2) & x(5) ^ x(0),
+        4 => x(4) & (x(5) & ~x(2) ^ x(3) & ~x(6) ^ x(1) ^ x(6) ^ x(0)) ^ x(3) & (x(1) & x(2) ^ x(5) ^ x(6)) ^ x(2) & x(6) ^ x(0),
+        _ => x(0) & (x(1) & x(2) & x(3) ^ ~x(5)) ^ x(1) & x(4) ^ x(2) & x(5) ^ x(3) & x(6),
+    };
+
+    void Compress(ReadOnlySpan<byte> b)
+    {
+        var w = new uint[32];
+        for (int i = 0; i < 32; i++) w[i] = System.Buffers.Binary.BinaryPrimitives.ReadUInt32LittleEndian(b[(4 * i)..]);
+        var t = (uint[])h.Clone();
+        for (int p = 0; p < passes; p++)
+            for (int i = 0; i < 32; i++)
+            {
+                string phi = Phi[passes - 3][p];
+                uint f = F(p + 1, k => t[(phi[6 - k] - '0' - i) & 7]);
+                t[(7 - i) & 7] = uint.RotateRight(f, 7) + uint.RotateRight(t[(7 - i) & 7], 11) + w[Order[p][i]] + (p == 0 ? 0 : Pi[8 + 32 * (p - 1) + i]);
+            }
+        for (int k = 0; k < 8; k++) h[k] += t[k];
+    }
+
+    public void Reset() { Pi.AsSpan(0, 8).CopyTo(h); n = 0; len = 0; }
+    public void Update(byte b) => BlockUpdate([b]);
+    public void BlockUpdate(byte[] b, int off, int count) => BlockUpdate(b.AsSpan(off, count));
+    public void BlockUpdate(ReadOnlySpan<byte> b)
+    {
+        len += b.Length;
+        foreach (var x in b) { buf[n++] = x; if (n == 128) { Compress(buf); n = 0; } }
+    }
+
+    public int DoFinal(byte[] o, int off) => DoFinal(o.AsSpan(off));
+    public int DoFinal(Span<byte> o)
+    {
+        if (passes is < 3 or > 5) throw new ArgumentException("HavalRounds must be 3, 4 or 5");
+        long bits = len * 8;
+        var pad = new byte[(n < 118 ? 118 : 246) - n + 10];
+        pad[0] = 1;
+        pad[^10] = (byte)(((256 & 3) << 6) | (passes << 3) | 1);
+        pad[^9] = 256 >> 2;
+        System.Buffers.Binary.BinaryPrimitives.WriteInt64LittleEndian(pad.AsSpan(pad.Length - 8), bits);
+        foreach (var x in pad) { buf[n++] = x; if (n == 128) { Compress(buf); n = 0; } }
+        for (int k = 0; k < 8; k++) System.Buffers.Binary.BinaryPrimitives.WriteUInt32LittleEndian(o[(4 * k)..], h[k]);
+        Reset();
+        return 32;
+    }
 }
