@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Chilkat.Tests;
 
+[Collection("TrustedRoots")]
 public class JavaKeyStoreTests
 {
     static Pfx LeafPfx()

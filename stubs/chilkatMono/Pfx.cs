@@ -62,13 +62,13 @@ public static class CertUtil
             if (keys.FirstOrDefault(k => Matches(certs[i], k)) is { } key) certs[i] = WithKey(certs[i], key);
     }
 
-    /// <summary>The chain of a certificate, leaf first, built from the pool and the system's roots (no network).</summary>
+    /// <summary>The chain of a certificate, leaf first, built from the pool, the active TrustedRoots and the system's roots (no network).</summary>
     public static List<X509Certificate2> Chain(X509Certificate2 leaf, IEnumerable<X509Certificate2> pool)
     {
         using var ch = new X509Chain();
         ch.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
         ch.ChainPolicy.DisableCertificateDownloads = true;
-        ch.ChainPolicy.ExtraStore.AddRange(pool.ToArray());
+        ch.ChainPolicy.ExtraStore.AddRange(pool.Concat(TrustedRootsObj.Active?.Snapshot() ?? []).ToArray());
         ch.Build(leaf);
         var r = ch.ChainElements.Select(e => e.Certificate).ToList();
         if (r.Count == 0) r.Add(leaf); else r[0] = leaf;

@@ -24,11 +24,13 @@ public sealed partial class TrustedRootsObj : CkBase
             ch.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
             ch.ChainPolicy.DisableCertificateDownloads = true;
             if (extra != null) ch.ChainPolicy.ExtraStore.AddRange(extra.ToArray());
-            if (custom) { ch.ChainPolicy.TrustMode = X509ChainTrustMode.CustomRootTrust; lock (a.Certs) ch.ChainPolicy.CustomTrustStore.AddRange(a.Certs.ToArray()); }
+            if (custom) { ch.ChainPolicy.TrustMode = X509ChainTrustMode.CustomRootTrust; ch.ChainPolicy.CustomTrustStore.AddRange(a.Snapshot()); }
             return ch.Build(cert);
         }
         return Build(true) || a.TrustSystemCaRoots && Build(false);
     }
+
+    public X509Certificate2[] Snapshot() { lock (Certs) return Certs.ToArray(); }
 
     public bool Add(IEnumerable<X509Certificate2> certs)
     {
