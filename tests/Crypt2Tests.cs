@@ -292,7 +292,7 @@ public class Crypt2Tests
     }
 
     // A self-signed RSA certificate and its PFX; the Cert handle comes from Crypt2 (the signer of a verified signature).
-    static (Cert cert, byte[] pfx) MakeCert(Crypt2 c, string name = "CN=Crypt2 Test")
+    static (Cert cert, byte[] pfx, string pem) MakeCert(Crypt2 c, string name = "CN=Crypt2 Test")
     {
         using var rsa = RSA.Create(2048);
         var req = new CertificateRequest(name, rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
@@ -301,14 +301,14 @@ public class Crypt2Tests
         var signer = new Crypt2();
         Assert.True(signer.AddPfxSourceData(pfx, "pw"));
         Assert.True(c.VerifyBytes(new byte[] { 1 }, signer.SignBytes(new byte[] { 1 })), c.LastErrorText);
-        return (c.GetSignerCert(0), pfx);
+        return (c.GetSignerCert(0), pfx, rsa.ExportPkcs8PrivateKeyPem());
     }
 
     [Fact]
     public void SignsAndVerifiesDetachedAndOpaque()
     {
         var c = new Crypt2();
-        var (cert, pfx) = MakeCert(c);
+        var (cert, pfx, _) = MakeCert(c);
         Assert.Null(c.SignStringENC("x"));
         Assert.True(c.SetSigningCert(cert));
         Assert.Null(c.SignStringENC("x"));
@@ -355,7 +355,7 @@ public class Crypt2Tests
     public void SignatureFilesAndEnvelopedData()
     {
         var c = new Crypt2();
-        var (cert, pfx) = MakeCert(c);
+        var (cert, pfx, _) = MakeCert(c);
         string data = Tmp("data.txt"), sig = Tmp("data.p7s"), p7m = Tmp("data.p7m"), back = Tmp("back.txt"), pfxFile = Tmp("key.pfx");
         File.WriteAllText(data, "file content");
         File.WriteAllBytes(pfxFile, pfx);
@@ -373,7 +373,7 @@ public class Crypt2Tests
         Assert.False(c.VerifyP7S(data, sig));
 
         var d = new Crypt2 { CryptAlgorithm = "pki" };
-        var (other, _) = MakeCert(d, "CN=Other");
+        var (other, _, _) = MakeCert(d, "CN=Other");
         Assert.Null(d.EncryptStringENC("x"));
         d.SetEncryptCert(other);
         d.AddEncryptCert(cert);
@@ -386,5 +386,34 @@ public class Crypt2Tests
         d.ClearEncryptCerts();
         Assert.Null(d.EncryptStringENC("x"));
         foreach (var f in new[] { data, sig, p7m, back, pfxFile }) File.Delete(f);
+    }
+
+    [Fact]
+    public void KeysFromPrivateKeyObjectsAndVaults()
+    {
+        var c = new Crypt2 { CryptAlgorithm = "pki", Pkcs7CryptAlg = "3des", SigningAlg = "rsassa-pss", IncludeCertChain = false };
+        var (cert, pfx, pem) = MakeCert(c);
+        var key = new PrivateKey();
+        Assert.True(key.LoadPem(pem));
+        Assert.True(c.SetSigningCert2(cert, key));
+        Assert.True(c.VerifyStringENC("pss", c.SignStringENC("pss")), c.LastErrorText);
+        c.SetEncryptCert(cert);
+        var env = c.EncryptStringENC("to the key");
+        Assert.True(c.SetDecryptCert(cert));
+        Assert.Null(c.DecryptStringENC(env));
+        Assert.Contains("no private key", c.LastErrorText);
+        Assert.True(c.SetDecryptCert2(cert, key));
+        Assert.Equal("to the key", c.DecryptStringENC(env));
+        Assert.False(c.SetDecryptCert2(cert, new PrivateKey()));
+        c.Pkcs7CryptAlg = "rot13";
+        Assert.Null(c.EncryptStringENC("x"));
+
+        var vault = new XmlCertVault();
+        Assert.True(vault.AddPfxBinary(pfx, "pw"));
+        var d = new Crypt2 { CryptAlgorithm = "pki" };
+        Assert.True(d.UseCertVault(vault));
+        Assert.Equal("to the key", d.DecryptStringENC(env));
+        Assert.True(d.VerifyBytes(new byte[] { 5 }, d.SignBytes(new byte[] { 5 })));
+        Assert.False(d.UseCertVault(null));
     }
 }
