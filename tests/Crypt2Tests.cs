@@ -137,9 +137,13 @@ public class Crypt2Tests
         Assert.True(c.WriteFile(src, "file body "u8.ToArray().Concat(new byte[200000]).ToArray()));
         int calls = 0;
         Crypt2.PercentDone count = (int pct, out bool abort) => { calls++; abort = false; }, stop = (int pct, out bool abort) => abort = true;
+        string size = null;
+        Crypt2.ProgressInfo info = (name, value) => size = name + "=" + value;
         c.setPercentDoneCb(count);
+        c.setProgressInfoCb(info);
         Assert.True(c.CkEncryptFile(src, enc));
         Assert.True(calls > 0);
+        Assert.Equal("FileSize=200010", size);
         var t = c.CkDecryptFileAsync(enc, dec);
         Assert.True(t.Run());
         Assert.Equal(true, t.Finish());
@@ -155,6 +159,7 @@ public class Crypt2Tests
         Assert.False(c.CkEncryptFile(Tmp("missing"), enc));
         Assert.Empty(c.ReadFile(Tmp("missing")));
         GC.KeepAlive(count);
+        GC.KeepAlive(info);
         GC.KeepAlive(stop);
         foreach (var f in new[] { src, dec }) File.Delete(f);
     }

@@ -20,7 +20,8 @@ namespace ChilkatMono;
 /// encryption certificates), pbes1 / pbes2 (PbesAlgorithm keyed from PbesPassword, Salt, IterationCount, HashAlgorithm).
 /// CipherMode: cbc, ecb, cfb, ofb, ctr, gcm; chacha20 with "poly1305" is the AEAD. KeyLength in bits.
 /// PaddingScheme (cbc, ecb): 0 PKCS#7, 1 ANSI X9.23, 2 ISO 10126 (random), 3 none, 4 zero bytes, 5 ISO 7816-4.
-/// FirstChunk/LastChunk: a chunk that is not the last keeps the cipher's state for the next call.</summary>
+/// FirstChunk/LastChunk: a chunk that is not the last keeps the cipher's state for the next call.
+/// EncryptSb and DecryptSb append to the BinData / StringBuilder they are given; the *Bd methods replace its bytes.</summary>
 public sealed partial class Crypt2Obj : CkBase
 {
     public string CryptAlgorithm = "aes", CipherMode = "cbc", Charset = "utf-8", EncodingMode = "base64", HashAlgorithm = "sha256",
@@ -194,6 +195,7 @@ public sealed partial class Crypt2Obj : CkBase
     public bool CryptFile(bool enc, string src, string dest)
     {
         using var i = File.OpenRead(src);
+        ProgressInfo("FileSize", i.Length.ToString());
         try
         {
             using var o = File.Create(dest);
@@ -534,7 +536,7 @@ static unsafe class Crypt2Api
     static IntPtr R(IntPtr p, string s) => N.Base(p).Ret(s);
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_getBCryptWorkFactorW")] static int getBCryptWorkFactor(IntPtr p) => O(p).BCryptWorkFactor;
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_putBCryptWorkFactorW")] static void putBCryptWorkFactor(IntPtr p, int v) => O(p).BCryptWorkFactor = v;
-    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_getBlockSizeW")] static int getBlockSize(IntPtr p) => O(p).Do("BlockSize", () => O(p).BlockSize, 1);
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_getBlockSizeW")] static int getBlockSize(IntPtr p) => O(p).BlockSize;
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_getCadesEnabledW")] static int getCadesEnabled(IntPtr p) => O(p).CadesEnabled ? 1 : 0;
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_putCadesEnabledW")] static void putCadesEnabled(IntPtr p, int v) => O(p).CadesEnabled = v != 0;
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_cadesSigPolicyHashW")] static IntPtr cadesSigPolicyHash(IntPtr p) => R(p, O(p).CadesSigPolicyHash);
