@@ -86,16 +86,24 @@ public class Crypt2Tests
         c.SetEncodedAad("686561646572", "hex");
         Assert.Equal("686561646572", c.GetEncodedAad("hex"));
         var enc = c.EncryptStringENC("authenticated");
-        Assert.Equal(26, enc.Length);
         var tag = c.GetEncodedAuthTag("hex");
-        Assert.Equal(32, tag.Length);
+        using var g = new AesGcm(c.SecretKey, 16);
+        byte[] ct = new byte[13], tg = new byte[16];
+        g.Encrypt(c.IV, "authenticated"u8, ct, tg, Convert.FromHexString("686561646572"));
+        Assert.Equal(Convert.ToHexString(ct), enc);
+        Assert.Equal(Convert.ToHexString(tg), tag);
         Assert.Equal("authenticated", c.DecryptStringENC(enc));
-        Assert.True(c.SetEncodedAuthTag("00" + tag[2..], "hex"));
+        Assert.True(c.SetEncodedAuthTag((tag[0] == '0' ? "1" : "0") + tag[1..], "hex"));
         Assert.Null(c.DecryptStringENC(enc));
         c.CryptAlgorithm = "chacha20";
         c.CipherMode = "poly1305";
         enc = c.EncryptStringENC("authenticated");
         Assert.Equal("authenticated", c.DecryptStringENC(enc));
+        // RFC 7539 2.4.2: ChaCha20 from block counter 1
+        var ch = new Crypt2 { CryptAlgorithm = "chacha20", InitialCount = 1, EncodingMode = "hex" };
+        ch.SetEncodedKey("000102030405060708090A0B0C0D0E0F101112131415161718191A1B1C1D1E1F", "hex");
+        ch.SetEncodedIV("000000000000004A00000000", "hex");
+        Assert.StartsWith("6E2E359A2568F98041BA0728DD0D6981", ch.EncryptStringENC("Ladies and Gentlemen of the class of '99: If I could offer you only one tip"));
     }
 
     [Fact]
