@@ -130,6 +130,7 @@ public class Crypt2Tests
         Assert.True(c.EncryptSb(sb, bd));
         Assert.Equal(c.HashBytesENC(c.EncryptString("in a builder")), c.HashBdENC(bd));
         Assert.True(c.EncryptBd(bd));
+        Assert.Equal(c.HashBytesENC(c.EncryptBytes(c.EncryptString("in a builder"))), c.HashBdENC(bd));
         Assert.True(c.DecryptBd(bd));
         var back = new StringBuilder();
         Assert.True(c.DecryptSb(bd, back));
