@@ -2,6 +2,11 @@ using Xunit;
 
 namespace Chilkat.Tests;
 
+[CollectionDefinition("Global", DisableParallelization = true)]
+public class GlobalCollection { }
+
+// Global's settings are the whole process's: these run alone.
+[Collection("Global")]
 public class GlobalTests
 {
     [Fact]
@@ -52,5 +57,34 @@ public class GlobalTests
         Assert.False(glob.SaveLastError(Path.Combine(saved, "no", "such", "dir")));
         Assert.True(glob.EnableDnsCaching);
         Assert.True(glob.DnsClearCache());
+    }
+
+    [Fact]
+    public void GlobalThreadPoolLimitsAndLogsTasks()
+    {
+        var glob = new Global();
+        string log = Path.GetTempFileName();
+        int before = glob.MaxThreads;
+        glob.MaxThreads = 1;
+        glob.ThreadPoolLogPath = log;
+        try
+        {
+            var zip = new Compression { Algorithm = "zlib", EncodingMode = "base64" };
+            var tasks = Enumerable.Range(0, 3).Select(i => zip.CompressStringENCAsync(new string('y', 100000))).ToList();
+            tasks.ForEach(t => t.Run());
+            Assert.True(glob.FinalizeThreadPool());
+            tasks.ForEach(t => Assert.IsType<string>(t.Finish()));
+        }
+        finally
+        {
+            glob.MaxThreads = before;
+            glob.ThreadPoolLogPath = "";
+        }
+        var lines = File.ReadAllLines(log);
+        Assert.Equal(3, lines.Count(l => l.Contains("CompressStringENC started")));
+        // With one thread, each task ends before the next starts.
+        var kinds = lines.Where(l => l.Contains("CompressStringENC")).Select(l => l.Contains("started")).ToList();
+        Assert.Equal(new[] { true, false, true, false, true, false }, kinds);
+        Assert.Contains("thread pool finalized", lines[^1]);
     }
 }

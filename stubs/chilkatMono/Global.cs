@@ -40,8 +40,8 @@ public sealed partial class GlobalObj : CkBase
     public static void Leave(CkTask t)
     {
         var g = I;
-        lock (g) { g.running--; Monitor.PulseAll(g); }
         g.Log($"task {t.Id} {t.Name} ended: {(t.Success ? "success" : "failed")}");
+        lock (g) { g.running--; Monitor.PulseAll(g); }
     }
 
     void Log(string line)

@@ -8,6 +8,7 @@ public sealed partial class TaskChainObj : CkBase
     /// <summary>0 empty, then as CkTask.Status.</summary>
     public volatile int Status;
     volatile bool cancel;
+    string failure;
     CkTask current;
     readonly ManualResetEventSlim done = new(true);
 
@@ -41,7 +42,7 @@ public sealed partial class TaskChainObj : CkBase
         return true;
     }
 
-    public bool RunSynchronously() => Start() && Exec();
+    public bool RunSynchronously() => Start() && (Exec() ? true : throw new InvalidOperationException(failure));
 
     /// <summary>Runs the tasks one after the other; false when one failed or the chain was canceled.</summary>
     bool Exec()
@@ -54,12 +55,13 @@ public sealed partial class TaskChainObj : CkBase
             current = t;
             bool success = t.Exec();
             ok &= success;
-            if (!success) Info($"task {t.Name} failed: {t.LastErrorText}");
+            if (!success) failure ??= $"task {t.Id} failed: {t.LastErrorText}";
             if (!success && StopOnFailedTask) { Status = 5; break; }
         }
         if (cancel) { foreach (var t in Tasks) t.Cancel(); Status = 4; }
         else if (Status == 3) Status = 6;
         done.Set();
+        if (cancel) failure ??= "the chain was canceled";
         return ok && !cancel;
     }
 
