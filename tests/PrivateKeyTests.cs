@@ -36,6 +36,11 @@ public class PrivateKeyTests
             Assert.True(load(k), k.LastErrorText);
             Assert.Equal(want, k.GetPkcs8ENC("base64"));
         }
+        var cert = new System.Security.Cryptography.X509Certificates.CertificateRequest("CN=t", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+            .CreateSelfSigned(DateTimeOffset.Now, DateTimeOffset.Now.AddDays(1));
+        var both = new PrivateKey();
+        Assert.True(both.LoadPem(cert.ExportCertificatePem() + "\n" + pk.GetRsaPem()), both.LastErrorText);
+        Assert.Equal(want, both.GetPkcs8ENC("base64"));
         var bad = new PrivateKey();
         Assert.False(bad.LoadPkcs8Encrypted(pk.GetPkcs8Encrypted("pw"), "wrong"));
         Assert.False(bad.LoadPem(pk.GetPkcs8EncryptedPem("pw")));

@@ -45,6 +45,8 @@ public class SshKeyTests
         string pem = key.ToOpenSshPrivateKey(true);
         Assert.Contains("DEK-Info: AES-128-CBC", pem);
         var pk = new PrivateKey();
+        Assert.False(pk.LoadEncryptedPem(pem, "nope"));
+        Assert.Contains("wrong password", pk.LastErrorText);
         Assert.True(pk.LoadEncryptedPem(pem, "secret"), pk.LastErrorText);
         var back = new SshKey { Password = "wrong" };
         Assert.False(back.FromOpenSshPrivateKey(pem));

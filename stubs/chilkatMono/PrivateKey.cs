@@ -88,21 +88,30 @@ public static class Keys
     public static (string, byte[]) FromPem(string pem) { var f = PemEncoding.Find(pem); return (pem[f.Label], Convert.FromBase64String(pem[f.Base64Data])); }
     public static HashAlgorithmName Hash(string name) => new((name ?? "").Replace("-", "").ToUpperInvariant());
 
-    /// <summary>The PKCS#8 DER of a private key PEM: PKCS#8 (plain or encrypted) by .NET, the older forms (RSA, DSA, EC, DEK-Info encrypted) by BouncyCastle.</summary>
+    /// <summary>The PKCS#8 DER of the first private key in a PEM text: PKCS#8 (plain or encrypted) by .NET, the older forms
+    /// (RSA, DSA, EC, DEK-Info encrypted) by BouncyCastle.</summary>
     public static byte[] PemPrivate(string pem, string pw)
     {
-        if (PemEncoding.TryFind(pem, out var f))
+        for (var rest = pem.AsSpan(); PemEncoding.TryFind(rest, out var f); rest = rest[f.Location.End..])
         {
-            string label = pem[f.Label];
-            var der = Convert.FromBase64String(pem[f.Base64Data]);
+            string label = rest[f.Label].ToString();
+            var der = Convert.FromBase64String(rest[f.Base64Data].ToString());
             if (label == "PRIVATE KEY") return der;
             if (label == "ENCRYPTED PRIVATE KEY")
                 return Pkcs8PrivateKeyInfo.DecryptAndDecode(pw ?? throw new CryptographicException("the PEM is encrypted: a password is needed"), der, out _).Encode();
         }
-        var o = new PemReader(new StringReader(pem), pw == null ? null : new Pw(pw)).ReadObject();
-        var k = (o as AsymmetricCipherKeyPair)?.Private ?? o as AsymmetricKeyParameter;
-        if (k?.IsPrivate != true) throw new CryptographicException("no private key found in the PEM");
-        return PrivateKeyInfoFactory.CreatePrivateKeyInfo(k).GetDerEncoded();
+        var r = new PemReader(new StringReader(pem), pw == null ? null : new Pw(pw));
+        try
+        {
+            for (object o; (o = r.ReadObject()) != null;)
+                if (((o as AsymmetricCipherKeyPair)?.Private ?? o as AsymmetricKeyParameter) is { IsPrivate: true } k)
+                    return PrivateKeyInfoFactory.CreatePrivateKeyInfo(k).GetDerEncoded();
+        }
+        catch (Exception e) when (pw != null)
+        {
+            throw new CryptographicException("cannot decrypt the PEM (wrong password?): " + e.Message);
+        }
+        throw new CryptographicException("no private key found in the PEM");
     }
     sealed class Pw(string p) : IPasswordFinder { public char[] GetPassword() => p.ToCharArray(); }
 
