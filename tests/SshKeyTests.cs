@@ -29,6 +29,9 @@ public class SshKeyTests
         Assert.True(key.IsPrivateKey);
         Assert.Equal(Ed25519Pub, key.ToOpenSshPublicKey() + " made for SshKeyTests");
         Assert.Equal("ssh-ed25519 256 1e:dd:42:6e:a3:19:c0:32:ab:c4:c7:5f:80:85:b6:80", key.GenFingerprint());
+        var again = new SshKey();
+        Assert.True(again.FromOpenSshPrivateKey(key.ToOpenSshPrivateKey(false)) && again.IsPrivateKey, again.LastErrorText);
+        Assert.Equal(key.GenFingerprint(), again.GenFingerprint());
         var pub = new SshKey();
         Assert.True(pub.FromOpenSshPublicKey(Ed25519Pub) && !pub.IsPrivateKey);
         Assert.Equal(("made for SshKeyTests", key.GenFingerprint()), (pub.Comment, pub.GenFingerprint()));

@@ -89,12 +89,16 @@ public sealed partial class SshKeyObj : CkBase
         return true;
     }
 
-    /// <summary>The older OpenSSH PEM (RSA, DSA, EC PRIVATE KEY), encrypted with Password in AES-128-CBC when asked.</summary>
+    /// <summary>The older OpenSSH PEM (RSA, DSA, EC PRIVATE KEY), encrypted with Password in AES-128-CBC when asked;
+    /// Ed25519 keys, which have no such form, as plain openssh-key-v1.</summary>
     public string OpenSshPrivate(bool encrypt)
     {
         var w = new StringWriter();
         var bc = Keys.ToBc(Priv, true);
         var pw = encrypt ? Pw ?? throw new CryptographicException("set Password to encrypt the key") : null;
+        if (bc is Ed25519PrivateKeyParameters)
+            return encrypt ? throw new CryptographicException("an Ed25519 key is written encrypted only by ToPuttyPrivateKey")
+                : Keys.Pem("OPENSSH PRIVATE KEY", OpenSshPrivateKeyUtilities.EncodePrivateKey(bc));
         new PemWriter(w).WriteObject(encrypt ? new MiscPemGenerator(bc, "AES-128-CBC", pw.ToCharArray(), new SecureRandom()) : new MiscPemGenerator(bc));
         return w.ToString();
     }
