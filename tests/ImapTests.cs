@@ -311,6 +311,16 @@ public class ImapTests
         Assert.True(viaSsh.Connect("127.0.0.1") && viaSsh.Login(User, Password));
         Assert.True(viaSsh.SshCloseTunnel());
         Assert.False(viaSsh.SshCloseTunnel());
+
+        var key = new SshKey();
+        Assert.True(key.GenerateRsaKey(2048, 65537));
+        Directory.CreateDirectory("/home/ckimap/.ssh");
+        File.WriteAllText("/home/ckimap/.ssh/authorized_keys", key.ToOpenSshPublicKey() + "\n");
+        var viaKey = new Imap { Port = 1143 };
+        viaKey.SshOpenTunnel("127.0.0.1", 2222);
+        Assert.True(viaKey.SshAuthenticatePk(User, key), viaKey.LastErrorText);
+        Assert.True(viaKey.Connect("127.0.0.1") && viaKey.Login(User, Password));
+        Assert.False(viaKey.SshAuthenticatePk(User, new SshKey()));
         Assert.False(viaSsh.UseSsh(new Ssh()));
         Assert.Contains("not connected", viaSsh.LastErrorText);
         Assert.False(viaSsh.UseSshTunnel(new Socket()));

@@ -28,12 +28,6 @@ public sealed partial class EmailBundleObj
     public EmailBundleObj Fill(IEnumerable<EmailObj> emails) { Emails.AddRange(emails); return this; }
 }
 
-public sealed partial class SshKeyObj
-{
-    public System.Security.Cryptography.AsymmetricAlgorithm Key; // TEMP until keys merges
-    public bool IsPrivate;
-}
-
 public sealed partial class ImapObj : CkBase
 {
     public bool AppendSeen, AutoDownloadAttachments = true, AutoFix = true, KeepSessionLog, PeekMode, PreferIpv6, RequireSslCertVerify, Ssl, StartTls, SslServerCertVerified;
