@@ -164,4 +164,161 @@ public class EmailTests
         Assert.Contains("application/EDIFACT", b.GetMime());
         Assert.Null(b.GetHtmlBody());
     }
+
+    [Fact]
+    public void AttachmentsAreAddedReadChangedSavedAndDropped()
+    {
+        var dir = Dir();
+        var file = Path.Combine(dir, "pic.png");
+        File.WriteAllBytes(file, new byte[] { 137, 80, 78, 71 });
+        var e = Sample();
+        Assert.Equal("image/png", e.AddFileAttachment(file));
+        Assert.True(e.AddFileAttachment2(file, "application/x-mine"));
+        var bd = new BinData();
+        Assert.True(e.AddDataAttachment("d.bin", new byte[] { 9, 8 }));
+        Assert.True(e.AddDataAttachment2("e.bin", new byte[] { 7 }, "application/x-e"));
+        Assert.True(e.AddStringAttachment2("latin.txt", "\u00e9t\u00e9", "iso-8859-1"));
+        Assert.True(e.AddAttachmentBd("bd.dat", bd, "application/octet-stream"));
+        Assert.Null(e.AddFileAttachment(file + ".missing"));
+        Assert.False(e.LastMethodSuccess);
+        var f = new Email();
+        Assert.True(f.SetFromMimeText(e.GetMime()));
+        Assert.Equal(7, f.NumAttachments);
+        Assert.Equal("notes.txt", f.GetAttachmentFilename(0));
+        Assert.Equal("some notes", f.GetAttachmentString(0, "utf-8"));
+        Assert.Equal("some notes\r\n", f.GetAttachmentStringCrLf(0, "utf-8"));
+        Assert.Equal("application/x-mine", f.GetAttachmentContentType(2));
+        Assert.Equal(new byte[] { 9, 8 }, f.GetAttachmentData(3));
+        Assert.Equal(1, f.GetAttachmentSize(4));
+        Assert.Equal(-1, f.GetAttachmentSize(40));
+        Assert.Equal("été", f.GetAttachmentString(5, "iso-8859-1"));
+        Assert.Equal("iso-8859-1", f.GetAttachmentAttr(5, "Content-Type", "charset"));
+        Assert.True(f.GetAttachmentBd(1, bd));
+        f.AddAttachmentHeader(0, "X-Part", "p; q=\"r s\"");
+        Assert.Equal("r s", f.GetAttachmentAttr(0, "X-Part", "q"));
+        Assert.True(f.SetAttachmentFilename(0, "renamed.txt"));
+        Assert.True(f.SetAttachmentDisposition(0, "inline"));
+        Assert.True(f.SetAttachmentCharset(0, "us-ascii"));
+        Assert.Contains("inline", f.GetAttachmentHeader(0, "Content-Disposition"));
+        Assert.True(f.SaveAllAttachments(dir));
+        Assert.Equal("some notes", File.ReadAllText(Path.Combine(dir, "renamed.txt")));
+        f.OverwriteExisting = false;
+        Assert.True(f.SaveAttachedFile(0, dir));
+        Assert.True(File.Exists(Path.Combine(dir, "renamed_1.txt")));
+        Assert.Equal(new byte[] { 137, 80, 78, 71 }, f.GetFileContent(file));
+        Assert.True(f.DropSingleAttachment(1));
+        Assert.False(f.DropSingleAttachment(10));
+        Assert.Equal(6, f.NumAttachments);
+        Assert.True(f.SetAttachmentFilename(0, "c:\\dir\\x.txt"));
+        f.RemoveAttachmentPaths();
+        Assert.Equal("x.txt", f.GetAttachmentFilename(0));
+        f.DropAttachments();
+        Assert.Equal(0, f.NumAttachments);
+        Assert.Equal("hello plain", f.GetPlainTextBody());
+    }
+
+    [Fact]
+    public void AttachmentsZipAndUnzip()
+    {
+        var e = Sample();
+        Assert.True(e.AddDataAttachment("b.bin", new byte[] { 1, 2 }));
+        Assert.True(e.ZipAttachments("all.zip"));
+        Assert.Equal(1, e.NumAttachments);
+        Assert.Equal("application/zip", e.GetAttachmentContentType(0));
+        Assert.True(e.UnzipAttachments());
+        Assert.Equal(2, e.NumAttachments);
+        Assert.Equal("notes.txt", e.GetAttachmentFilename(0));
+        Assert.Equal(new byte[] { 1, 2 }, e.GetAttachmentData(1));
+        Assert.True(e.AddDataAttachment("bad.zip", new byte[] { 1, 2, 3 }));
+        Assert.False(e.UnzipAttachments());
+    }
+
+    [Fact]
+    public void RelatedItemsAreAddedReadSavedAndUnpacked()
+    {
+        var dir = Dir();
+        var file = Path.Combine(dir, "logo.gif");
+        File.WriteAllBytes(file, new byte[] { 71, 73, 70 });
+        var e = new Email();
+        e.SetHtmlBody("<html><img src=\"cid:CID\"><img src=\"style.css\"></html>");
+        var cid = e.AddRelatedFile(file);
+        Assert.False(string.IsNullOrEmpty(cid));
+        e.SetHtmlBody(e.GetHtmlBody().Replace("CID", cid));
+        e.AddRelatedString2("style.css", "body{}", "utf-8");
+        Assert.NotNull(e.AddRelatedData("d.bin", new byte[] { 5 }));
+        Assert.True(e.AddRelatedFile2(file, "img/logo2.gif"));
+        var bd = new BinData();
+        Assert.NotNull(e.AddRelatedBd("bd.bin", bd));
+        Assert.True(e.AddRelatedBd2(bd, "bd2.bin"));
+        e.AddRelatedData2(new byte[] { 6 }, "d2.bin");
+        Assert.NotNull(e.AddRelatedString("s.txt", "abc", "utf-8"));
+        Assert.Null(e.AddRelatedFile(file + ".missing"));
+        var f = new Email();
+        Assert.True(f.SetFromMimeText(e.GetMime()));
+        Assert.Equal(8, f.NumRelatedItems);
+        Assert.Contains("multipart/related", f.GetMime());
+        Assert.Equal(cid, f.GetRelatedContentID(0));
+        Assert.Equal("image/gif", f.GetRelatedContentType(0));
+        Assert.Equal("logo.gif", f.GetRelatedFilename(0));
+        Assert.Equal("style.css", f.GetRelatedContentLocation(1));
+        Assert.Equal("body{}", f.GetRelatedString(1, "utf-8"));
+        Assert.Equal("body{}\r\n", f.GetRelatedStringCrLf(1, "utf-8"));
+        Assert.Equal(new byte[] { 5 }, f.GetRelatedData(2));
+        Assert.Equal("utf-8", f.GetRelatedAttr(1, "Content-Type", "charset"));
+        f.AddRelatedHeader(2, "X-R", "v");
+        Assert.Contains("X-R: v", f.GetMime());
+        Assert.True(f.SetRelatedFilename(2, "data.bin"));
+        Assert.True(f.SaveRelatedItem(2, dir));
+        Assert.Equal(new byte[] { 5 }, File.ReadAllBytes(Path.Combine(dir, "data.bin")));
+        Assert.True(f.UnpackHtml(Path.Combine(dir, "out"), "page.html", "parts"));
+        var html = File.ReadAllText(Path.Combine(dir, "out", "page.html"));
+        Assert.Contains("src=\"parts/logo.gif\"", html);
+        Assert.Contains("src=\"parts/style.css\"", html);
+        Assert.True(File.Exists(Path.Combine(dir, "out", "parts", "logo.gif")));
+        var page = Encoding.UTF8.GetString(f.AspUnpack2("p_", Path.Combine(dir, "asp"), "/img", true));
+        Assert.Contains("src=\"/img/p_logo.gif\"", page);
+        Assert.True(File.Exists(Path.Combine(dir, "asp", "p_logo.gif")));
+        Assert.True(f.AspUnpack("q_", Path.Combine(dir, "asp"), "/i/", false));
+        Assert.Contains("/i/q_logo.gif", f.GetHtmlBody());
+        var mht = f.CreateTempMht("page.html");
+        Assert.EndsWith(".mht", mht);
+        Assert.True(new Email().LoadEml(mht));
+        Assert.NotEqual(f.GenerateFilename(), f.GenerateFilename());
+        f.DropRelatedItem(0);
+        Assert.Equal(7, f.NumRelatedItems);
+        f.DropRelatedItems();
+        Assert.Equal(0, f.NumRelatedItems);
+        Assert.DoesNotContain("multipart/related", f.GetMime());
+        Assert.False(new Email().UnpackHtml(dir, "x.html", "p"));
+    }
+
+    [Fact]
+    public void AttachedMessagesDigestsAndReports()
+    {
+        var inner = Sample();
+        var e = new Email();
+        e.Body = "see attached";
+        Assert.True(e.AttachMessage(inner.GetMimeBinary()));
+        Assert.False(e.AttachMessage(new byte[0]));
+        Assert.Equal(1, e.NumAttachedMessages);
+        Assert.Equal(0, e.NumAttachments);
+        var m = e.GetAttachedMessage(0);
+        Assert.Equal("Grüße", m.Subject);
+        Assert.Equal(1, m.NumAttachments);
+        Assert.StartsWith("=-", e.GetAttachedMessageAttr(0, "Content-Type", "boundary"));
+        Assert.Null(e.GetAttachedMessage(3));
+        e.RemoveAttachedMessage(0);
+        Assert.Equal(0, e.NumAttachedMessages);
+        Assert.True(e.AttachMessage(inner.GetMimeBinary()));
+        Assert.True(e.AttachMessage(inner.GetMimeBinary()));
+        e.RemoveAttachedMessages();
+        Assert.Equal(0, e.NumAttachedMessages);
+
+        var digest = "Subject: d\r\nMIME-Version: 1.0\r\nContent-Type: multipart/digest; boundary=b\r\n\r\n--b\r\n\r\nSubject: one\r\n\r\n1\r\n--b\r\n\r\nSubject: two\r\n\r\n2\r\n--b--\r\n";
+        var d = new Email();
+        Assert.True(d.SetFromMimeText(digest));
+        Assert.Equal(2, d.NumDigests);
+        Assert.Equal("two", d.GetDigest(1).Subject);
+        Assert.Equal(0, d.NumAttachedMessages);
+    }
 }
