@@ -45,6 +45,11 @@ public sealed class MhtSite : IDisposable
                     c.Response.StatusCode = 401;
                     c.Response.AddHeader("WWW-Authenticate", "Basic realm=\"t\"");
                 }
+                else if (path == "/slow.html")
+                {
+                    System.Threading.Tasks.Task.Delay(3000).ContinueWith(_ => c.Response.Close());
+                    continue;
+                }
                 else if (Files.TryGetValue(path == "/secret.html" ? "/page.html" : path, out var f))
                 {
                     c.Response.ContentType = f.Type;
@@ -122,12 +127,15 @@ public class MhtTests : IClassFixture<MhtSite>
         Assert.Contains("Content-Location: " + site.Url + "s.css", mht);
 
         m.RestoreDefaults();
+        var after = Path.Combine(Dir(), "after.html");
+        m.DebugHtmlAfter = after;
         m.ExcludeImagesMatching("*/img/*");
         m.AddExternalStyleSheet(site.Url + "s.css");
         mht = m.HtmlToMHT("<html><head></head><body><img src=\"" + site.Url + "bg.gif\"></body></html>");
         Assert.Contains("Content-Location: " + site.Url + "bg.gif", mht);
         Assert.Contains("Content-Location: " + site.Url + "s.css", mht);
         Assert.DoesNotContain("Content-Location: " + site.Url + "img/b.png", mht);
+        Assert.StartsWith($"<html><head><link rel=\"stylesheet\" type=\"text/css\" href=\"{site.Url}s.css\">", File.ReadAllText(after));
 
         var d = Dir();
         File.WriteAllText(Path.Combine(d, "p.html"), "<img src=\"x.png\"><img src=\"" + site.Url + "bg.gif\">");
@@ -179,6 +187,33 @@ public class MhtTests : IClassFixture<MhtSite>
         Assert.Contains("HTTP 404", m.LastErrorText);
         Assert.Null(m.GetMHT(Path.Combine(Dir(), "none.html")));
         Assert.False(m.LastMethodSuccess);
+    }
+
+    [Fact]
+    public void ProxyAndReadTimeoutApply()
+    {
+        var tl = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        tl.Start();
+        string seen = null;
+        var proxy = System.Threading.Tasks.Task.Run(() =>
+        {
+            using var c = tl.AcceptTcpClient();
+            var s = c.GetStream();
+            var r = new StreamReader(s);
+            seen = r.ReadLine();
+            while (r.ReadLine() is { Length: > 0 }) { }
+            s.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html\r\nContent-Length: 14\r\nConnection: close\r\n\r\n<p>proxied</p>"));
+        });
+        var m = new Mht();
+        m.Proxy = "127.0.0.1:" + ((IPEndPoint)tl.LocalEndpoint).Port;
+        Assert.Contains("<p>proxied</p>", m.GetMHT("http://mht.invalid/p.html"));
+        Assert.Equal("GET http://mht.invalid/p.html HTTP/1.1", seen);
+        tl.Stop();
+
+        var t = new Mht();
+        t.ReadTimeout = 1;
+        Assert.Null(t.GetMHT(site.Url + "slow.html"));
+        Assert.Contains("Timeout", t.LastErrorText);
     }
 
     [Fact]

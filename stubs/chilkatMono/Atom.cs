@@ -206,7 +206,7 @@ static unsafe class AtomApi
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_getLinkHrefW")] static IntPtr getLinkHref(IntPtr p, IntPtr rel) => N.Str<AtomObj>(p, o => o.LinkHref(N.S(rel)));
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_getPersonInfoW")] static IntPtr getPersonInfo(IntPtr p, IntPtr tag, int i, IntPtr tag2) => N.Str<AtomObj>(p, o => o.PersonInfo(N.S(tag), i, N.S(tag2)));
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_getTopAttrW")] static IntPtr getTopAttr(IntPtr p, IntPtr a) => N.Str<AtomObj>(p, o => o.Attr(o.Root, N.S(a)));
-    [UnmanagedCallersOnly(EntryPoint = "CkAtomU_HasElementW")] static int HasElement(IntPtr p, IntPtr tag) => N.Obj<AtomObj>(p).Count(N.S(tag)) > 0 ? 1 : 0;
+    [UnmanagedCallersOnly(EntryPoint = "CkAtomU_HasElementW")] static int HasElement(IntPtr p, IntPtr tag) => N.I<AtomObj>(p, o => o.Count(N.S(tag)) > 0 ? 1 : 0);
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_LoadXmlW")] static int LoadXml(IntPtr p, IntPtr xml) => N.B<AtomObj>(p, o => o.LoadXml(N.S(xml)));
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_NewEntryW")] static void NewEntry(IntPtr p) => N.V<AtomObj>(p, o => o.New("entry"));
     [UnmanagedCallersOnly(EntryPoint = "CkAtomU_NewFeedW")] static void NewFeed(IntPtr p) => N.V<AtomObj>(p, o => o.New("feed"));

@@ -94,7 +94,8 @@ public sealed partial class MhtObj : CkBase
         if (!eml) root.ContentLocation = page ?? (string.IsNullOrEmpty(O.BaseUrl) ? null : b);
         var m = new MimeMessage { Date = DateTimeOffset.Now };
         m.Headers.Remove(HeaderId.From);
-        m.Subject = WebUtility.HtmlDecode(Regex.Match(html, @"<title[^>]*>(.*?)</title", Ic | RegexOptions.Singleline).Groups[1].Value).Trim();
+        var title = WebUtility.HtmlDecode(Regex.Match(html, @"<title[^>]*>(.*?)</title", Ic | RegexOptions.Singleline).Groups[1].Value).Trim();
+        if (title != "") m.Subject = title;
         if (eml && job.Parts.Count == 0) m.Body = root;
         else
         {
