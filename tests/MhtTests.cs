@@ -125,6 +125,11 @@ public class MhtTests : IClassFixture<MhtSite>
         Assert.DoesNotContain("j.js", mht);
         Assert.DoesNotContain("Content-Location: " + site.Url + "img/a.png", mht);
         Assert.Contains("Content-Location: " + site.Url + "s.css", mht);
+        Assert.Contains("Content-Disposition: inline; filename=s.css", mht);
+        m.UseInline = false;
+        Assert.Contains("Content-Disposition: attachment; filename=s.css", m.GetMHT(site.Url + "page.html"));
+        m.UseFilename = false;
+        Assert.DoesNotContain("Content-Disposition", m.GetMHT(site.Url + "page.html"));
 
         m.RestoreDefaults();
         var after = Path.Combine(Dir(), "after.html");

@@ -85,7 +85,7 @@ public sealed partial class AtomObj : CkBase
     }
 
     /// <summary>Dates in: RFC 3339 or RFC 822; stored as RFC 3339 (UTC).</summary>
-    public static string Rfc3339(DateTime utc) => XmlConvert.ToString(utc, XmlDateTimeSerializationMode.Utc);
+    public static string Rfc3339(DateTime utc) => utc.ToUniversalTime().ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", System.Globalization.CultureInfo.InvariantCulture);
     public static DateTime ParseDate(string s)
     {
         s = (s ?? "").Trim();
