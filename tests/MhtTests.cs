@@ -235,7 +235,7 @@ public class MhtTests : IClassFixture<MhtSite>
         m.UpdateCache = false;
         m.FetchFromCache = true;
         int before = site.Requests;
-        Assert.Contains("PNG-B".Length > 0 ? "Content-Location: " + site.Url + "img/b.png" : "", m.GetMHT(site.Url + "page.html"));
+        Assert.Contains("Content-Location: " + site.Url + "img/b.png", m.GetMHT(site.Url + "page.html"));
         Assert.Equal(before, site.Requests);
         Assert.Contains("fresh", m.GetMHT(site.Url + "nostore.html"));
         Assert.Equal(before + 1, site.Requests);
