@@ -3,6 +3,7 @@ namespace ChilkatMono;
 
 public sealed partial class OAuth2Obj : CkBase
 {
+    public string AccessToken = "";
 }
 
 static unsafe class OAuth2Api
@@ -25,8 +26,8 @@ static unsafe class OAuth2Api
     [UnmanagedCallersOnly(EntryPoint = "CkOAuth2U_setFnProgressInfoW")] static void setFnProgressInfo(IntPtr p, IntPtr f) => N.Base(p).ProgressInfoFn = f;
     [UnmanagedCallersOnly(EntryPoint = "CkOAuth2U_setFnTaskIdCompletedW")] static void setFnTaskIdCompleted(IntPtr p, IntPtr f) => N.Base(p).TaskIdCompletedFn = f;
     [UnmanagedCallersOnly(EntryPoint = "CkOAuth2U_setFnTextDataW")] static void setFnTextData(IntPtr p, IntPtr f) => N.Base(p).TextDataFn = f;
-    // TODO CkOAuth2U_accessTokenW: IntPtr(IntPtr)
-    // TODO CkOAuth2U_putAccessTokenW: void(IntPtr,string)
+    [UnmanagedCallersOnly(EntryPoint = "CkOAuth2U_accessTokenW")] static IntPtr accessToken(IntPtr p) => N.Base(p).Ret(N.Obj<OAuth2Obj>(p).AccessToken);
+    [UnmanagedCallersOnly(EntryPoint = "CkOAuth2U_putAccessTokenW")] static void putAccessToken(IntPtr p, IntPtr v) => N.Obj<OAuth2Obj>(p).AccessToken = N.S(v) ?? "";
     // TODO CkOAuth2U_accessTokenResponseW: IntPtr(IntPtr)
     // TODO CkOAuth2U_getAuthFlowStateW: int(IntPtr)
     // TODO CkOAuth2U_authorizationEndpointW: IntPtr(IntPtr)
