@@ -193,6 +193,39 @@ public class RestTests
     }
 
     [Fact]
+    public void StreamsRequestAndResponseBodies()
+    {
+        using var w = new Web();
+        var rest = Connected(w);
+        var src = new Stream();
+        src.SetSourceString("streamed body", "utf-8");
+        Assert.EndsWith("\nstreamed body", rest.FullRequestStream("POST", "/s", src));
+        Assert.Contains("Transfer-Encoding: chunked", rest.LastRequestHeader);
+        rest.StreamNonChunked = true;
+        src.SetSourceString("whole body", "utf-8");
+        Assert.True(rest.SendReqStreamBody("POST", "/s", src));
+        Assert.Contains("Content-Length: 10", rest.LastRequestHeader);
+        var dst = new Stream();
+        Assert.True(rest.ReadRespBodyStream(dst, true));
+        Assert.EndsWith("\nwhole body", dst.ReadString());
+
+        var sink = new Stream();
+        Assert.True(rest.SetResponseBodyStream(200, true, sink));
+        Assert.Equal("", rest.FullRequestNoBody("GET", "/to-stream"));
+        Assert.StartsWith("GET /to-stream\n", sink.ReadString());
+        Assert.StartsWith("GET /redirect\n", rest.FullRequestNoBody("GET", "/redirect"));
+        rest.ClearResponseBodyStream();
+
+        rest.PartSelector = "1";
+        var part = new Stream();
+        part.SetSourceString("part from stream", "utf-8");
+        Assert.True(rest.SetMultipartBodyStream(part));
+        rest.PartSelector = "";
+        Assert.Contains("\r\n\r\npart from stream\r\n--", rest.FullRequestMultipart("POST", "/m"));
+        Assert.False(rest.SendReqStreamBody("POST", "/s", null));
+    }
+
+    [Fact]
     public void SendsThenReadsInTwoPhases()
     {
         using var w = new Web();

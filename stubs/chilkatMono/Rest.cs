@@ -37,6 +37,7 @@ public sealed partial class RestObj : CkBase
     System.Net.Sockets.Socket sock;
     StreamObj respStream;
     int respStreamStatus;
+    bool respCharset;
 
     // The connection
     public bool Connect(string host, int port, bool tls, bool autoReconnect)
@@ -344,19 +345,34 @@ public sealed partial class RestObj : CkBase
     public bool SendMultipart(string verb, string path) { var b = MultipartBody(out var ct); return Send(verb, path, b, null, ct); }
 
     /// <summary>The end of a whole request: the header, then the body (into the response body stream when its status came).</summary>
-    public byte[] Finish() => ReadResponseHeader() == respStreamStatus && respStream != null ? ToStream(respStream) : ReadBody();
+    public byte[] Finish() => ReadResponseHeader() == respStreamStatus && respStream != null ? ToStream(respStream, respCharset) ? Array.Empty<byte>() : null : ReadBody();
     public string FinishText() { Finish(); return Resp.Text; }
 
-    public byte[] ToStream(StreamObj s)
+    /// <summary>Reads the body into a Stream as it comes, then closes the stream's writing end.</summary>
+    public bool ToStream(StreamObj s, bool autoCharset)
     {
-        var ms = new MemoryStream();
-        ReadBody(ms);
-        s.WriteBytes(ms.ToArray());
+        if (headerDue) ReadResponseHeader();
+        if (autoCharset && Resp.Charset != "") s.StringCharset = Resp.Charset;
+        ReadBody(new Sink(s));
         s.WriteClose();
-        return Array.Empty<byte>();
+        return true;
     }
 
-    public bool SetResponseBodyStream(int status, StreamObj s) { (respStreamStatus, respStream) = (status, s ?? throw new ArgumentNullException("responseStream")); return true; }
+    sealed class Sink(StreamObj s) : System.IO.Stream
+    {
+        public override void Write(byte[] b, int o, int n) => s.WriteBytes(b[o..(o + n)]);
+        public override bool CanRead => false;
+        public override bool CanSeek => false;
+        public override bool CanWrite => true;
+        public override long Length => throw new NotSupportedException();
+        public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override void Flush() { }
+        public override int Read(byte[] b, int o, int n) => throw new NotSupportedException();
+        public override long Seek(long o, SeekOrigin r) => throw new NotSupportedException();
+        public override void SetLength(long v) => throw new NotSupportedException();
+    }
+
+    public bool SetResponseBodyStream(int status, bool autoCharset, StreamObj s) { (respStreamStatus, respCharset, respStream) = (status, autoCharset, s ?? throw new ArgumentNullException("responseStream")); return true; }
     public void ClearResponseBodyStream() => respStream = null;
 
     public UrlObj Redirect()
@@ -450,8 +466,8 @@ static unsafe class RestApi
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBdAsyncW")] static IntPtr ReadRespBdAsync(IntPtr p, IntPtr bd) { var d = N.Ref<BinDataObj>(bd); return A(p, o => ToBd(o.ReadBody(), d)); }
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyBinaryW")] static int ReadRespBodyBinary(IntPtr p, IntPtr d) => N.Bytes<RestObj>(p, d, o => o.ReadBody());
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyBinaryAsyncW")] static IntPtr ReadRespBodyBinaryAsync(IntPtr p) => A(p, o => o.ReadBody());
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamW")] static int ReadRespBodyStream(IntPtr p, IntPtr s, int cs) => N.B<RestObj>(p, o => o.ToStream(Strm(s)) != null);
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamAsyncW")] static IntPtr ReadRespBodyStreamAsync(IntPtr p, IntPtr s, int cs) { var c = N.Ref<StreamObj>(s); return A(p, o => o.ToStream(c ?? Strm(0)) != null); }
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamW")] static int ReadRespBodyStream(IntPtr p, IntPtr s, int cs) => N.B<RestObj>(p, o => o.ToStream(Strm(s), cs != 0));
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamAsyncW")] static IntPtr ReadRespBodyStreamAsync(IntPtr p, IntPtr s, int cs) { var c = N.Ref<StreamObj>(s); return A(p, o => o.ToStream(c ?? Strm(0), cs != 0)); }
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_readRespBodyStringW")] static IntPtr readRespBodyString(IntPtr p) => N.Str<RestObj>(p, o => { o.ReadBody(); return o.Resp.Text; });
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStringAsyncW")] static IntPtr ReadRespBodyStringAsync(IntPtr p) => A(p, o => { o.ReadBody(); return o.Resp.Text; });
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadResponseHeaderW")] static int ReadResponseHeader(IntPtr p) => N.I<RestObj>(p, o => o.ReadResponseHeader(), -1);
@@ -493,7 +509,7 @@ static unsafe class RestApi
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetMultipartBodySbW")] static int SetMultipartBodySb(IntPtr p, IntPtr sb) => N.B<RestObj>(p, o => o.SetBody(o.Text(Sb(sb).Text)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetMultipartBodyStreamW")] static int SetMultipartBodyStream(IntPtr p, IntPtr s) => N.B<RestObj>(p, o => o.SetBody(null, Strm(s)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetMultipartBodyStringW")] static int SetMultipartBodyString(IntPtr p, IntPtr t) => N.B<RestObj>(p, o => o.SetBody(o.Text(N.S(t))));
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetResponseBodyStreamW")] static int SetResponseBodyStream(IntPtr p, int st, int cs, IntPtr s) => N.B<RestObj>(p, o => o.SetResponseBodyStream(st, N.Ref<StreamObj>(s)));
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetResponseBodyStreamW")] static int SetResponseBodyStream(IntPtr p, int st, int cs, IntPtr s) => N.B<RestObj>(p, o => o.SetResponseBodyStream(st, cs != 0, N.Ref<StreamObj>(s)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_UseConnectionW")] static int UseConnection(IntPtr p, IntPtr s, int auto) => N.B<RestObj>(p, o => o.UseConnection(N.Ref<SocketObj>(s), auto != 0));
 
     static StreamObj Strm(IntPtr s) => N.Ref<StreamObj>(s) ?? throw new ArgumentNullException("stream");
