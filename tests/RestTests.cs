@@ -145,10 +145,38 @@ public class RestTests
         rest.PartSelector = "";
         rest.ClearAllParts();
         Assert.Null(rest.FullRequestMultipart("POST", "/m"));
+    }
 
-        Assert.True(rest.SetAuthAws(new AuthAws()));
-        Assert.Null(rest.FullRequestNoBody("GET", "/p"));
-        Assert.Contains("AuthAws object holds no credentials", rest.LastErrorText);
+    [Fact]
+    public void SignsWithWhatTheProviderObjectsHold()
+    {
+        using var w = new Web();
+        var rest = Connected(w);
+        rest.AddQueryParam("b", "2 3");
+        Assert.True(rest.SetAuthOAuth1(new OAuth1(), false));
+        var auth = rest.FullRequestNoBody("GET", "/o").Split('\n')[1];
+        var op = System.Text.RegularExpressions.Regex.Matches(auth, "(\\w+)=\"([^\"]*)\"").ToDictionary(m => m.Groups[1].Value, m => Uri.UnescapeDataString(m.Groups[2].Value));
+        var sig = op["oauth_signature"];
+        op.Remove("oauth_signature");
+        op["b"] = "2 3";
+        var norm = string.Join("&", op.Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value)).Order(StringComparer.Ordinal));
+        var baseString = $"GET&{Uri.EscapeDataString($"http://127.0.0.1:{w.Port}/o")}&{Uri.EscapeDataString(norm)}";
+        Assert.Equal(Convert.ToBase64String(HMACSHA1.HashData("&"u8.ToArray(), Encoding.UTF8.GetBytes(baseString))), sig);
+        rest.SetAuthOAuth1(new OAuth1(), true);
+        Assert.Matches("^GET /o\\?b=2%203&oauth_consumer_key=&.*&oauth_signature=.*\nAuth=\n", rest.FullRequestNoBody("GET", "/o"));
+
+        rest.SetAuthAws(new AuthAws());
+        Assert.Matches("Auth=AWS4-HMAC-SHA256 Credential=/\\d{8}/us-east-1/s3/aws4_request, SignedHeaders=host;x-amz-content-sha256;x-amz-date, Signature=[0-9a-f]{64}\n", rest.FullRequestNoBody("GET", "/a"));
+        Assert.Contains("x-amz-content-sha256: e3b0c44298fc1c149afbf4c8996fb92427ae41e4649b934ca495991b7852b855", rest.LastRequestHeader);
+        rest.SetAuthAzureStorage(new AuthAzureStorage());
+        Assert.Matches("Auth=SharedKey :[A-Za-z0-9+/]{43}=\n", rest.FullRequestString("PUT", "/c", "x"));
+        Assert.Contains("x-ms-version: ", rest.LastRequestHeader);
+        rest.SetAuthAzureSas(new AuthAzureSAS());
+        Assert.Contains($"Auth=SharedAccessSignature sr=http%3A%2F%2F127.0.0.1%3A{w.Port}%2Fs&sig=", rest.FullRequestNoBody("GET", "/s"));
+        rest.SetAuthGoogle(new AuthGoogle());
+        Assert.Null(rest.FullRequestNoBody("GET", "/g"));
+        Assert.Contains("AuthGoogle object holds no access token", rest.LastErrorText);
+        Assert.False(rest.SetAuthAzureAD(null));
     }
 
     [Fact]

@@ -20,6 +20,12 @@ public sealed class RestPart
     public void Set(string name, string value) { Remove(name); Headers.Add(new(name, value)); }
 }
 
+// What the provider objects hold: no file calls a member to set it, so a request is signed with these values.
+public sealed partial class OAuth1Obj { public string ConsumerKey = "", ConsumerSecret = "", Token = "", TokenSecret = ""; }
+public sealed partial class AuthAwsObj { public string AccessKey = "", SecretKey = "", Region = "us-east-1", ServiceName = "s3"; }
+public sealed partial class AuthAzureStorageObj { public string Account = "", AccessKey = "", XMsVersion = "2021-08-06"; }
+public sealed partial class AuthAzureSASObj { public string AccessKey = "", KeyName = "", Resource = ""; public int TokenExpireSecs = 3600; }
+
 public sealed partial class RestObj : CkBase
 {
     public string Host = "", Authorization = "", PartSelector = "", LastRequestStartLine = "", LastRequestHeader = "";
@@ -30,6 +36,7 @@ public sealed partial class RestObj : CkBase
     readonly RestPart root = new();
     readonly List<KeyValuePair<string, string>> query = new();
     object auth;
+    bool oauth1Header;
     string hostname, verb;
     int port;
     bool tls, autoReconnect, headerDue, bodyDue;
@@ -137,7 +144,7 @@ public sealed partial class RestObj : CkBase
     }
     public bool RemoveQueryParam(string name) { query.RemoveAll(q => q.Key == name); return true; }
     public bool ClearAllQueryParams() { query.Clear(); return true; }
-    public bool SetAuth(object a) { auth = a ?? throw new ArgumentNullException("authProvider"); return true; }
+    public bool SetAuth(object a, bool header = true) { (auth, oauth1Header) = (a ?? throw new ArgumentNullException("authProvider"), header); return true; }
     public bool ClearAuth() { auth = null; return true; }
     public bool SetBody(byte[] b, StreamObj s = null) { var p = Part(); (p.Body, p.Stream) = (b, s); return true; }
 
@@ -156,13 +163,58 @@ public sealed partial class RestObj : CkBase
         return true;
     }
 
-    string AuthHeader() => auth switch
+    /// <summary>The Authorization for the provider set by SetAuth*, signed over the request; adds the headers it signs
+    /// (AWS, Azure) or, for OAuth 1 with useQueryParams, its parameters to the target instead.</summary>
+    string Sign(string verb, string path, ref string target, List<KeyValuePair<string, string>> hs, byte[] body, bool streamed, bool form)
     {
-        (string u, string pw) => "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(u + ":" + pw)),
-        OAuth2Obj o => "Bearer " + (string.IsNullOrEmpty(o.AccessToken) ? throw new InvalidOperationException("the OAuth2 object has no access token") : o.AccessToken),
-        CkBase o => throw new InvalidOperationException($"the {o.GetType().Name[..^3]} object holds no credentials to sign with (no member sets them)"),
-        _ => string.IsNullOrEmpty(Authorization) ? null : Authorization,
-    };
+        static string Hex(byte[] b) => Convert.ToHexStringLower(b);
+        static byte[] U(string s) => Encoding.UTF8.GetBytes(s ?? "");
+        var parts = target.Split('?', 2);
+        var q = (parts.Length > 1 ? parts[1].Split('&', StringSplitOptions.RemoveEmptyEntries) : Array.Empty<string>()).Select(kv => kv.Split('=', 2))
+            .Select(kv => new KeyValuePair<string, string>(Uri.UnescapeDataString(kv[0]), kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "")).Concat(form ? query : Enumerable.Empty<KeyValuePair<string, string>>());
+        string Sorted(IEnumerable<KeyValuePair<string, string>> ps) => string.Join("&", ps.Select(p => (k: Esc(p.Key), v: Esc(p.Value))).OrderBy(p => p.k, StringComparer.Ordinal).ThenBy(p => p.v, StringComparer.Ordinal).Select(p => p.k + "=" + p.v));
+        string url = $"{(tls ? "https" : "http")}://{Host.ToLowerInvariant()}{parts[0]}";
+        var now = DateTime.UtcNow;
+        switch (auth)
+        {
+            case (string u, string pw): return "Basic " + Convert.ToBase64String(U(u + ":" + pw));
+            case OAuth2Obj o: return "Bearer " + (o.AccessToken != "" ? o.AccessToken : throw new InvalidOperationException("the OAuth2 object has no access token"));
+            case AuthAzureADObj or AuthGoogleObj: throw new InvalidOperationException($"the {auth.GetType().Name[..^3]} object holds no access token (no member sets one)");
+            case OAuth1Obj o:
+                var op = new List<KeyValuePair<string, string>> { new("oauth_consumer_key", o.ConsumerKey), new("oauth_nonce", Hex(RandomNumberGenerator.GetBytes(16))),
+                    new("oauth_signature_method", "HMAC-SHA1"), new("oauth_timestamp", new DateTimeOffset(now).ToUnixTimeSeconds().ToString()), new("oauth_version", "1.0") };
+                if (o.Token != "") op.Add(new("oauth_token", o.Token));
+                op.Add(new("oauth_signature", Convert.ToBase64String(HMACSHA1.HashData(U(Esc(o.ConsumerSecret) + "&" + Esc(o.TokenSecret)), U($"{verb.ToUpperInvariant()}&{Esc(url)}&{Esc(Sorted(q.Concat(op)))}")))));
+                if (!oauth1Header) { target += (parts.Length > 1 ? "&" : "?") + Query(op); return null; }
+                return "OAuth " + string.Join(", ", op.Select(p => $"{Esc(p.Key)}=\"{Esc(p.Value)}\""));
+            case AuthAwsObj a:
+                string amz = now.ToString("yyyyMMddTHHmmssZ"), hash = streamed ? "UNSIGNED-PAYLOAD" : Hex(SHA256.HashData(body ?? Array.Empty<byte>()));
+                string scope = $"{amz[..8]}/{a.Region}/{a.ServiceName}/aws4_request", signed = "host;x-amz-content-sha256;x-amz-date";
+                hs.Add(new("x-amz-content-sha256", hash));
+                hs.Add(new("x-amz-date", amz));
+                var k = U("AWS4" + a.SecretKey);
+                foreach (var x in new[] { amz[..8], a.Region, a.ServiceName, "aws4_request" }) k = HMACSHA256.HashData(k, U(x));
+                string creq = $"{verb}\n{parts[0]}\n{Sorted(q)}\nhost:{Host}\nx-amz-content-sha256:{hash}\nx-amz-date:{amz}\n\n{signed}\n{hash}";
+                string sts = $"AWS4-HMAC-SHA256\n{amz}\n{scope}\n{Hex(SHA256.HashData(U(creq)))}";
+                return $"AWS4-HMAC-SHA256 Credential={a.AccessKey}/{scope}, SignedHeaders={signed}, Signature={Hex(HMACSHA256.HashData(k, U(sts)))}";
+            case AuthAzureStorageObj a:
+                hs.Add(new("x-ms-date", now.ToString("r")));
+                hs.Add(new("x-ms-version", a.XMsVersion));
+                string H(string n) => hs.FirstOrDefault(h => h.Key.Equals(n, StringComparison.OrdinalIgnoreCase)).Value ?? "";
+                string ms = string.Concat(hs.Where(h => h.Key.StartsWith("x-ms-", StringComparison.OrdinalIgnoreCase)).Select(h => (k: h.Key.ToLowerInvariant(), v: h.Value.Trim()))
+                    .OrderBy(h => h.k, StringComparer.Ordinal).Select(h => $"{h.k}:{h.v}\n"));
+                string res = $"/{a.Account}{parts[0]}" + string.Concat(q.GroupBy(p => p.Key.ToLowerInvariant()).OrderBy(g => g.Key, StringComparer.Ordinal)
+                    .Select(g => $"\n{g.Key}:{string.Join(",", g.Select(p => p.Value).Order(StringComparer.Ordinal))}"));
+                string len = body?.Length > 0 ? body.Length.ToString() : "";
+                string azs = string.Join("\n", verb, H("Content-Encoding"), H("Content-Language"), len, H("Content-MD5"), H("Content-Type"), "",
+                    H("If-Modified-Since"), H("If-Match"), H("If-None-Match"), H("If-Unmodified-Since"), H("Range"), ms + res);
+                return $"SharedKey {a.Account}:{Convert.ToBase64String(HMACSHA256.HashData(Convert.FromBase64String(a.AccessKey), U(azs)))}";
+            case AuthAzureSASObj a:
+                string sr = Esc((a.Resource != "" ? a.Resource : url).ToLowerInvariant()), se = (new DateTimeOffset(now).ToUnixTimeSeconds() + a.TokenExpireSecs).ToString();
+                return $"SharedAccessSignature sr={sr}&sig={Esc(Convert.ToBase64String(HMACSHA256.HashData(U(a.AccessKey), U(sr + "\n" + se))))}&se={se}&skn={a.KeyName}";
+            default: return string.IsNullOrEmpty(Authorization) ? null : Authorization;
+        }
+    }
 
     Encoding ReqCharset(RestPart p) => N.Charset(HttpResponseObj.Attr(p.Get("Content-Type"), "charset"));
     public byte[] Text(string s) => ReqCharset(root).GetBytes(s ?? throw new ArgumentNullException("body"));
@@ -227,7 +279,7 @@ public sealed partial class RestObj : CkBase
         var hs = new List<KeyValuePair<string, string>> { new("Host", string.IsNullOrEmpty(Host) ? hostname : Host) };
         hs.AddRange(root.Headers.Where(h => contentType == null || !h.Key.Equals("Content-Type", StringComparison.OrdinalIgnoreCase)));
         if (contentType != null) hs.Add(new("Content-Type", contentType));
-        if (AuthHeader() is string a) hs.Add(new("Authorization", a));
+        if (Sign(verb, path, ref target, hs, body, src != null, form) is string a) hs.Add(new("Authorization", a));
         if (src != null) hs.Add(new("Transfer-Encoding", "chunked"));
         else if (body != null || verb is "POST" or "PUT" or "PATCH") hs.Add(new("Content-Length", (body?.Length ?? 0).ToString()));
         LastRequestStartLine = $"{verb} {target} HTTP/1.1";
@@ -502,7 +554,7 @@ static unsafe class RestApi
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthAzureStorageW")] static int SetAuthAzureStorage(IntPtr p, IntPtr a) => N.B<RestObj>(p, o => o.SetAuth(N.Ref<AuthAzureStorageObj>(a)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthBasicW")] static int SetAuthBasic(IntPtr p, IntPtr u, IntPtr pw) => N.B<RestObj>(p, o => o.SetAuth((N.S(u) ?? "", N.S(pw) ?? "")));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthGoogleW")] static int SetAuthGoogle(IntPtr p, IntPtr a) => N.B<RestObj>(p, o => o.SetAuth(N.Ref<AuthGoogleObj>(a)));
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth1W")] static int SetAuthOAuth1(IntPtr p, IntPtr a, int q) => N.B<RestObj>(p, o => o.SetAuth(N.Ref<OAuth1Obj>(a)));
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth1W")] static int SetAuthOAuth1(IntPtr p, IntPtr a, int q) => N.B<RestObj>(p, o => o.SetAuth(N.Ref<OAuth1Obj>(a), q == 0));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetAuthOAuth2W")] static int SetAuthOAuth2(IntPtr p, IntPtr a) => N.B<RestObj>(p, o => o.SetAuth(N.Ref<OAuth2Obj>(a)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetMultipartBodyBdW")] static int SetMultipartBodyBd(IntPtr p, IntPtr bd) => N.B<RestObj>(p, o => o.SetBody(Bd(bd).Data));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_SetMultipartBodyBinaryW")] static int SetMultipartBodyBinary(IntPtr p, IntPtr d) => N.B<RestObj>(p, o => o.SetBody(N.Data(d)));
