@@ -272,7 +272,8 @@ public class RestTests
         Assert.StartsWith("GET /chunked\n", sb.GetAsString());
         Assert.True(rest.SendReqFormUrlEncoded("POST", "/f"));
         Assert.Equal(200, rest.ReadResponseHeader());
-        Assert.NotNull(rest.ReadRespBodyString());
+        Assert.True(rest.SendReqNoBody("GET", "/unread"));
+        Assert.StartsWith("GET /next\n", rest.FullRequestNoBody("GET", "/next"));
     }
 
     [Fact]

@@ -66,7 +66,7 @@ public sealed partial class RestObj : CkBase
         var s = new System.Net.Sockets.Socket(SocketType.Stream, ProtocolType.Tcp);
         try
         {
-            if (!s.ConnectAsync(addrs, port).Wait(IdleTimeoutMs > 0 ? IdleTimeoutMs : -1)) throw new TimeoutException($"connecting to {hostname}:{port} timed out");
+            if (!s.ConnectAsync(addrs, port).Wait(IdleTimeoutMs > 0 ? IdleTimeoutMs : -1)) { s.Dispose(); throw new TimeoutException($"connecting to {hostname}:{port} timed out"); }
         }
         catch (AggregateException e) when (e.InnerException is SocketException se)
         {
@@ -274,6 +274,8 @@ public sealed partial class RestObj : CkBase
     {
         if (string.IsNullOrEmpty(verb) || string.IsNullOrEmpty(path)) throw new ArgumentException("the HTTP verb and the path are required");
         if (src != null && StreamNonChunked) (body, src) = (StreamBytes(src), null);
+        if (conn != null && headerDue) ReadResponseHeader();
+        if (conn != null && bodyDue) ReadBody(System.IO.Stream.Null);
         Ready();
         string target = form || query.Count == 0 ? path : path + (path.Contains('?') ? "&" : "?") + Query(query);
         var hs = new List<KeyValuePair<string, string>> { new("Host", string.IsNullOrEmpty(Host) ? hostname : Host) };
@@ -283,8 +285,7 @@ public sealed partial class RestObj : CkBase
         if (src != null) hs.Add(new("Transfer-Encoding", "chunked"));
         else if (body != null || verb is "POST" or "PUT" or "PATCH") hs.Add(new("Content-Length", (body?.Length ?? 0).ToString()));
         LastRequestStartLine = $"{verb} {target} HTTP/1.1";
-        LastRequestHeader = string.Join("\r\n", hs.Where(h => !h.Key.Equals("Content-Length", StringComparison.OrdinalIgnoreCase) || body != null || src == null)
-            .Select(h => h.Key + ": " + Fold(h.Key, h.Value)));
+        LastRequestHeader = string.Join("\r\n", hs.Select(h => h.Key + ": " + Fold(h.Key, h.Value)));
         var head = Encoding.UTF8.GetBytes(LastRequestStartLine + "\r\n" + LastRequestHeader + "\r\n\r\n");
         if (VerboseLogging) Info(LastRequestStartLine);
         (this.verb, headerDue, bodyDue) = (verb, true, false);
@@ -364,7 +365,7 @@ public sealed partial class RestObj : CkBase
         {
             long total = -1, done = 0;
             bool chunked = Resp.Field("Transfer-Encoding")?.Contains("chunked", StringComparison.OrdinalIgnoreCase) == true;
-            if (verb == "HEAD" || Resp.StatusCode is 204 or 304) total = 0;
+            if (verb.Equals("HEAD", StringComparison.OrdinalIgnoreCase) || Resp.StatusCode is 204 or 304) total = 0;
             else if (!chunked && long.TryParse(Resp.Field("Content-Length"), out long n)) total = n;
             if (chunked)
             {
