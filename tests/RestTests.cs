@@ -106,13 +106,20 @@ public class RestTests
     public void BuildsHeadersQueryFormMultipartAndAuth()
     {
         using var w = new Web();
-        var rest = Connected(w);
+        var rest = Connected(w, true);
         rest.AddHeader("X-Custom", "v1");
         rest.AddQueryParam("q", "a b&c");
         rest.AddQueryParams("x=1&y=2");
         rest.RemoveQueryParam("y");
         rest.SetAuthBasic("u", "p");
         Assert.StartsWith("GET /p?q=a%20b%26c&x=1\nAuth=Basic dTpw\nCT=\nX=v1\n", rest.FullRequestNoBody("GET", "/p"));
+        rest.AddHeader("X-Custom", "h\u00e9llo " + new string('w', 80));
+        Assert.Contains("\nX==?utf-8?", rest.FullRequestNoBody("GET", "/p"));
+        rest.AllowHeaderFolding = true;
+        rest.FullRequestNoBody("GET", "/p");
+        Assert.Matches("X-Custom: .{1,68}\r\n \\S", rest.LastRequestHeader);
+        rest.AllowHeaderFolding = false;
+        rest.AddHeader("X-Custom", "v1");
 
         rest.ClearAllQueryParams();
         rest.AddQueryParam("name", "J D");
@@ -315,6 +322,13 @@ public class RestTests
         Assert.Equal("Wed, 21 Oct 2026 07:28:00 GMT", resp.GetCookieExpiresStr(0));
         Assert.Null(resp.GetCookieName(1));
         Assert.EndsWith("line1\nline2", resp.BodyStr);
+        Assert.NotEqual("", resp.DateStr);
+        Assert.StartsWith(resp.Header + "\r\n\r\nPOST /t", resp.FullMime);
+        Assert.Contains("Auth=3D\nCT=3D", resp.BodyQP);
+        var sb = new Chilkat.StringBuilder();
+        Assert.True(resp.GetBodySb(sb));
+        Assert.Equal(resp.BodyStr, sb.GetAsString());
+        Assert.Equal("X-Echo", resp.GetHeaderName(Enumerable.Range(0, resp.NumHeaderFields).Single(i => resp.GetHeaderValue(i) == "yes")));
         var path = Path.Combine(Path.GetTempPath(), $"rest-{Guid.NewGuid()}.txt");
         Assert.True(resp.SaveBodyText(true, path));
         Assert.EndsWith("line1\r\nline2", File.ReadAllText(path));
@@ -322,6 +336,10 @@ public class RestTests
         Assert.False(resp.SaveBodyBinary(Path.Combine(path, "no", "dir")));
         Assert.Equal("x y", resp.UrlEncParamValue("a=1&b=x%20y", "b"));
         Assert.Null(resp.UrlEncParamValue("a=1", "b"));
+        var redirect = rest.FullRequestNoBodyAsync("GET", "/redirect");
+        redirect.Finish();
+        Assert.True(resp.LoadTaskResult(redirect));
+        Assert.Equal((302, "/moved?x=1"), (resp.StatusCode, resp.FinalRedirectUrl));
     }
 
     [Fact]
