@@ -14,7 +14,8 @@ public class StreamTests
         File.WriteAllBytes(src, Enumerable.Range(0, 250).Select(i => (byte)i).ToArray());
         var s = new Stream { SourceFile = src, SourceFilePartSize = 100, SourceFilePart = 3, DefaultChunkSize = 16, SinkFile = dst };
         var pct = new List<int>();
-        s.setPercentDoneCb((int p, out bool abort) => { pct.Add(p); abort = false; });
+        Stream.PercentDone progress = (int p, out bool abort) => { pct.Add(p); abort = false; };
+        s.setPercentDoneCb(progress);
         Assert.True(s.RunStream(), s.LastErrorText);
         Assert.Equal(Enumerable.Range(200, 50).Select(i => (byte)i), File.ReadAllBytes(dst));
         Assert.Equal(50, s.NumReceived);
@@ -33,6 +34,7 @@ public class StreamTests
         var missing = new Stream { SourceFile = src + ".none", SinkFile = dst };
         Assert.False(missing.RunStream());
         Assert.Contains("Could not find file", missing.LastErrorText);
+        GC.KeepAlive(progress);
     }
 
     [Fact]
@@ -48,6 +50,13 @@ public class StreamTests
         Assert.Equal(new byte[] { 0x47, 0x72, 0xFC, 0xDF, 0x65 }, c.ReadBytes());
         Assert.True(c.EndOfStream);
         Assert.False(c.CanRead);
+
+        // ReadBytes takes one chunk of a file source; ReadString takes all the rest.
+        string txt = Temp(".txt");
+        File.WriteAllText(txt, new string('x', 40));
+        var f = new Stream { SourceFile = txt, DefaultChunkSize = 16 };
+        Assert.Equal(16, f.ReadBytes().Length);
+        Assert.Equal(new string('x', 24), f.ReadString());
 
         var bytes = new Stream();
         Assert.True(bytes.SetSourceBytes(new byte[] { 1, 2, 3 }));
@@ -105,10 +114,13 @@ public class StreamTests
     public void ReadsWaitForDataAndTimeOut()
     {
         var s = new Stream { ReadTimeoutMs = 300 };
+        Assert.False(s.DataAvailable);
         s.WriteString("abc");
+        Assert.True(s.DataAvailable);
         Assert.Empty(s.ReadNBytes(5));
         Assert.Equal(1, s.ReadFailReason);
         Assert.Equal("abc", s.ReadString());
+        Assert.False(s.DataAvailable);
 
         // A blocked read gets data written later by another thread.
         var later = new Thread(() => { Thread.Sleep(100); s.WriteString("def\r\n"); });
@@ -123,7 +135,8 @@ public class StreamTests
         string dst = Temp(".out");
         var s = new Stream { SinkFile = dst };
         var done = new List<int>();
-        s.setTaskIdCompletedCb(id => done.Add(id));
+        Stream.TaskIdCompleted completed = id => { lock (done) done.Add(id); };
+        s.setTaskIdCompletedCb(completed);
         Task run = s.RunStreamAsync();
         Assert.True(run.Run());
         Task w = s.WriteStringAsync("from a task;");
@@ -133,6 +146,7 @@ public class StreamTests
         Assert.Equal(true, run.Finish());
         Assert.Equal("from a task;from this thread", File.ReadAllText(dst));
         Assert.Equal(2, done.Count);
+        GC.KeepAlive(completed);
 
         var r = new Stream();
         r.SetSourceString("x=1\r\n", "utf-8");
@@ -145,8 +159,10 @@ public class StreamTests
     {
         var s = new Stream { DefaultChunkSize = 10, SinkFile = Temp(".out") };
         s.SetSourceBytes(new byte[100]);
-        s.setPercentDoneCb((int p, out bool abort) => abort = p >= 30);
+        Stream.PercentDone stop = (int p, out bool abort) => abort = p >= 30;
+        s.setPercentDoneCb(stop);
         Assert.False(s.RunStream());
+        GC.KeepAlive(stop);
         Assert.Contains("aborted", s.LastErrorText);
         Assert.Equal(30, s.NumSent);
     }
