@@ -340,6 +340,7 @@ public class RestTests
         redirect.Finish();
         Assert.True(resp.LoadTaskResult(redirect));
         Assert.Equal((302, "/moved?x=1"), (resp.StatusCode, resp.FinalRedirectUrl));
+        Assert.False((bool)new Rest().SendReqNoBodyAsync("GET", "/").Finish());
     }
 
     [Fact]

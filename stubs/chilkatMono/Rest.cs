@@ -574,15 +574,13 @@ static unsafe class RestApi
     static bool FullSb(RestObj o, string v, string u, StringBuilderObj q, StringBuilderObj r) => ToSb(o.Send(v, u, o.Text((q ?? Sb(0)).Text)) ? o.FinishText() : null, r ?? Sb(0));
 
     /// <summary>A task running a Rest method; the finished task keeps the HTTP response for HttpResponse.LoadTaskResult.</summary>
-    static IntPtr A(IntPtr p, Func<RestObj, object> f, [CallerMemberName] string m = "")
+    static IntPtr A(IntPtr p, Func<RestObj, object> f, [CallerMemberName] string m = "") { CkTask t = null; var h = N.Async<RestObj>(p, o => Keep(t, o, f), m); t = N.Ref<CkTask>(h); return h; }
+    static IntPtr A(IntPtr p, Func<RestObj, bool> f, [CallerMemberName] string m = "") { CkTask t = null; var h = N.Async<RestObj>(p, o => Keep(t, o, f), m); t = N.Ref<CkTask>(h); return h; }
+    static IntPtr A(IntPtr p, Func<RestObj, int> f, [CallerMemberName] string m = "") { CkTask t = null; var h = N.Async<RestObj>(p, o => Keep(t, o, f), m); t = N.Ref<CkTask>(h); return h; }
+
+    static R Keep<R>(CkTask t, RestObj o, Func<RestObj, R> f)
     {
-        CkTask t = null;
-        var h = N.Async<RestObj>(p, o =>
-        {
-            try { return f(o); }
-            finally { var r = new HttpResponseObj(); r.CopyFrom(o.Resp); HttpResponseObj.Tasks.AddOrUpdate(t, r); }
-        }, m);
-        t = N.Ref<CkTask>(h);
-        return h;
+        try { return f(o); }
+        finally { var r = new HttpResponseObj(); r.CopyFrom(o.Resp); HttpResponseObj.Tasks.AddOrUpdate(t, r); }
     }
 }
