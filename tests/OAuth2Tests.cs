@@ -99,6 +99,19 @@ public class OAuth2Tests
         Assert.False(pkce.Monitor());
         Assert.Contains("400", pkce.FailureInfo);
 
+        var busy = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        busy.Start();
+        int port = ((IPEndPoint)busy.LocalEndpoint).Port;
+        var ranged = Configured(s, false);
+        (ranged.ListenPort, ranged.ListenPortRangeEnd) = (port, port + 20);
+        Assert.DoesNotContain($"%3A{port}%2F", ranged.StartAuth());
+        OAuth2.AbortCheck stop = (out bool abort) => abort = true;
+        ranged.setAbortCheckCb(stop);
+        Assert.False(ranged.Monitor());
+        Assert.Contains("aborted", ranged.LastErrorText);
+        busy.Stop();
+        GC.KeepAlive(stop);
+
         Assert.True(plain.Cancel());
         Assert.False(plain.Monitor());
         Assert.Equal(5, plain.AuthFlowState);

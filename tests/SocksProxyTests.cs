@@ -90,6 +90,11 @@ public class SocksProxyTests
         Assert.Equal(new byte[] { 5, 0xFF }, Read(c, 2));
         Assert.False(proxy.WaitForConnection(50));
         Assert.Contains("no client connected", proxy.LastErrorText);
+        SocksProxy.AbortCheck stop = (out bool abort) => abort = true;
+        proxy.setAbortCheckCb(stop);
+        Assert.False(proxy.WaitForConnection(0));
+        Assert.Contains("aborted", proxy.LastErrorText);
+        GC.KeepAlive(stop);
 
         var (open, c2) = Start(new byte[] { 5, 1, 0, 5, 1, 0, 1, 127, 0, 0, 1 }.Concat(Port(Web.FreePort())).ToArray());
         open.AllowUnauthenticatedSocks5 = true;

@@ -25,6 +25,9 @@ public sealed partial class OAuth2Obj : CkBase
     TcpListener listener;
     System.Net.Sockets.Socket conn;
 
+    /// <summary>The class has no HeartbeatMs property: AbortCheck fires every 100 ms while Monitor waits.</summary>
+    public OAuth2Obj() => HeartbeatMs = 100;
+
     public string StartAuth()
     {
         foreach (var (v, n) in new[] { (AuthorizationEndpoint, "AuthorizationEndpoint"), (TokenEndpoint, "TokenEndpoint"), (ClientId, "ClientId") })

@@ -27,6 +27,9 @@ public sealed partial class SocksProxyObj : CkBase
     byte[] methods;
     bool requestRead;
 
+    /// <summary>The class has no HeartbeatMs property: AbortCheck fires every 100 ms while WaitForConnection waits.</summary>
+    public SocksProxyObj() => HeartbeatMs = 100;
+
     public bool ConnectionPending => client != null || listener?.Pending() == true;
 
     public bool Initialize(int port)
