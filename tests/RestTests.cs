@@ -72,6 +72,8 @@ public class RestTests
         once.Disconnect(100);
         Assert.Null(once.FullRequestNoBody("GET", "/c"));
         Assert.Contains("not connected", once.LastErrorText);
+        Assert.False(once.UseConnection(new Socket(), false));
+        Assert.Contains("the Socket is not connected", once.LastErrorText);
 
         Assert.False(once.Connect("127.0.0.1", Web.FreePort(), false, false));
         Assert.Equal(4, once.ConnectFailReason);
