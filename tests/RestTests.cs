@@ -355,8 +355,12 @@ public class RestTests
         bool abort = false;
         Rest.PercentDone pd = (int p, out bool a) => { pcts.Add(p); a = abort; };
         Rest.ProgressInfo pi = (n, v) => names.Add(n);
+        Rest.TextData td = t => names.Add("text:" + t);
         rest.setPercentDoneCb(pd);
         rest.setProgressInfoCb(pi);
+        rest.setTextDataCb(td);
+        Assert.Equal("GET /small\n", rest.FullRequestNoBody("GET", "/small")[..11]);
+        Assert.StartsWith("text:GET /small\n", names[^1]);
         Assert.NotNull(rest.FullRequestNoBody("GET", "/big"));
         Assert.Equal(100, pcts[^1]);
         Assert.Contains("SendRequest", names);
@@ -370,5 +374,6 @@ public class RestTests
         Assert.Contains("aborted", rest.LastErrorText);
         GC.KeepAlive(pd);
         GC.KeepAlive(pi);
+        GC.KeepAlive(td);
     }
 }

@@ -399,7 +399,9 @@ public sealed partial class RestObj : CkBase
 
     /// <summary>The end of a whole request: the header, then the body (into the response body stream when its status came).</summary>
     public byte[] Finish() => ReadResponseHeader() == respStreamStatus && respStream != null ? ToStream(respStream, respCharset) ? Array.Empty<byte>() : null : ReadBody();
-    public string FinishText() { Finish(); return Resp.Text; }
+    public string FinishText() { Finish(); return BodyText(); }
+    /// <summary>The response body as text (by its charset), also handed to TextData.</summary>
+    public string BodyText() { var t = Resp.Text; TextData(t); return t; }
 
     /// <summary>Reads the body into a Stream as it comes, then closes the stream's writing end.</summary>
     public bool ToStream(StreamObj s, bool autoCharset)
@@ -521,12 +523,12 @@ static unsafe class RestApi
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyBinaryAsyncW")] static IntPtr ReadRespBodyBinaryAsync(IntPtr p) => A(p, o => o.ReadBody());
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamW")] static int ReadRespBodyStream(IntPtr p, IntPtr s, int cs) => N.B<RestObj>(p, o => o.ToStream(Strm(s), cs != 0));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStreamAsyncW")] static IntPtr ReadRespBodyStreamAsync(IntPtr p, IntPtr s, int cs) { var c = N.Ref<StreamObj>(s); return A(p, o => o.ToStream(c ?? Strm(0), cs != 0)); }
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_readRespBodyStringW")] static IntPtr readRespBodyString(IntPtr p) => N.Str<RestObj>(p, o => { o.ReadBody(); return o.Resp.Text; });
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStringAsyncW")] static IntPtr ReadRespBodyStringAsync(IntPtr p) => A(p, o => { o.ReadBody(); return o.Resp.Text; });
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_readRespBodyStringW")] static IntPtr readRespBodyString(IntPtr p) => N.Str<RestObj>(p, o => { o.ReadBody(); return o.BodyText(); });
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespBodyStringAsyncW")] static IntPtr ReadRespBodyStringAsync(IntPtr p) => A(p, o => { o.ReadBody(); return o.BodyText(); });
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadResponseHeaderW")] static int ReadResponseHeader(IntPtr p) => N.I<RestObj>(p, o => o.ReadResponseHeader(), -1);
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadResponseHeaderAsyncW")] static IntPtr ReadResponseHeaderAsync(IntPtr p) => A(p, o => o.ReadResponseHeader());
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespSbW")] static int ReadRespSb(IntPtr p, IntPtr sb) => N.B<RestObj>(p, o => { o.ReadBody(); return ToSb(o.Resp.Text, N.Ref<StringBuilderObj>(sb)); });
-    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespSbAsyncW")] static IntPtr ReadRespSbAsync(IntPtr p, IntPtr sb) { var r = N.Ref<StringBuilderObj>(sb); return A(p, o => { o.ReadBody(); return ToSb(o.Resp.Text, r); }); }
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespSbW")] static int ReadRespSb(IntPtr p, IntPtr sb) => N.B<RestObj>(p, o => { o.ReadBody(); return ToSb(o.BodyText(), N.Ref<StringBuilderObj>(sb)); });
+    [UnmanagedCallersOnly(EntryPoint = "CkRestU_ReadRespSbAsyncW")] static IntPtr ReadRespSbAsync(IntPtr p, IntPtr sb) { var r = N.Ref<StringBuilderObj>(sb); return A(p, o => { o.ReadBody(); return ToSb(o.BodyText(), r); }); }
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_RedirectUrlW")] static IntPtr RedirectUrl(IntPtr p) => N.Out<RestObj>(p, o => o.Redirect());
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_RemoveHeaderW")] static int RemoveHeader(IntPtr p, IntPtr n) => N.B<RestObj>(p, o => o.RemoveHeader(N.S(n)));
     [UnmanagedCallersOnly(EntryPoint = "CkRestU_RemoveQueryParamW")] static int RemoveQueryParam(IntPtr p, IntPtr n) => N.B<RestObj>(p, o => o.RemoveQueryParam(N.S(n)));
