@@ -321,4 +321,128 @@ public class EmailTests
         Assert.Equal("two", d.GetDigest(1).Subject);
         Assert.Equal(0, d.NumAttachedMessages);
     }
+
+    [Fact]
+    public void ReplyForwardDsnAndMdn()
+    {
+        var e = Sample();
+        e.AddHeaderField("Message-ID", "<m1@example.com>");
+        var r = e.CreateReply();
+        Assert.Equal("Re: Grüße", r.Subject);
+        Assert.Equal("ann@example.com", r.GetToAddr(0));
+        Assert.Equal("<m1@example.com>", r.GetHeaderField("In-Reply-To"));
+        Assert.Equal(0, r.NumAttachments);
+        Assert.Equal("hello plain", r.GetPlainTextBody());
+        Assert.Equal("Re: Grüße", r.CreateReply().Subject);
+        var f = e.CreateForward();
+        Assert.Equal("Fwd: Grüße", f.Subject);
+        Assert.Equal(0, f.NumTo);
+        Assert.Equal(1, f.NumAttachments);
+
+        var dsn = e.CreateDsn("Could not deliver.", "<s><Reporting-MTA>dns; mx.example.com</Reporting-MTA><Final-Recipient>rfc822; bob@example.com</Final-Recipient><Action>failed</Action><Status>5.1.1</Status></s>", true);
+        Assert.True(dsn.IsMultipartReport());
+        Assert.Equal("failed", dsn.GetDeliveryStatusInfo("Action"));
+        Assert.Equal("dns; mx.example.com", dsn.GetDeliveryStatusInfo("Reporting-MTA"));
+        Assert.Null(dsn.GetDeliveryStatusInfo("Nope"));
+        Assert.NotNull(dsn.GetDsnFinalRecipients());
+        Assert.Equal(2, dsn.NumReports);
+        Assert.Contains("Status: 5.1.1", dsn.GetReport(0));
+        Assert.Contains("Subject:", dsn.GetReport(1));
+        Assert.Equal("ann@example.com", dsn.GetToAddr(0));
+        var full = e.CreateDsn("x", "<s><Final-Recipient>rfc822; b@x.org</Final-Recipient></s>", false);
+        Assert.Equal(1, full.NumAttachedMessages);
+        Assert.Null(e.CreateDsn("x", "<unclosed>", false));
+
+        e.ReturnReceipt = true;
+        var mdn = e.CreateMdn("Read.", "<f><Disposition>manual-action/MDN-sent-manually; displayed</Disposition></f>", true);
+        Assert.Equal("Read: Grüße", mdn.Subject);
+        Assert.Contains("message/disposition-notification", mdn.GetMime());
+        Assert.Contains("displayed", mdn.GetReport(0));
+    }
+
+    [Fact]
+    public void XmlFormRoundTrips()
+    {
+        var e = Sample();
+        Assert.True(e.AttachMessage(Sample().GetMimeBinary()));
+        Assert.True(e.AddDataAttachment("b.bin", new byte[] { 0, 255 }));
+        var xml = e.GetXml();
+        Assert.Contains("<body>hello plain</body>", xml);
+        var f = new Email();
+        Assert.True(f.SetFromXmlText(xml));
+        Assert.Equal("Grüße", f.Subject);
+        Assert.Equal(e.GetHtmlBody(), f.GetHtmlBody());
+        Assert.Equal(new byte[] { 0, 255 }, f.GetAttachmentData(1));
+        Assert.Equal("Grüße", f.GetAttachedMessage(0).Subject);
+        var path = Path.Combine(Dir(), "e.xml");
+        Assert.True(f.SaveXml(path));
+        var g = new Email();
+        Assert.True(g.LoadXml(path));
+        Assert.Equal(xml, g.GetXml());
+        Assert.True(g.LoadXmlString(xml));
+        Assert.False(g.LoadXmlString("<html/>"));
+        Assert.Contains("not the XML form", g.LastErrorText);
+    }
+
+    [Fact]
+    public void AesPasswordEncryption()
+    {
+        var e = Sample();
+        Assert.False(e.AesDecrypt("pw"));
+        Assert.True(e.AesEncrypt("secret"));
+        Assert.DoesNotContain("hello plain", e.GetMime());
+        var f = new Email();
+        Assert.True(f.SetFromMimeText(e.GetMime()));
+        Assert.False(f.AesDecrypt("wrong"));
+        Assert.True(f.AesDecrypt("secret"));
+        Assert.Equal("hello plain", f.GetPlainTextBody());
+        Assert.Equal(1, f.NumAttachments);
+    }
+
+    [Fact]
+    public void EncodedWordsReplacePatternsAndAnalysis()
+    {
+        var e = new Email();
+        Assert.Equal("=?utf-8?B?w6k=?=", e.BEncodeString("é", "utf-8"));
+        Assert.Equal("=?iso-8859-1?Q?a_=E9=3D?=", e.QEncodeString("a é=", "iso-8859-1"));
+        Assert.Equal("=?utf-8?B?AQI=?=", e.BEncodeBytes(new byte[] { 1, 2 }, "utf-8"));
+        Assert.Equal("=?utf-8?Q?=01A?=", e.QEncodeBytes(new byte[] { 1, 65 }, "utf-8"));
+        Assert.Null(e.BEncodeString("x", "no-such-charset"));
+
+        e.Subject = "Hi NAME";
+        e.Body = "Dear NAME,";
+        Assert.True(e.SetReplacePattern("NAME", "Ann"));
+        Assert.True(e.SetReplacePattern("NAME", "Bob"));
+        Assert.False(e.SetReplacePattern("", "x"));
+        Assert.Equal(1, e.NumReplacePatterns);
+        Assert.Equal("NAME", e.GetReplacePattern(0));
+        Assert.Equal("Bob", e.GetReplaceString(0));
+        Assert.Equal("Bob", e.GetReplaceString2("NAME"));
+        Assert.Null(e.GetReplaceString2("OTHER"));
+        var sent = new Email();
+        Assert.True(sent.SetFromMimeText(e.GetMime()));
+        Assert.Equal("Hi Bob", sent.Subject);
+        Assert.Equal("Dear Bob,", sent.Body.TrimEnd());
+        Assert.Equal("Dear NAME,", e.Body);
+
+        var a = Sample();
+        var b = a.Clone();
+        Assert.Equal(a.ComputeGlobalKey("hex", false), b.ComputeGlobalKey("hex", false));
+        Assert.Equal(16, a.ComputeGlobalKey("hex", true).Length);
+        b.AddHeaderField("Message-ID", "<other@x>");
+        Assert.NotEqual(a.ComputeGlobalKey("hex", false), b.ComputeGlobalKey("hex", false));
+        Assert.Equal(a.ComputeGlobalKey2("base64", false), b.ComputeGlobalKey2("base64", false));
+        b.Body = "changed";
+        Assert.NotEqual(a.ComputeGlobalKey2("base64", false), b.ComputeGlobalKey2("base64", false));
+        Assert.Null(a.ComputeGlobalKey("", false));
+
+        var s = new Email();
+        s.Subject = "[SPAM] ***SPAM*** Offer";
+        s.AddHeaderField("X-Spam-Flag", "YES");
+        s.UnSpamify();
+        Assert.Equal("Offer", s.Subject);
+        Assert.Null(s.GetHeaderField("X-Spam-Flag"));
+        s.SetHtmlBody("<a href=\"https://Shop.Example.com/x\">x</a> <a href='http://b.org:8080'>");
+        Assert.NotNull(s.GetLinkedDomains());
+    }
 }

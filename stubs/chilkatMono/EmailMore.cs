@@ -86,13 +86,13 @@ public sealed partial class EmailObj
 
     static XElement Xml(string tag, IEnumerable<Header> headers, MimeEntity body)
     {
-        var x = new XElement(tag, new XElement("header", headers.Select(h => new XElement("field", new XAttribute("name", h.Field),
+        var x = new XElement(tag, new XElement("header", headers.Where(h => body is not MimePart || h.Id != HeaderId.ContentTransferEncoding).Select(h => new XElement("field", new XAttribute("name", h.Field),
             Regex.Replace(Encoding.UTF8.GetString(h.RawValue), @"\r?\n(?=[ \t])", "").Trim()))));
         switch (body)
         {
             case Multipart m: x.Add(m.Select(c => Xml("part", c.Headers, c))); break;
             case MessagePart mp: x.Add(Xml("email", mp.Message.Headers.Concat(mp.Message.Body?.Headers ?? Enumerable.Empty<Header>()), mp.Message.Body)); break;
-            case TextPart t: x.Add(new XElement("body", t.Text)); break;
+            case MimePart t when t.ContentType.IsMimeType("text", "*"): x.Add(new XElement("body", Str(t))); break;
             case MimePart p: x.Add(new XElement("body", new XAttribute("encoding", "base64"), Convert.ToBase64String(Data(p)))); break;
         }
         return x;
