@@ -118,8 +118,8 @@ public class EmailTests
         var dt = e.GetDt();
         var f = new Email();
         Assert.True(f.SetDt(dt));
-        Assert.Equal(e.GetDt() is not null, true);
-        Assert.Contains("01 Dec 2020", f.EmailDateStr.Replace(" 10:", " 10:"));
+        Assert.Equal(e.LocalDateStr, f.LocalDateStr);
+        Assert.NotEqual(e.LocalDateStr, new Email().LocalDateStr);
         e.EmailDateStr = "not a date";
         Assert.False(e.LastMethodSuccess);
         e.ReturnReceipt = true;
@@ -155,8 +155,10 @@ public class EmailTests
         Assert.Equal("déjà", e.GetPlainTextBody());
         Assert.Equal(Encoding.Latin1.GetBytes("déjà"), e.GetMbPlainTextBody("iso-8859-1"));
         Assert.Contains("charset=iso-8859-1", e.GetMime());
-        Assert.Equal(1, e.GetNumPartsOfType("text/*", false, true) - 1);
-        Assert.Equal("some notes", e.GetNthTextPartOfType(0, "text/plain", false, false) == "déjà" ? e.GetNthTextPartOfType(1, "text/plain", false, false) : "");
+        Assert.Equal(2, e.GetNumPartsOfType("text/*", false, true));
+        Assert.Equal(2, e.GetNumPartsOfType("text/plain", false, false));
+        Assert.Equal(1, e.GetNumPartsOfType("text/plain", true, false));
+        Assert.Equal("some notes", e.GetNthTextPartOfType(1, "text/plain", false, false));
         var b = new Email();
         Assert.True(b.SetBinaryBody(new byte[] { 1, 2, 3 }, "application/octet-stream", "attachment", "x.bin"));
         Assert.Equal(new byte[] { 1, 2, 3 }, b.GetNthBinaryPartOfType(0, "application/*", false, false));
