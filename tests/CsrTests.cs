@@ -19,7 +19,7 @@ public class CsrTests
         var csr = new Csr { CommonName = "www.example.test", Country = "DE", State = "Bavaria", Locality = "Munich", Company = "Example AG", CompanyDivision = "IT", EmailAddress = "admin@example.test" };
         string pem = csr.GenCsrPem(Key());
         var req = CertificateRequest.LoadSigningRequestPem(pem, HashAlgorithmName.SHA256);
-        Assert.Equal("C=DE, S=Bavaria, L=Munich, O=Example AG, OU=IT, CN=www.example.test, E=admin@example.test", req.SubjectName.Name);
+        Assert.Equal("E=admin@example.test, CN=www.example.test, OU=IT, O=Example AG, L=Munich, S=Bavaria, C=DE", req.SubjectName.Name);
         Assert.Equal(TestCerts.Leaf.PublicKey.ExportSubjectPublicKeyInfo(), req.PublicKey.ExportSubjectPublicKeyInfo());
 
         var bd = new BinData();

@@ -36,7 +36,7 @@ public sealed partial class CsrObj : CkBase
     {
         if (Fields.Count == 0) throw new InvalidOperationException("no subject field is set");
         var b = new X500DistinguishedNameBuilder();
-        foreach (var f in Fields.OrderBy(f => Array.IndexOf(Order, f.Key) is var i && i < 0 ? 99 : i))
+        foreach (var f in Fields.OrderByDescending(f => Array.IndexOf(Order, f.Key) is var i && i < 0 ? 99 : i)) // the builder writes the last added first
             b.Add(f.Key, f.Value.Value, f.Value.Type ?? (f.Key is C ? UniversalTagNumber.PrintableString : f.Key is Email ? UniversalTagNumber.IA5String : UniversalTagNumber.UTF8String));
         return key switch
         {
