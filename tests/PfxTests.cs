@@ -79,7 +79,7 @@ public class PfxTests
         Assert.Single(PemCerts(certsOnly));
         Assert.Contains("BEGIN PRIVATE KEY", pfx.ToPem());
         Assert.Null(pfx.ToPemEx(false, false, false, false, "rc5", "pw"));
-        Assert.Contains("unknown encryption algorithm", pfx.LastErrorText);
+        Assert.Contains("unknown", pfx.LastErrorText);
     }
 
     static X509Certificate2Collection PemCerts(string pem) { var c = new X509Certificate2Collection(); c.ImportFromPem(pem); return c; }

@@ -64,7 +64,7 @@ public sealed partial class JavaKeyStoreObj : CkBase
         return plain;
     }
 
-    public AsymmetricAlgorithm KeyOf(Entry e, string pw) => e.Key ?? CertUtil.LoadPkcs8(Unprotect(e.Protected, pw));
+    public AsymmetricAlgorithm KeyOf(Entry e, string pw) => e.Key ?? Keys.FromPkcs8(Unprotect(e.Protected, pw));
 
     public bool AddKey(string alias, AsymmetricAlgorithm key, List<X509Certificate2> chain, string pw)
     {
@@ -139,7 +139,7 @@ public sealed partial class JavaKeyStoreObj : CkBase
         }
         if (VerifyKeyedDigest && !SHA1.HashData([.. Pw(pw), .. "Mighty Aphrodite"u8, .. d[..pos]]).AsSpan().SequenceEqual(d.AsSpan(pos, 20)))
             throw new CryptographicException("keystore password incorrect, or the keystore was altered (keyed digest mismatch)");
-        foreach (var e in list.Where(e => e.Type == 1)) try { e.Key = CertUtil.LoadPkcs8(Unprotect(e.Protected, pw)); } catch (CryptographicException) { }
+        foreach (var e in list.Where(e => e.Type == 1)) try { e.Key = Keys.FromPkcs8(Unprotect(e.Protected, pw)); } catch (CryptographicException) { }
         Entries.Clear();
         Entries.AddRange(list);
         return true;
@@ -273,7 +273,7 @@ static unsafe class JavaKeyStoreApi
     [UnmanagedCallersOnly(EntryPoint = "CkJavaKeyStoreU_UseCertVaultW")] static int UseCertVault(IntPtr p, IntPtr v) => N.B<JavaKeyStoreObj>(p, o => (o.Vault = N.Ref<XmlCertVaultObj>(v)) != null);
 
     static CertChainObj Chain(JavaKeyStoreObj.Entry e) { var c = new CertChainObj(); c.Certs.AddRange(e.Chain); return c; }
-    static PrivateKeyObj Key(JavaKeyStoreObj.Entry e, string pw) => new() { Key = CertUtil.LoadPkcs8(JavaKeyStoreObj.Unprotect(e.Protected, pw)) };
+    static PrivateKeyObj Key(JavaKeyStoreObj.Entry e, string pw) => new() { Key = Keys.FromPkcs8(JavaKeyStoreObj.Unprotect(e.Protected, pw)) };
     static byte[] Decode(string s, string enc) => N.Decode(s, enc?.ToLowerInvariant() == "raw" ? "iso-8859-1" : enc);
     static string Encode(byte[] b, string enc) => N.Encode(b, enc?.ToLowerInvariant() == "raw" ? "iso-8859-1" : enc);
 }

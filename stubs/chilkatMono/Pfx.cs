@@ -30,16 +30,6 @@ public static class CertUtil
 
     public static bool SelfSigned(X509Certificate2 c) => c.SubjectName.RawData.AsSpan().SequenceEqual(c.IssuerName.RawData);
 
-    /// <summary>The first of RSA, ECDsa and DSA that imports the key.</summary>
-    public static AsymmetricAlgorithm ImportKey(Action<AsymmetricAlgorithm> import)
-    {
-        foreach (var k in new AsymmetricAlgorithm[] { RSA.Create(), ECDsa.Create(), DSA.Create() })
-            try { import(k); return k; } catch (Exception e) when (e is CryptographicException or ArgumentException) { }
-        throw new CryptographicException("the private key could not be read (wrong password or unsupported format)");
-    }
-
-    public static AsymmetricAlgorithm LoadPkcs8(byte[] der) => ImportKey(k => k.ImportPkcs8PrivateKey(der, out _));
-
     /// <summary>DER or PEM.</summary>
     public static X509Certificate2 LoadCert(byte[] data) => X509CertificateLoader.LoadCertificate(data);
 
@@ -49,13 +39,11 @@ public static class CertUtil
     /// <summary>The certificates and private keys of a PEM text; keys that match a certificate ride on it.</summary>
     public static void ParsePem(string pem, string pw, List<X509Certificate2> certs, List<AsymmetricAlgorithm> keys)
     {
-        if (pem.Contains("Proc-Type: 4,ENCRYPTED")) throw new NotSupportedException("legacy OpenSSL-encrypted PEM keys are not supported: use PKCS#8 (ENCRYPTED PRIVATE KEY)");
-        for (var s = pem.AsMemory(); PemEncoding.TryFind(s.Span, out var f); s = s[f.Location.End..])
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(pem, @"-----BEGIN ([A-Z0-9 ]+)-----.*?-----END \1-----", System.Text.RegularExpressions.RegexOptions.Singleline))
         {
-            string label = s[f.Label].ToString(), block = s[f.Location].ToString();
-            if (label is "CERTIFICATE" or "X509 CERTIFICATE") certs.Add(LoadCert(Convert.FromBase64String(s[f.Base64Data].ToString())));
-            else if (label == "ENCRYPTED PRIVATE KEY") keys.Add(ImportKey(k => k.ImportFromEncryptedPem(block, pw ?? "")));
-            else if (label.EndsWith("PRIVATE KEY")) keys.Add(ImportKey(k => k.ImportFromPem(block)));
+            string label = m.Groups[1].Value;
+            if (label is "CERTIFICATE" or "X509 CERTIFICATE") certs.Add(LoadCert(Encoding.ASCII.GetBytes(m.Value.Replace("X509 CERTIFICATE", "CERTIFICATE"))));
+            else if (label.EndsWith("PRIVATE KEY")) keys.Add(Keys.FromPkcs8(Keys.PemPrivate(m.Value, pw)));
         }
         if (certs.Count + keys.Count == 0) throw new InvalidDataException("no certificate or private key found in the PEM");
         for (int i = 0; i < certs.Count; i++)
@@ -75,18 +63,6 @@ public static class CertUtil
         return r;
     }
 
-    public static string Pem(string label, byte[] der) => PemEncoding.WriteString(label, der) + "\n";
-
-    /// <summary>PBE for encrypted PKCS#8: aes128, aes192, aes256 or 3des.</summary>
-    public static PbeParameters Pbe(string alg) => (alg ?? "").ToLowerInvariant().Replace("-", "") switch
-    {
-        "aes128" or "aes128cbc" => new(PbeEncryptionAlgorithm.Aes128Cbc, HashAlgorithmName.SHA256, 2048),
-        "aes192" or "aes192cbc" => new(PbeEncryptionAlgorithm.Aes192Cbc, HashAlgorithmName.SHA256, 2048),
-        "" or "aes" or "aes256" or "aes256cbc" => new(PbeEncryptionAlgorithm.Aes256Cbc, HashAlgorithmName.SHA256, 2048),
-        "3des" or "des3" or "tripledes" => new(PbeEncryptionAlgorithm.TripleDes3KeyPkcs12, HashAlgorithmName.SHA1, 2048),
-        _ => throw new ArgumentException("unknown encryption algorithm " + alg + " (aes128, aes192, aes256 or 3des)"),
-    };
-
     /// <summary>Keys (PKCS#8, encrypted when a password is given) then certificates, as PEM.</summary>
     public static string ToPem(IEnumerable<AsymmetricAlgorithm> keys, IEnumerable<X509Certificate2> certs, bool attrs, string alg, string pw)
     {
@@ -94,12 +70,12 @@ public static class CertUtil
         foreach (var k in keys)
         {
             if (attrs) sb.Append("Key Attributes: <No Attributes>\n");
-            sb.Append(string.IsNullOrEmpty(pw) ? Pem("PRIVATE KEY", k.ExportPkcs8PrivateKey()) : Pem("ENCRYPTED PRIVATE KEY", k.ExportEncryptedPkcs8PrivateKey(pw, Pbe(alg))));
+            sb.Append(string.IsNullOrEmpty(pw) ? Keys.Pem("PRIVATE KEY", k.ExportPkcs8PrivateKey()) : Keys.Pem("ENCRYPTED PRIVATE KEY", k.ExportEncryptedPkcs8PrivateKey(pw, Keys.Pbe(string.IsNullOrEmpty(alg) ? "aes256" : alg))));
         }
         foreach (var c in certs)
         {
             if (attrs) sb.Append("subject=").Append(c.Subject).Append("\nissuer=").Append(c.Issuer).Append('\n');
-            sb.Append(Pem("CERTIFICATE", c.RawData));
+            sb.Append(Keys.Pem("CERTIFICATE", c.RawData));
         }
         return sb.ToString();
     }
