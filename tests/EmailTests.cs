@@ -447,4 +447,91 @@ public class EmailTests
         s.SetHtmlBody("<a href=\"https://Shop.Example.com/x\">x</a> <a href='http://b.org:8080'>");
         Assert.NotNull(s.GetLinkedDomains());
     }
+
+    static (Cert cert, byte[] pfx, string keyPem) NewCert(string cn)
+    {
+        using var rsa = System.Security.Cryptography.RSA.Create(2048);
+        var req = new System.Security.Cryptography.X509Certificates.CertificateRequest("CN=" + cn, rsa,
+            System.Security.Cryptography.HashAlgorithmName.SHA256, System.Security.Cryptography.RSASignaturePadding.Pkcs1);
+        var pfx = req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(30)).Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pfx, "pw");
+        var p = new Pfx();
+        Assert.True(p.LoadPfxBytes(pfx, "pw"));
+        return (p.GetCert(0), pfx, rsa.ExportPkcs8PrivateKeyPem());
+    }
+
+    [Fact]
+    public void SmimeSignsEncryptsDecryptsAndVerifies()
+    {
+        var (cert, pfx, keyPem) = NewCert("Ann S/MIME");
+        var e = Sample();
+        e.SendSigned = true;
+        Assert.Null(e.GetMime());
+        Assert.Contains("no signing certificate", e.LastErrorText);
+        Assert.True(e.SetSigningCert(cert));
+        Assert.NotNull(e.GetSigningCert());
+        var signed = e.GetMime();
+        Assert.Contains("multipart/signed", signed);
+        var r = new Email();
+        Assert.True(r.SetFromMimeText(signed));
+        Assert.True(r.ReceivedSigned && r.SignaturesValid);
+        Assert.Contains("CN=Ann S/MIME", r.SignedBy);
+        Assert.Equal("hello plain", r.GetPlainTextBody());
+        Assert.NotNull(r.GetSignedByCert());
+        Assert.NotNull(r.GetSignedByCertChain());
+        Assert.NotNull(r.FindIssuer(r.GetSignedByCert()));
+        Assert.False(r.ReceivedEncrypted);
+        var tampered = new Email();
+        Assert.True(tampered.SetFromMimeText(signed.Replace("hello plain", "hello PLAIN")));
+        Assert.True(tampered.ReceivedSigned);
+        Assert.False(tampered.SignaturesValid);
+
+        e.SendSigned = false;
+        e.SendEncrypted = true;
+        Assert.True(e.SetEncryptCert(cert));
+        e.Pkcs7KeyLength = 256;
+        e.OaepPadding = true;
+        var enc = e.GetMime();
+        Assert.Contains("application/pkcs7-mime", enc);
+        Assert.DoesNotContain("hello plain", enc);
+        var noKey = new Email();
+        Assert.True(noKey.SetFromMimeText(enc));
+        Assert.True(noKey.ReceivedEncrypted);
+        Assert.False(noKey.Decrypted);
+        var d = new Email();
+        Assert.True(d.AddPfxSourceData(pfx, "pw"));
+        Assert.False(d.AddPfxSourceData(pfx, "wrong"));
+        Assert.True(d.SetFromMimeText(enc));
+        Assert.True(d.Decrypted);
+        Assert.Contains("CN=Ann S/MIME", d.EncryptedBy);
+        Assert.Equal("hello plain", d.GetPlainTextBody());
+        Assert.NotNull(d.GetEncryptedByCert());
+        var d2 = new Email();
+        Assert.True(d2.SetDecryptCert(cert));
+        Assert.True(d2.SetFromMimeText(enc));
+        Assert.True(d2.Decrypted);
+
+        e.SendSigned = true;
+        var both = e.GetMime();
+        var d3 = new Email();
+        Assert.True(d3.SetDecryptCert(cert));
+        Assert.True(d3.SetFromMimeText(both));
+        Assert.True(d3.Decrypted && d3.SignaturesValid);
+        Assert.Equal(1, d3.NumAttachments);
+
+        var key = new PrivateKey();
+        Assert.True(key.LoadPem(keyPem));
+        var (other, _, _) = NewCert("Other");
+        Assert.False(e.SetSigningCert(new Cert()));
+        Assert.False(e.SetSigningCert2(other, key));
+        e.SendEncrypted = false;
+        Assert.True(e.SetSigningCert2(cert, key));
+        var vault = new XmlCertVault();
+        Assert.True(vault.AddPfxBinary(pfx, "pw"));
+        var d4 = new Email();
+        Assert.True(d4.UseCertVault(vault));
+        Assert.True(d4.SetFromMimeText(both));
+        Assert.True(d4.Decrypted);
+        Assert.True(d4.SetFromMimeText(e.GetMime()));
+        Assert.True(d4.SignaturesValid);
+    }
 }

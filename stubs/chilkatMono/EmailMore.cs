@@ -194,14 +194,18 @@ public sealed partial class EmailObj
     }
 
     // S/MIME
-    public static X509Certificate2 WithKey(X509Certificate2 c, AsymmetricAlgorithm k) => k switch
+    public static X509Certificate2 WithKey(X509Certificate2 cert, AsymmetricAlgorithm k)
     {
-        null => c,
+        var c = X509CertificateLoader.LoadCertificate(cert.RawData);
+        return k switch
+    {
+        null => cert,
         RSA r => c.CopyWithPrivateKey(r),
         ECDsa e => c.CopyWithPrivateKey(e),
         DSA d => c.CopyWithPrivateKey(d),
         _ => throw new NotSupportedException("unsupported key type " + k.GetType().Name),
     };
+    }
 
     public static X509Certificate2 Need(CertObj c) => c?.Cert ?? throw new ArgumentException("the certificate is empty");
 
