@@ -484,6 +484,10 @@ public class EmailTests
         Assert.True(tampered.SetFromMimeText(signed.Replace("hello plain", "hello PLAIN")));
         Assert.True(tampered.ReceivedSigned);
         Assert.False(tampered.SignaturesValid);
+        var broken = new Email();
+        Assert.True(broken.SetFromMimeText(signed.Replace("MII", "AAA")));
+        Assert.False(broken.ReceivedSigned);
+        Assert.Contains("multipart/signed", broken.GetMime());
 
         e.SendSigned = false;
         e.SendEncrypted = true;

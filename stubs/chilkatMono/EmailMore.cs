@@ -265,6 +265,12 @@ public sealed partial class EmailObj
     /// <summary>On load: verifies signatures and decrypts with the certificates at hand, leaving the inner content as the body.</summary>
     void Unwrap()
     {
+        try { UnwrapAll(); }
+        catch (CryptographicException e) { Info("S/MIME content left as it is: " + e.Message); }
+    }
+
+    void UnwrapAll()
+    {
         for (int guard = 0; guard < 8; guard++)
         {
             var b = Message.Body;
