@@ -113,7 +113,7 @@ static unsafe class EmailApi
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumHeaderFieldsW")] static int getNumHeaderFields(IntPtr p) => N.I<EmailObj>(p, o => o.AllHeaders.Count);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHeaderFieldNameW")] static IntPtr getHeaderFieldName(IntPtr p, int i) => N.Str<EmailObj>(p, o => EmailObj.At(o.AllHeaders, i, "header field").Field);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHeaderFieldValueW")] static IntPtr getHeaderFieldValue(IntPtr p, int i) => N.Str<EmailObj>(p, o => EmailObj.At(o.AllHeaders, i, "header field").Value);
-    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHeaderFieldW")] static IntPtr getHeaderField(IntPtr p, IntPtr n) => N.Str<EmailObj>(p, o => o.Field(N.S(n)));
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHeaderFieldW")] static IntPtr getHeaderField(IntPtr p, IntPtr n) => N.Str<EmailObj>(p, o => EmailObj.Need(o.Field(N.S(n)), "no header field " + N.S(n)));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetMbHeaderFieldW")] static int GetMbHeaderField(IntPtr p, IntPtr n, IntPtr cs, IntPtr d) => N.Bytes<EmailObj>(p, d, o => EmailObj.Bytes(o.Field(N.S(n)) ?? throw new KeyNotFoundException("no header field " + N.S(n)), N.S(cs)));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_AddHeaderFieldW")] static void AddHeaderField(IntPtr p, IntPtr n, IntPtr v) => N.V<EmailObj>(p, o => o.SetField(N.S(n), N.S(v), false));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_AddHeaderField2W")] static void AddHeaderField2(IntPtr p, IntPtr n, IntPtr v) => N.V<EmailObj>(p, o => o.SetField(N.S(n), N.S(v), true));
@@ -127,8 +127,8 @@ static unsafe class EmailApi
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putCharsetW")] static void putCharset(IntPtr p, IntPtr v) => N.V<EmailObj>(p, o => o.SetCharset(N.S(v)));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_preferredCharsetW")] static IntPtr preferredCharset(IntPtr p) => N.Base(p).Ret(N.Obj<EmailObj>(p).O.PreferredCharset);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putPreferredCharsetW")] static void putPreferredCharset(IntPtr p, IntPtr v) => N.Obj<EmailObj>(p).O.PreferredCharset = N.S(v) ?? "";
-    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHtmlBodyW")] static IntPtr getHtmlBody(IntPtr p) => N.Str<EmailObj>(p, o => o.GetBody("html"));
-    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getPlainTextBodyW")] static IntPtr getPlainTextBody(IntPtr p) => N.Str<EmailObj>(p, o => o.GetBody("plain"));
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getHtmlBodyW")] static IntPtr getHtmlBody(IntPtr p) => N.Str<EmailObj>(p, o => EmailObj.Need(o.GetBody("html"), "the email has no HTML body"));
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getPlainTextBodyW")] static IntPtr getPlainTextBody(IntPtr p) => N.Str<EmailObj>(p, o => EmailObj.Need(o.GetBody("plain"), "the email has no plain-text body"));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_SetHtmlBodyW")] static void SetHtmlBody(IntPtr p, IntPtr s) => N.V<EmailObj>(p, o => o.SetBody("html", N.S(s), false));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_SetTextBodyW")] static void SetTextBody(IntPtr p, IntPtr s, IntPtr ct) => N.V<EmailObj>(p, o => o.SetBody(string.IsNullOrEmpty(N.S(ct)) ? "text/plain" : N.S(ct), N.S(s), false));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetMbHtmlBodyW")] static int GetMbHtmlBody(IntPtr p, IntPtr cs, IntPtr d) => N.Bytes<EmailObj>(p, d, o => EmailObj.Bytes(o.GetBody("html") ?? throw new InvalidOperationException("no HTML body"), N.S(cs)));
@@ -146,7 +146,7 @@ static unsafe class EmailApi
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getNumAlternativesW")] static int getNumAlternatives(IntPtr p) => N.I<EmailObj>(p, o => o.Alternatives.Count);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getAlternativeBodyW")] static IntPtr getAlternativeBody(IntPtr p, int i) => N.Str<EmailObj>(p, o => EmailObj.Str(EmailObj.At(o.Alternatives, i, "alternative")));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetAlternativeBodyBdW")] static int GetAlternativeBodyBd(IntPtr p, int i, IntPtr bd) => N.B<EmailObj>(p, o => (N.Ref<BinDataObj>(bd).Data = EmailObj.Data(EmailObj.At(o.Alternatives, i, "alternative"))) != null);
-    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getAlternativeBodyByContentTypeW")] static IntPtr getAlternativeBodyByContentType(IntPtr p, IntPtr ct) => N.Str<EmailObj>(p, o => o.Parts().Alts.Where(a => a.ContentType.MimeType.Equals(N.S(ct), StringComparison.OrdinalIgnoreCase)).Select(a => EmailObj.Str(a)).FirstOrDefault());
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getAlternativeBodyByContentTypeW")] static IntPtr getAlternativeBodyByContentType(IntPtr p, IntPtr ct) => N.Str<EmailObj>(p, o => o.Parts().Alts.Where(a => a.ContentType.MimeType.Equals(N.S(ct), StringComparison.OrdinalIgnoreCase)).Select(a => EmailObj.Str(a)).FirstOrDefault() ?? throw new KeyNotFoundException("no alternative of type " + N.S(ct)));
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getAlternativeContentTypeW")] static IntPtr getAlternativeContentType(IntPtr p, int i) => N.Str<EmailObj>(p, o => EmailObj.At(o.Alternatives, i, "alternative").ContentType.MimeType);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getAltHeaderFieldW")] static IntPtr getAltHeaderField(IntPtr p, int i, IntPtr n) => N.Str<EmailObj>(p, o => EmailObj.At(o.Alternatives, i, "alternative").Headers[N.S(n)]);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_SetBinaryBodyW")] static int SetBinaryBody(IntPtr p, IntPtr d, IntPtr ct, IntPtr disp, IntPtr fn) => N.B<EmailObj>(p, o => o.SetSinglePart(N.S(ct), N.Data(d), N.S(disp), N.S(fn)));

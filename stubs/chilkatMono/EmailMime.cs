@@ -94,6 +94,8 @@ public sealed partial class EmailObj
         if (e is Multipart m) foreach (var c in m.ToList()) foreach (var x in Walk(c, m)) yield return x;
     }
 
+    public static string Need(string v, string what) => v ?? throw new KeyNotFoundException(what);
+
     public static T At<T>(IList<T> list, int i, string what) =>
         i >= 0 && i < list.Count ? list[i] : throw new ArgumentOutOfRangeException(nameof(i), $"no {what} at index {i} (count {list.Count})");
 
