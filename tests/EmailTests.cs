@@ -159,6 +159,15 @@ public class EmailTests
         Assert.Equal(2, e.GetNumPartsOfType("text/plain", false, false));
         Assert.Equal(1, e.GetNumPartsOfType("text/plain", true, false));
         Assert.Equal("some notes", e.GetNthTextPartOfType(1, "text/plain", false, false));
+        var c = new Email();
+        c.PreferredCharset = "iso-8859-1";
+        c.SetTextBody("café", "text/plain");
+        Assert.Contains("charset=iso-8859-1", c.GetMime());
+        c.SetTextBody("5 €", "text/plain");
+        Assert.Contains("charset=utf-8", c.GetMime());
+        c.Charset = "windows-1252";
+        Assert.Contains("charset=windows-1252", c.GetMime());
+        Assert.Equal("5 €", c.Body);
         var b = new Email();
         Assert.True(b.SetBinaryBody(new byte[] { 1, 2, 3 }, "application/octet-stream", "attachment", "x.bin"));
         Assert.Equal(new byte[] { 1, 2, 3 }, b.GetNthBinaryPartOfType(0, "application/*", false, false));

@@ -196,7 +196,13 @@ public sealed partial class EmailObj
         return a;
     }
 
-    public EmailObj Nested(MessagePart p) => new(MimeMessage.Load(new MemoryStream(Write(p.Message))), this);
+    /// <summary>An attached message as an Email of its own: the settings and keys of this one, its own S/MIME state.</summary>
+    public EmailObj Nested(MessagePart p)
+    {
+        var n = new EmailObj { O = O.Copy(), Certs = Certs.Copy() };
+        n.Load(Write(p.Message));
+        return n;
+    }
 
     public static string Crlf(string s) => s.EndsWith('\n') ? s : s + "\r\n";
     public static byte[] Bytes(string s, string charset) => N.Charset(charset).GetBytes(s ?? "");
