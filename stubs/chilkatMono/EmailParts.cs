@@ -106,9 +106,8 @@ public sealed partial class EmailObj
     public string AddRelatedString(string name, string text, string charset, bool byLocation)
     {
         var type = MimeTypes.GetMimeType(name ?? "");
-        var ct = ContentType.Parse(type.StartsWith("text/") ? type : "text/plain");
-        ct.Charset = string.IsNullOrEmpty(charset) ? "utf-8" : charset;
-        return AddRelated(name, N.Charset(charset).GetBytes(text ?? ""), ct.ToString().Substring(14), byLocation);
+        type = (type.StartsWith("text/") ? type : "text/plain") + "; charset=" + (string.IsNullOrEmpty(charset) ? "utf-8" : charset);
+        return AddRelated(name, N.Charset(charset).GetBytes(text ?? ""), type, byLocation);
     }
 
     public string DropRelated(int i = -1)
