@@ -118,8 +118,8 @@ public class EmailTests
         var dt = e.GetDt();
         var f = new Email();
         Assert.True(f.SetDt(dt));
-        Assert.Equal(e.GetDt() is not null, true);
-        Assert.Contains("01 Dec 2020", f.EmailDateStr.Replace(" 10:", " 10:"));
+        Assert.Equal(e.LocalDateStr, f.LocalDateStr);
+        Assert.NotEqual(e.LocalDateStr, new Email().LocalDateStr);
         e.EmailDateStr = "not a date";
         Assert.False(e.LastMethodSuccess);
         e.ReturnReceipt = true;
@@ -155,8 +155,19 @@ public class EmailTests
         Assert.Equal("déjà", e.GetPlainTextBody());
         Assert.Equal(Encoding.Latin1.GetBytes("déjà"), e.GetMbPlainTextBody("iso-8859-1"));
         Assert.Contains("charset=iso-8859-1", e.GetMime());
-        Assert.Equal(1, e.GetNumPartsOfType("text/*", false, true) - 1);
-        Assert.Equal("some notes", e.GetNthTextPartOfType(0, "text/plain", false, false) == "déjà" ? e.GetNthTextPartOfType(1, "text/plain", false, false) : "");
+        Assert.Equal(2, e.GetNumPartsOfType("text/*", false, true));
+        Assert.Equal(2, e.GetNumPartsOfType("text/plain", false, false));
+        Assert.Equal(1, e.GetNumPartsOfType("text/plain", true, false));
+        Assert.Equal("some notes", e.GetNthTextPartOfType(1, "text/plain", false, false));
+        var c = new Email();
+        c.PreferredCharset = "iso-8859-1";
+        c.SetTextBody("café", "text/plain");
+        Assert.Contains("charset=iso-8859-1", c.GetMime());
+        c.SetTextBody("5 €", "text/plain");
+        Assert.Contains("charset=utf-8", c.GetMime());
+        c.Charset = "windows-1252";
+        Assert.Contains("charset=windows-1252", c.GetMime());
+        Assert.Equal("5 €", c.Body);
         var b = new Email();
         Assert.True(b.SetBinaryBody(new byte[] { 1, 2, 3 }, "application/octet-stream", "attachment", "x.bin"));
         Assert.Equal(new byte[] { 1, 2, 3 }, b.GetNthBinaryPartOfType(0, "application/*", false, false));
@@ -320,5 +331,220 @@ public class EmailTests
         Assert.Equal(2, d.NumDigests);
         Assert.Equal("two", d.GetDigest(1).Subject);
         Assert.Equal(0, d.NumAttachedMessages);
+    }
+
+    [Fact]
+    public void ReplyForwardDsnAndMdn()
+    {
+        var e = Sample();
+        e.AddHeaderField("Message-ID", "<m1@example.com>");
+        var r = e.CreateReply();
+        Assert.Equal("Re: Grüße", r.Subject);
+        Assert.Equal("ann@example.com", r.GetToAddr(0));
+        Assert.Equal("<m1@example.com>", r.GetHeaderField("In-Reply-To"));
+        Assert.Equal(0, r.NumAttachments);
+        Assert.Equal("hello plain", r.GetPlainTextBody());
+        Assert.Equal("Re: Grüße", r.CreateReply().Subject);
+        var f = e.CreateForward();
+        Assert.Equal("Fwd: Grüße", f.Subject);
+        Assert.Equal(0, f.NumTo);
+        Assert.Equal(1, f.NumAttachments);
+
+        var dsn = e.CreateDsn("Could not deliver.", "<s><Reporting-MTA>dns; mx.example.com</Reporting-MTA><Final-Recipient>rfc822; bob@example.com</Final-Recipient><Action>failed</Action><Status>5.1.1</Status></s>", true);
+        Assert.True(dsn.IsMultipartReport());
+        Assert.Equal("failed", dsn.GetDeliveryStatusInfo("Action"));
+        Assert.Equal("dns; mx.example.com", dsn.GetDeliveryStatusInfo("Reporting-MTA"));
+        Assert.Null(dsn.GetDeliveryStatusInfo("Nope"));
+        Assert.NotNull(dsn.GetDsnFinalRecipients());
+        Assert.Equal(2, dsn.NumReports);
+        Assert.Contains("Status: 5.1.1", dsn.GetReport(0));
+        Assert.Contains("Subject:", dsn.GetReport(1));
+        Assert.Equal("ann@example.com", dsn.GetToAddr(0));
+        var full = e.CreateDsn("x", "<s><Final-Recipient>rfc822; b@x.org</Final-Recipient></s>", false);
+        Assert.Equal(1, full.NumAttachedMessages);
+        Assert.Null(e.CreateDsn("x", "<unclosed>", false));
+
+        e.ReturnReceipt = true;
+        var mdn = e.CreateMdn("Read.", "<f><Disposition>manual-action/MDN-sent-manually; displayed</Disposition></f>", true);
+        Assert.Equal("Read: Grüße", mdn.Subject);
+        Assert.Contains("message/disposition-notification", mdn.GetMime());
+        Assert.Contains("displayed", mdn.GetReport(0));
+    }
+
+    [Fact]
+    public void XmlFormRoundTrips()
+    {
+        var e = Sample();
+        Assert.True(e.AttachMessage(Sample().GetMimeBinary()));
+        Assert.True(e.AddDataAttachment("b.bin", new byte[] { 0, 255 }));
+        var xml = e.GetXml();
+        Assert.Contains("<body>hello plain</body>", xml);
+        var f = new Email();
+        Assert.True(f.SetFromXmlText(xml));
+        Assert.Equal("Grüße", f.Subject);
+        Assert.Equal(e.GetHtmlBody(), f.GetHtmlBody());
+        Assert.Equal(new byte[] { 0, 255 }, f.GetAttachmentData(1));
+        Assert.Equal("Grüße", f.GetAttachedMessage(0).Subject);
+        var path = Path.Combine(Dir(), "e.xml");
+        Assert.True(f.SaveXml(path));
+        var g = new Email();
+        Assert.True(g.LoadXml(path));
+        Assert.Equal(xml, g.GetXml());
+        Assert.True(g.LoadXmlString(xml));
+        Assert.False(g.LoadXmlString("<html/>"));
+        Assert.Contains("not the XML form", g.LastErrorText);
+    }
+
+    [Fact]
+    public void AesPasswordEncryption()
+    {
+        var e = Sample();
+        Assert.False(e.AesDecrypt("pw"));
+        Assert.True(e.AesEncrypt("secret"));
+        Assert.DoesNotContain("hello plain", e.GetMime());
+        var f = new Email();
+        Assert.True(f.SetFromMimeText(e.GetMime()));
+        Assert.False(f.AesDecrypt("wrong"));
+        Assert.True(f.AesDecrypt("secret"));
+        Assert.Equal("hello plain", f.GetPlainTextBody());
+        Assert.Equal(1, f.NumAttachments);
+    }
+
+    [Fact]
+    public void EncodedWordsReplacePatternsAndAnalysis()
+    {
+        var e = new Email();
+        Assert.Equal("=?utf-8?B?w6k=?=", e.BEncodeString("é", "utf-8"));
+        Assert.Equal("=?iso-8859-1?Q?a_=E9=3D?=", e.QEncodeString("a é=", "iso-8859-1"));
+        Assert.Equal("=?utf-8?B?AQI=?=", e.BEncodeBytes(new byte[] { 1, 2 }, "utf-8"));
+        Assert.Equal("=?utf-8?Q?=01A?=", e.QEncodeBytes(new byte[] { 1, 65 }, "utf-8"));
+        Assert.Null(e.BEncodeString("x", "no-such-charset"));
+
+        e.Subject = "Hi NAME";
+        e.Body = "Dear NAME,";
+        Assert.True(e.SetReplacePattern("NAME", "Ann"));
+        Assert.True(e.SetReplacePattern("NAME", "Bob"));
+        Assert.False(e.SetReplacePattern("", "x"));
+        Assert.Equal(1, e.NumReplacePatterns);
+        Assert.Equal("NAME", e.GetReplacePattern(0));
+        Assert.Equal("Bob", e.GetReplaceString(0));
+        Assert.Equal("Bob", e.GetReplaceString2("NAME"));
+        Assert.Null(e.GetReplaceString2("OTHER"));
+        var sent = new Email();
+        Assert.True(sent.SetFromMimeText(e.GetMime()));
+        Assert.Equal("Hi Bob", sent.Subject);
+        Assert.Equal("Dear Bob,", sent.Body.TrimEnd());
+        Assert.Equal("Dear NAME,", e.Body);
+
+        var a = Sample();
+        var b = a.Clone();
+        Assert.Equal(a.ComputeGlobalKey("hex", false), b.ComputeGlobalKey("hex", false));
+        Assert.Equal(16, a.ComputeGlobalKey("hex", true).Length);
+        b.AddHeaderField("Message-ID", "<other@x>");
+        Assert.NotEqual(a.ComputeGlobalKey("hex", false), b.ComputeGlobalKey("hex", false));
+        Assert.Equal(a.ComputeGlobalKey2("base64", false), b.ComputeGlobalKey2("base64", false));
+        b.Body = "changed";
+        Assert.NotEqual(a.ComputeGlobalKey2("base64", false), b.ComputeGlobalKey2("base64", false));
+        Assert.Null(a.ComputeGlobalKey("", false));
+
+        var s = new Email();
+        s.Subject = "[SPAM] ***SPAM*** Offer";
+        s.AddHeaderField("X-Spam-Flag", "YES");
+        s.UnSpamify();
+        Assert.Equal("Offer", s.Subject);
+        Assert.Null(s.GetHeaderField("X-Spam-Flag"));
+        s.SetHtmlBody("<a href=\"https://Shop.Example.com/x\">x</a> <a href='http://b.org:8080'>");
+        Assert.NotNull(s.GetLinkedDomains());
+    }
+
+    static (Cert cert, byte[] pfx, string keyPem) NewCert(string cn)
+    {
+        using var rsa = System.Security.Cryptography.RSA.Create(2048);
+        var req = new System.Security.Cryptography.X509Certificates.CertificateRequest("CN=" + cn, rsa,
+            System.Security.Cryptography.HashAlgorithmName.SHA256, System.Security.Cryptography.RSASignaturePadding.Pkcs1);
+        var pfx = req.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(30)).Export(System.Security.Cryptography.X509Certificates.X509ContentType.Pfx, "pw");
+        var p = new Pfx();
+        Assert.True(p.LoadPfxBytes(pfx, "pw"));
+        return (p.GetCert(0), pfx, rsa.ExportPkcs8PrivateKeyPem());
+    }
+
+    [Fact]
+    public void SmimeSignsEncryptsDecryptsAndVerifies()
+    {
+        var (cert, pfx, keyPem) = NewCert("Ann S/MIME");
+        var e = Sample();
+        e.SendSigned = true;
+        Assert.Null(e.GetMime());
+        Assert.Contains("no signing certificate", e.LastErrorText);
+        Assert.True(e.SetSigningCert(cert));
+        Assert.NotNull(e.GetSigningCert());
+        var signed = e.GetMime();
+        Assert.Contains("multipart/signed", signed);
+        var r = new Email();
+        Assert.True(r.SetFromMimeText(signed));
+        Assert.True(r.ReceivedSigned && r.SignaturesValid);
+        Assert.Contains("CN=Ann S/MIME", r.SignedBy);
+        Assert.Equal("hello plain", r.GetPlainTextBody());
+        Assert.NotNull(r.GetSignedByCert());
+        Assert.NotNull(r.GetSignedByCertChain());
+        Assert.NotNull(r.FindIssuer(r.GetSignedByCert()));
+        Assert.False(r.ReceivedEncrypted);
+        var tampered = new Email();
+        Assert.True(tampered.SetFromMimeText(signed.Replace("hello plain", "hello PLAIN")));
+        Assert.True(tampered.ReceivedSigned);
+        Assert.False(tampered.SignaturesValid);
+        var broken = new Email();
+        Assert.True(broken.SetFromMimeText(signed.Replace("MII", "AAA")));
+        Assert.False(broken.ReceivedSigned);
+        Assert.Contains("multipart/signed", broken.GetMime());
+
+        e.SendSigned = false;
+        e.SendEncrypted = true;
+        Assert.True(e.SetEncryptCert(cert));
+        e.Pkcs7KeyLength = 256;
+        e.OaepPadding = true;
+        var enc = e.GetMime();
+        Assert.Contains("application/pkcs7-mime", enc);
+        Assert.DoesNotContain("hello plain", enc);
+        var noKey = new Email();
+        Assert.True(noKey.SetFromMimeText(enc));
+        Assert.True(noKey.ReceivedEncrypted);
+        Assert.False(noKey.Decrypted);
+        var d = new Email();
+        Assert.True(d.AddPfxSourceData(pfx, "pw"));
+        Assert.False(d.AddPfxSourceData(pfx, "wrong"));
+        Assert.True(d.SetFromMimeText(enc));
+        Assert.True(d.Decrypted);
+        Assert.Contains("CN=Ann S/MIME", d.EncryptedBy);
+        Assert.Equal("hello plain", d.GetPlainTextBody());
+        Assert.NotNull(d.GetEncryptedByCert());
+        var d2 = new Email();
+        Assert.True(d2.SetDecryptCert(cert));
+        Assert.True(d2.SetFromMimeText(enc));
+        Assert.True(d2.Decrypted);
+
+        e.SendSigned = true;
+        var both = e.GetMime();
+        var d3 = new Email();
+        Assert.True(d3.SetDecryptCert(cert));
+        Assert.True(d3.SetFromMimeText(both));
+        Assert.True(d3.Decrypted && d3.SignaturesValid);
+        Assert.Equal(1, d3.NumAttachments);
+
+        var key = new PrivateKey();
+        Assert.True(key.LoadPem(keyPem));
+        var (other, _, _) = NewCert("Other");
+        Assert.False(e.SetSigningCert(new Cert()));
+        Assert.False(e.SetSigningCert2(other, key));
+        e.SendEncrypted = false;
+        Assert.True(e.SetSigningCert2(cert, key));
+        var vault = new XmlCertVault();
+        Assert.True(vault.AddPfxBinary(pfx, "pw"));
+        var d4 = new Email();
+        Assert.True(d4.UseCertVault(vault));
+        Assert.True(d4.SetFromMimeText(both));
+        Assert.True(d4.Decrypted);
+        Assert.True(d4.SetFromMimeText(e.GetMime()));
+        Assert.True(d4.SignaturesValid);
     }
 }

@@ -86,13 +86,13 @@ public sealed partial class EmailObj
 
     static XElement Xml(string tag, IEnumerable<Header> headers, MimeEntity body)
     {
-        var x = new XElement(tag, new XElement("header", headers.Select(h => new XElement("field", new XAttribute("name", h.Field),
+        var x = new XElement(tag, new XElement("header", headers.Where(h => body is not MimePart || h.Id != HeaderId.ContentTransferEncoding).Select(h => new XElement("field", new XAttribute("name", h.Field),
             Regex.Replace(Encoding.UTF8.GetString(h.RawValue), @"\r?\n(?=[ \t])", "").Trim()))));
         switch (body)
         {
             case Multipart m: x.Add(m.Select(c => Xml("part", c.Headers, c))); break;
             case MessagePart mp: x.Add(Xml("email", mp.Message.Headers.Concat(mp.Message.Body?.Headers ?? Enumerable.Empty<Header>()), mp.Message.Body)); break;
-            case TextPart t: x.Add(new XElement("body", t.Text)); break;
+            case MimePart t when t.ContentType.IsMimeType("text", "*"): x.Add(new XElement("body", Str(t))); break;
             case MimePart p: x.Add(new XElement("body", new XAttribute("encoding", "base64"), Convert.ToBase64String(Data(p)))); break;
         }
         return x;
@@ -194,14 +194,19 @@ public sealed partial class EmailObj
     }
 
     // S/MIME
-    public static X509Certificate2 WithKey(X509Certificate2 c, AsymmetricAlgorithm k) => k switch
+    /// <summary>A fresh copy of the certificate joined with the key (the key must match it).</summary>
+    public static X509Certificate2 WithKey(X509Certificate2 cert, AsymmetricAlgorithm k)
     {
-        null => c,
-        RSA r => c.CopyWithPrivateKey(r),
-        ECDsa e => c.CopyWithPrivateKey(e),
-        DSA d => c.CopyWithPrivateKey(d),
-        _ => throw new NotSupportedException("unsupported key type " + k.GetType().Name),
-    };
+        var c = X509CertificateLoader.LoadCertificate(cert.RawData);
+        return k switch
+        {
+            null => cert,
+            RSA r => c.CopyWithPrivateKey(r),
+            ECDsa e => c.CopyWithPrivateKey(e),
+            DSA d => c.CopyWithPrivateKey(d),
+            _ => throw new NotSupportedException("unsupported key type " + k.GetType().Name),
+        };
+    }
 
     public static X509Certificate2 Need(CertObj c) => c?.Cert ?? throw new ArgumentException("the certificate is empty");
 
@@ -260,6 +265,12 @@ public sealed partial class EmailObj
 
     /// <summary>On load: verifies signatures and decrypts with the certificates at hand, leaving the inner content as the body.</summary>
     void Unwrap()
+    {
+        try { UnwrapAll(); }
+        catch (CryptographicException e) { Info("S/MIME content left as it is: " + e.Message); }
+    }
+
+    void UnwrapAll()
     {
         for (int guard = 0; guard < 8; guard++)
         {

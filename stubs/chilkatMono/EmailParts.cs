@@ -106,9 +106,8 @@ public sealed partial class EmailObj
     public string AddRelatedString(string name, string text, string charset, bool byLocation)
     {
         var type = MimeTypes.GetMimeType(name ?? "");
-        var ct = ContentType.Parse(type.StartsWith("text/") ? type : "text/plain");
-        ct.Charset = string.IsNullOrEmpty(charset) ? "utf-8" : charset;
-        return AddRelated(name, N.Charset(charset).GetBytes(text ?? ""), ct.ToString().Substring(14), byLocation);
+        type = (type.StartsWith("text/") ? type : "text/plain") + "; charset=" + (string.IsNullOrEmpty(charset) ? "utf-8" : charset);
+        return AddRelated(name, N.Charset(charset).GetBytes(text ?? ""), type, byLocation);
     }
 
     public string DropRelated(int i = -1)
@@ -196,7 +195,13 @@ public sealed partial class EmailObj
         return a;
     }
 
-    public EmailObj Nested(MessagePart p) => new(MimeMessage.Load(new MemoryStream(Write(p.Message))), this);
+    /// <summary>An attached message as an Email of its own: the settings and keys of this one, its own S/MIME state.</summary>
+    public EmailObj Nested(MessagePart p)
+    {
+        var n = new EmailObj { O = O.Copy(), Certs = Certs.Copy() };
+        n.Load(Write(p.Message));
+        return n;
+    }
 
     public static string Crlf(string s) => s.EndsWith('\n') ? s : s + "\r\n";
     public static byte[] Bytes(string s, string charset) => N.Charset(charset).GetBytes(s ?? "");
