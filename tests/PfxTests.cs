@@ -15,7 +15,9 @@ static class TestCerts
         req.CertificateExtensions.Add(new X509BasicConstraintsExtension(issuer == null, false, 0, true));
         var from = DateTimeOffset.UtcNow.AddDays(-1);
         if (issuer == null) return req.CreateSelfSigned(from, from.AddYears(1));
-        var c = req.Create(issuer, from, from.AddDays(300), RandomNumberGenerator.GetBytes(8));
+        var serial = RandomNumberGenerator.GetBytes(8);
+        serial[0] &= 0x7F; // a positive serial, as SignedXml writes X509SerialNumber from the hex form
+        var c = req.Create(issuer, from, from.AddDays(300), serial);
         return key is RSA rsa ? c.CopyWithPrivateKey(rsa) : c.CopyWithPrivateKey((ECDsa)key);
     }
 
