@@ -35,7 +35,7 @@ public class JavaKeyStoreTests
         Assert.Equal("RootCA", back.GetTrustedCertAlias(0));
         Assert.Null(back.GetPrivateKey("storepw", 0));
         Assert.Contains("wrong password", back.LastErrorText);
-        Assert.NotNull(back.GetPrivateKey("keypw", 0));
+        Assert.Equal(TestCerts.Leaf.GetRSAPrivateKey().ExportPkcs8PrivateKey(), back.GetPrivateKey("keypw", 0).GetPkcs8());
 
         string path = TestCerts.Temp("k.jks");
         Assert.True(back.ToFile("pw2", path));

@@ -41,6 +41,7 @@ public class PfxTests
         var back = TestCerts.Read(pfx.ToBinary("pw2"), "pw2");
         Assert.Equal(2, back.Count);
         Assert.True(back.Single(c => c.Thumbprint == TestCerts.Leaf.Thumbprint).HasPrivateKey);
+        Assert.Equal(TestCerts.Leaf.GetRSAPrivateKey().ExportPkcs8PrivateKey(), pfx.GetPrivateKey(0).GetPkcs8());
         Assert.NotNull(pfx.GetCert(1));
         Assert.Null(pfx.GetCert(2));
         Assert.Contains("out of range", pfx.LastErrorText);

@@ -53,6 +53,10 @@ public class XmlCertVaultTests
         Assert.True(v3.AddPfx(pfx));
         Assert.True(v3.AddCert(pfx.GetCert(1)));
         Assert.Equal(2, System.Xml.Linq.XElement.Parse(v3.GetXml()).Elements().Count());
+        var chainVault = new XmlCertVault();
+        Assert.True(chainVault.AddCertChain(pfx.ToJavaKeyStore("k", "pw").GetCertChain(0)));
+        Assert.Equal(2, Count(chainVault.GetXml(), "cert"));
+        Assert.False(chainVault.AddCertChain(null));
     }
 
     [Fact]
