@@ -44,6 +44,8 @@ public class JavaKeyStoreTests
         var bad = new JavaKeyStore();
         Assert.False(bad.LoadBinary("pw", new byte[40]));
         Assert.Contains("magic", bad.LastErrorText);
+        Assert.False(bad.LoadBinary("storepw", bin[..(bin.Length / 2)]));
+        Assert.Contains("truncated", bad.LastErrorText);
     }
 
     [Fact]

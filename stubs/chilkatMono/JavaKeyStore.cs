@@ -122,6 +122,12 @@ public sealed partial class JavaKeyStoreObj : CkBase
 
     public bool Load(byte[] d, string pw)
     {
+        try { return Read(d, pw); }
+        catch (Exception e) when (e is IndexOutOfRangeException or ArgumentException) { throw new InvalidDataException("the keystore is truncated or corrupt"); }
+    }
+
+    bool Read(byte[] d, string pw)
+    {
         int pos = 0, n;
         long I(int k) { long v = 0; for (int j = 0; j < k; j++) v = v << 8 | d[pos++]; return v; }
         byte[] B(int len) { var b = d[pos..(pos + len)]; pos += len; return b; }

@@ -205,7 +205,7 @@ static unsafe class XmlDSigApi
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_putVerboseLoggingW")] static void putVerboseLogging(IntPtr p, int v) => N.Base(p).VerboseLogging = v != 0;
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_versionW")] static IntPtr version(IntPtr p) => N.Version(p);
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_SaveLastErrorW")] static int SaveLastError(IntPtr p, IntPtr path) => N.SaveLastError(p, path);
-    [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_getNumReferencesW")] static int getNumReferences(IntPtr p) => N.I<XmlDSigObj>(p, o => o.Refs.Count);
+    [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_getNumReferencesW")] static int getNumReferences(IntPtr p) { try { return N.Obj<XmlDSigObj>(p).Refs.Count; } catch (Exception) { return 0; } }
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_getNumSignaturesW")] static int getNumSignatures(IntPtr p) => N.Obj<XmlDSigObj>(p).NumSignatures;
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_getSelectorW")] static int getSelector(IntPtr p) => N.Obj<XmlDSigObj>(p).Selector;
     [UnmanagedCallersOnly(EntryPoint = "CkXmlDSigU_putSelectorW")] static void putSelector(IntPtr p, int v) => N.Obj<XmlDSigObj>(p).Selector = v;
