@@ -98,6 +98,7 @@ public class PfxTests
         Assert.True(pfx.UseCertVault(vault));
         Assert.True(pfx.AddCert(src.GetCert(0), true));
         Assert.Equal(2, pfx.NumCerts);
+        Assert.True(pfx.AddCert(src.GetCert(0), false));
         Assert.Equal(1, pfx.NumPrivateKeys);
 
         var jks = src.ToJavaKeyStore("mykey", "jkspw");

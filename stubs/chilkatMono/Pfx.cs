@@ -109,7 +109,7 @@ public sealed partial class PfxObj : CkBase
     void Add(X509Certificate2 c)
     {
         int i = Certs.FindIndex(x => x.Thumbprint == c.Thumbprint);
-        if (i >= 0 && !c.HasPrivateKey) return;
+        if (i >= 0 && (!c.HasPrivateKey || Certs[i].HasPrivateKey)) return;
         if (i >= 0) Certs[i] = c; else Certs.Add(c);
         if (c.HasPrivateKey) Keys.Add(CertUtil.KeyOf(c));
     }
@@ -132,6 +132,7 @@ public sealed partial class PfxObj : CkBase
 
     public byte[] ToPfx(string pw) => new X509Certificate2Collection(Certs.ToArray()).Export(X509ContentType.Pkcs12, pw);
 
+    /// <summary>As OpenSSL's pkcs12 output: noCaCerts leaves out the certificates that carry no key of this PFX.</summary>
     public string ToPem(bool attrs, bool noKeys, bool noCerts, bool noCaCerts, string alg, string pw) =>
         CertUtil.ToPem(noKeys ? [] : Keys, noCerts ? [] : Certs.Where(c => !noCaCerts || c.HasPrivateKey), attrs, alg, pw);
 
