@@ -15,7 +15,9 @@ static class TestCerts
         req.CertificateExtensions.Add(new X509BasicConstraintsExtension(issuer == null, false, 0, true));
         var from = DateTimeOffset.UtcNow.AddDays(-1);
         if (issuer == null) return req.CreateSelfSigned(from, from.AddYears(1));
-        var c = req.Create(issuer, from, from.AddDays(300), RandomNumberGenerator.GetBytes(8));
+        var serial = RandomNumberGenerator.GetBytes(8);
+        serial[0] &= 0x7F; // a positive serial, as SignedXml writes X509SerialNumber from the hex form
+        var c = req.Create(issuer, from, from.AddDays(300), serial);
         return key is RSA rsa ? c.CopyWithPrivateKey(rsa) : c.CopyWithPrivateKey((ECDsa)key);
     }
 
@@ -39,6 +41,7 @@ public class PfxTests
         var back = TestCerts.Read(pfx.ToBinary("pw2"), "pw2");
         Assert.Equal(2, back.Count);
         Assert.True(back.Single(c => c.Thumbprint == TestCerts.Leaf.Thumbprint).HasPrivateKey);
+        Assert.Equal(TestCerts.Leaf.GetRSAPrivateKey().ExportPkcs8PrivateKey(), pfx.GetPrivateKey(0).GetPkcs8());
         Assert.NotNull(pfx.GetCert(1));
         Assert.Null(pfx.GetCert(2));
         Assert.Contains("out of range", pfx.LastErrorText);
@@ -95,6 +98,7 @@ public class PfxTests
         Assert.True(pfx.UseCertVault(vault));
         Assert.True(pfx.AddCert(src.GetCert(0), true));
         Assert.Equal(2, pfx.NumCerts);
+        Assert.True(pfx.AddCert(src.GetCert(0), false));
         Assert.Equal(1, pfx.NumPrivateKeys);
 
         var jks = src.ToJavaKeyStore("mykey", "jkspw");
