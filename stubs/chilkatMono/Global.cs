@@ -9,7 +9,18 @@ public sealed partial class GlobalObj : CkBase
     public bool DefaultUtf8, EnableDnsCaching = true;
     public string ThreadPoolLogPath = "";
     readonly Dictionary<string, (System.Net.IPAddress[] Addresses, DateTime Expires)> dns = new();
-    int running;
+    int running, queued;
+
+    /// <summary>Runs a task on the pool; FinalizeThreadPool waits for the queued ones too.</summary>
+    public static void Queue(CkTask t)
+    {
+        lock (I) I.queued++;
+        ThreadPool.QueueUserWorkItem(_ =>
+        {
+            try { t.Exec(); }
+            finally { lock (I) { I.queued--; Monitor.PulseAll(I); } }
+        });
+    }
 
     /// <summary>Resolves a host name through the DNS cache (entries live DnsTimeToLive seconds; 0 keeps them).</summary>
     public static System.Net.IPAddress[] Resolve(string host)
@@ -55,8 +66,8 @@ public sealed partial class GlobalObj : CkBase
     public bool FinalizeThreadPool()
     {
         lock (this)
-            while (running > 0)
-                if (!Monitor.Wait(this, 30000)) throw new TimeoutException($"{running} tasks still running");
+            while (running > 0 || queued > 0)
+                if (!Monitor.Wait(this, 30000)) throw new TimeoutException($"{running + queued} tasks still running");
         Log("thread pool finalized");
         return true;
     }

@@ -125,7 +125,7 @@ public sealed class CkTask : CkBase
     public bool Run()
     {
         lock (done) { if (Status != 1) return false; Status = 2; }
-        ThreadPool.QueueUserWorkItem(_ => Exec());
+        GlobalObj.Queue(this);
         return true;
     }
 
