@@ -297,12 +297,36 @@ public class ImapTests
         return ((IPEndPoint)l.LocalEndpoint).Port;
     }
 
+    /// <summary>A SOCKS5 proxy on 127.0.0.1 (no login, IPv4 targets) that pipes to the target.</summary>
+    static int Socks5Proxy()
+    {
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        _ = System.Threading.Tasks.Task.Run(async () =>
+        {
+            using var c = await l.AcceptTcpClientAsync();
+            var s = c.GetStream();
+            var b = new byte[262];
+            await s.ReadExactlyAsync(b, 0, 2);
+            await s.ReadExactlyAsync(b, 0, b[1]);
+            await s.WriteAsync(new byte[] { 5, 0 });
+            await s.ReadExactlyAsync(b, 0, 10);
+            using var up = new TcpClient(new IPAddress(b[4..8]).ToString(), b[8] << 8 | b[9]);
+            await s.WriteAsync(new byte[] { 5, 0, 0, 1, 0, 0, 0, 0, 0, 0 });
+            await System.Threading.Tasks.Task.WhenAny(s.CopyToAsync(up.GetStream()), up.GetStream().CopyToAsync(s));
+        });
+        return ((IPEndPoint)l.LocalEndpoint).Port;
+    }
+
     [Fact]
     public void ConnectsThroughAProxyAndAnSshTunnel()
     {
         var viaProxy = new Imap { Port = 1143, HttpProxyHostname = "127.0.0.1", HttpProxyPort = ConnectProxy() };
         Assert.True(viaProxy.Connect("127.0.0.1"), viaProxy.LastErrorText);
         Assert.True(viaProxy.Login(User, Password));
+        var viaSocks = new Imap { Port = 1143, SocksVersion = 5, SocksHostname = "127.0.0.1", SocksPort = Socks5Proxy() };
+        Assert.True(viaSocks.Connect("127.0.0.1"), viaSocks.LastErrorText);
+        Assert.True(viaSocks.Login(User, Password));
 
         var viaSsh = new Imap { Port = 1143 };
         Assert.True(viaSsh.SshOpenTunnel("127.0.0.1", 2222));

@@ -413,18 +413,9 @@ public sealed partial class RestObj : CkBase
         return true;
     }
 
-    sealed class Sink(StreamObj s) : System.IO.Stream
+    sealed class Sink(StreamObj s) : WriteOnly
     {
         public override void Write(byte[] b, int o, int n) => s.WriteBytes(b[o..(o + n)]);
-        public override bool CanRead => false;
-        public override bool CanSeek => false;
-        public override bool CanWrite => true;
-        public override long Length => throw new NotSupportedException();
-        public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
-        public override void Flush() { }
-        public override int Read(byte[] b, int o, int n) => throw new NotSupportedException();
-        public override long Seek(long o, SeekOrigin r) => throw new NotSupportedException();
-        public override void SetLength(long v) => throw new NotSupportedException();
     }
 
     public bool SetResponseBodyStream(int status, bool autoCharset, StreamObj s) { (respStreamStatus, respCharset, respStream) = (status, autoCharset, s ?? throw new ArgumentNullException("responseStream")); return true; }
