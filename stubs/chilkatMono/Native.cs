@@ -132,7 +132,9 @@ public sealed class CkTask : CkBase
     /// <summary>Runs the task on this thread (queued or loaded); returns its success.</summary>
     public bool Exec()
     {
-        lock (done) { if (Status > 2) return Wait(-1) && Success; Status = 3; }
+        bool mine;
+        lock (done) { mine = Status <= 2; if (mine) Status = 3; }
+        if (!mine) return Wait(-1) && Success;
         GlobalObj.Enter(this);
         try
         {
