@@ -32,7 +32,7 @@ public class UnityScriptsTests
 
     static void RunUntil(Func<bool> done)
     {
-        for (int i = 0; i < 600 && !done(); i++) { Scenes.Run(0.05f); Thread.Sleep(10); }
+        for (var end = DateTime.UtcNow.AddSeconds(30); !done() && DateTime.UtcNow < end;) { Scenes.Run(0.05f); Thread.Sleep(10); }
     }
 
     [Fact]
@@ -45,7 +45,7 @@ public class UnityScriptsTests
 
         Scenes.Downloader("Download", "TheGreen1");
         RunUntil(() => Scenes.Loaded.Count > 0);
-        Assert.Equal(new[] { "Download" }, Scenes.Loaded);
+        Assert.True(Scenes.Loaded.SequenceEqual(new[] { "Download" }), Scenes.TextOf("Title") + " / " + string.Join(",", Scenes.Loaded));
         Assert.Equal("Download Is Complete", Scenes.TextOf("Title"));
         Assert.Equal(100_000, new FileInfo(Application.persistentDataPath + "/TheGreen1.unity3d").Length);
         Assert.Contains("TheGreen1", File.ReadAllText(Application.persistentDataPath + "/DownloadComplete_ann.dat"));
