@@ -357,15 +357,8 @@ public sealed partial class Crypt2Obj : CkBase
     // Certificates and keys.
     public static X509Certificate2 CertOf(IntPtr h) => N.Ref<CertObj>(h)?.Cert ?? throw new ArgumentException("no certificate given");
 
-    public static X509Certificate2 WithKey(X509Certificate2 c, IntPtr keyHandle)
-    {
-        c = X509CertificateLoader.LoadCertificate(c.RawData);
-        return N.Ref<PrivateKeyObj>(keyHandle)?.Key switch
-        {
-            RSA r => c.CopyWithPrivateKey(r), ECDsa e => c.CopyWithPrivateKey(e), DSA d => c.CopyWithPrivateKey(d),
-            _ => throw new ArgumentException("no private key given"),
-        };
-    }
+    public static X509Certificate2 WithKey(X509Certificate2 c, IntPtr keyHandle) =>
+        CertUtil.WithKey(c, N.Ref<PrivateKeyObj>(keyHandle)?.Key ?? throw new ArgumentException("no private key given"));
 
     IEnumerable<X509Certificate2> Pool => Sources.Concat(Vault?.Certs ?? []);
 

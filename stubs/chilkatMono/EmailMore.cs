@@ -195,18 +195,7 @@ public sealed partial class EmailObj
 
     // S/MIME
     /// <summary>A fresh copy of the certificate joined with the key (the key must match it).</summary>
-    public static X509Certificate2 WithKey(X509Certificate2 cert, AsymmetricAlgorithm k)
-    {
-        var c = X509CertificateLoader.LoadCertificate(cert.RawData);
-        return k switch
-        {
-            null => cert,
-            RSA r => c.CopyWithPrivateKey(r),
-            ECDsa e => c.CopyWithPrivateKey(e),
-            DSA d => c.CopyWithPrivateKey(d),
-            _ => throw new NotSupportedException("unsupported key type " + k.GetType().Name),
-        };
-    }
+    public static X509Certificate2 WithKey(X509Certificate2 cert, AsymmetricAlgorithm k) => k == null ? cert : CertUtil.WithKey(cert, k);
 
     public static X509Certificate2 Need(CertObj c) => c?.Cert ?? throw new ArgumentException("the certificate is empty");
 
