@@ -108,6 +108,13 @@ public class StreamTests
         var u = new Stream();
         Assert.True(u.WriteBd(bd));
         Assert.Equal(Encoding.ASCII.GetBytes("12345"), u.ReadNBytes(5));
+
+        // With a sink file, the writes go to the file; WriteClose closes it.
+        var f = new Stream { SinkFile = Temp(".sink") };
+        Assert.True(f.WriteString("to ") && f.WriteBd(bd) && f.WriteClose());
+        Assert.Equal("to 12345", File.ReadAllText(f.SinkFile));
+        Assert.Equal(8, f.NumSent);
+        Assert.False(f.WriteString("late"));
     }
 
     [Fact]

@@ -363,9 +363,9 @@ static unsafe class CompressionApi
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressFileW")] static int DecompressFile(IntPtr p, IntPtr a, IntPtr b) => N.B<CompressionObj>(p, o => Codec.Files(o, o.Algorithm, N.S(a), N.S(b), false));
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressFileAsyncW")] static IntPtr DecompressFileAsync(IntPtr p, IntPtr a, IntPtr b) { string s = N.S(a), d = N.S(b); return N.Async<CompressionObj>(p, o => Codec.Files(o, o.Algorithm, s, d, false)); }
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressStreamW")] static int CompressStream(IntPtr p, IntPtr s) => N.B<CompressionObj>(p, o => o.Stream(N.Ref<StreamObj>(s), true));
-    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressStreamAsyncW")] static IntPtr CompressStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<CompressionObj>(p, o => o.Stream(st, true)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_CompressStreamAsyncW")] static IntPtr CompressStreamAsync(IntPtr p, IntPtr s) { var st = StreamObj.Fed(s); return N.Async<CompressionObj>(p, o => o.Stream(st, true)); }
     [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressStreamW")] static int DecompressStream(IntPtr p, IntPtr s) => N.B<CompressionObj>(p, o => o.Stream(N.Ref<StreamObj>(s), false));
-    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressStreamAsyncW")] static IntPtr DecompressStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<CompressionObj>(p, o => o.Stream(st, false)); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCompressionU_DecompressStreamAsyncW")] static IntPtr DecompressStreamAsync(IntPtr p, IntPtr s) { var st = StreamObj.Fed(s); return N.Async<CompressionObj>(p, o => o.Stream(st, false)); }
 
     static CompressionObj O(IntPtr p) => N.Obj<CompressionObj>(p);
 }

@@ -618,8 +618,8 @@ static unsafe class Crypt2Api
     static StreamObj Strm(IntPtr h) => N.Ref<StreamObj>(h) ?? throw new ArgumentException("no Stream given");
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_EncryptStreamW")] static int EncryptStream(IntPtr p, IntPtr s) => N.B<Crypt2Obj>(p, o => o.CryptStream(true, Strm(s)));
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_DecryptStreamW")] static int DecryptStream(IntPtr p, IntPtr s) => N.B<Crypt2Obj>(p, o => o.CryptStream(false, Strm(s)));
-    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_EncryptStreamAsyncW")] static IntPtr EncryptStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(true, st ?? Strm(0))); }
-    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_DecryptStreamAsyncW")] static IntPtr DecryptStreamAsync(IntPtr p, IntPtr s) { var st = N.Ref<StreamObj>(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(false, st ?? Strm(0))); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_EncryptStreamAsyncW")] static IntPtr EncryptStreamAsync(IntPtr p, IntPtr s) { var st = StreamObj.Fed(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(true, st ?? Strm(0))); }
+    [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_DecryptStreamAsyncW")] static IntPtr DecryptStreamAsync(IntPtr p, IntPtr s) { var st = StreamObj.Fed(s); return N.Async<Crypt2Obj>(p, o => o.CryptStream(false, st ?? Strm(0))); }
 
     // Keys, IVs, AEAD data.
     [UnmanagedCallersOnly(EntryPoint = "CkCrypt2U_RandomizeIVW")] static void RandomizeIV(IntPtr p) => N.V<Crypt2Obj>(p, o => o.RandomizeIV());

@@ -153,10 +153,14 @@ public sealed partial class StreamObj : CkBase
 
     public static string Enc(string enc, Func<byte[]> read) { N.Encode(Array.Empty<byte>(), enc); return N.Encode(read(), enc); }
 
-    /// <summary>The application's write, into the pipe.</summary>
-    public bool Write(byte[] b) { WriteFailReason = q.Closed ? 3 : 0; q.Put(b); return true; }
+    /// <summary>The application's write: to the sink when one is set and no consumer reads this stream, else into the pipe.</summary>
+    public bool Write(byte[] b) { WriteFailReason = q.Closed ? 3 : 0; if (Direct && !q.Closed) WriteBytes(b); else q.Put(b); return true; }
 
-    public bool EndWrite() { q.Close(); return true; }
+    public bool EndWrite() { if (Direct) WriteClose(); q.Close(); return true; }
+
+    bool Direct => !consumer && (SinkFile != "" || sinkStream != null);
+    /// <summary>Marks a stream handed to a consumer's task, so that the application's writes feed the consumer.</summary>
+    public static StreamObj Fed(IntPtr h) { var s = N.Ref<StreamObj>(h); if (s != null) s.consumer = true; return s; }
 
     public bool Source(Func<BytePipe> mk) { mkSrc = mk; src = mk?.Invoke(); consumer = false; return true; }
 
@@ -293,7 +297,7 @@ static unsafe class StreamApi
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ReadUntilMatchAsyncW")] static IntPtr ReadUntilMatchAsync(IntPtr p, IntPtr m) { var s = N.S(m); return N.Async<StreamObj>(p, o => o.Text(o.ReadUntil(o.Bytes(s), false))); }
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_ResetW")] static void Reset(IntPtr p) => N.V<StreamObj>(p, o => o.Reset());
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_RunStreamW")] static int RunStream(IntPtr p) => N.B<StreamObj>(p, o => o.RunStream());
-    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_RunStreamAsyncW")] static IntPtr RunStreamAsync(IntPtr p) => N.Async<StreamObj>(p, o => o.RunStream());
+    [UnmanagedCallersOnly(EntryPoint = "CkStreamU_RunStreamAsyncW")] static IntPtr RunStreamAsync(IntPtr p) { StreamObj.Fed(p); return N.Async<StreamObj>(p, o => o.RunStream()); }
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_SetSinkStreamW")] static int SetSinkStream(IntPtr p, IntPtr s) => N.B<StreamObj>(p, o => { o.SetSink("", Arg<StreamObj>(s)); return true; });
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_SetSourceBytesW")] static int SetSourceBytes(IntPtr p, IntPtr d) => N.B<StreamObj>(p, o => { var b = N.Data(d); o.Length = b.Length; return o.Source(() => BytePipe.Of(b)); });
     [UnmanagedCallersOnly(EntryPoint = "CkStreamU_SetSourceStreamW")] static int SetSourceStream(IntPtr p, IntPtr s) => N.B<StreamObj>(p, o => { var other = Arg<StreamObj>(s); return o.Source(() => new BytePipe { Pull = other.ReadChunk }); });
