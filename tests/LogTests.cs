@@ -30,6 +30,7 @@ public class LogTests
         string path = Path.Combine(Path.GetTempPath(), "logtest-" + Guid.NewGuid() + ".txt");
         Assert.True(log.SaveLastError(path));
         Assert.Equal(text, File.ReadAllText(path));
+        Assert.Equal(text, log.LastErrorText);
         File.Delete(path);
         log.Clear("fresh");
         Assert.Equal("fresh:\n", log.LastErrorText);

@@ -48,7 +48,7 @@ static unsafe class LogApi
     [UnmanagedCallersOnly(EntryPoint = "CkLogU_getVerboseLoggingW")] static int getVerboseLogging(IntPtr p) => N.Base(p).VerboseLogging ? 1 : 0;
     [UnmanagedCallersOnly(EntryPoint = "CkLogU_putVerboseLoggingW")] static void putVerboseLogging(IntPtr p, int v) => N.Base(p).VerboseLogging = v != 0;
     [UnmanagedCallersOnly(EntryPoint = "CkLogU_versionW")] static IntPtr version(IntPtr p) => N.Version(p);
-    [UnmanagedCallersOnly(EntryPoint = "CkLogU_SaveLastErrorW")] static int SaveLastError(IntPtr p, IntPtr path) => N.SaveLastError(p, path);
+    [UnmanagedCallersOnly(EntryPoint = "CkLogU_SaveLastErrorW")] static int SaveLastError(IntPtr p, IntPtr path) { var o = N.Base(p); var t = o.LastErrorText; int r = N.SaveLastError(p, path); o.LastErrorText = t; return r; }
     /// <summary>Runs a log method; the log's text is then what LastErrorText, LastErrorHtml and SaveLastError give.</summary>
     static readonly System.Globalization.CultureInfo Inv = System.Globalization.CultureInfo.InvariantCulture;
     static void V(IntPtr p, Action<LogObj> f, [CallerMemberName] string m = "") { N.V(p, f, m); var o = N.Obj<LogObj>(p); o.LastErrorText = o.Text(); }
