@@ -48,9 +48,11 @@ public class GlobalTests
             sb.Decode("hex", "utf-8");
             sb.SetString("zz");
             Assert.False(sb.Decode("hex", "utf-8"));
+            Assert.True(glob.DnsClearCache());
         }
         finally { glob.DebugLogFilePath = ""; }
         Assert.Contains("StringBuilderObj.Decode", File.ReadAllText(log));
+        Assert.Single(File.ReadAllLines(log), l => l.Contains("GlobalObj.DnsClearCache"));
         glob.UnlockBundle("x");
         Assert.True(glob.SaveLastError(saved));
         Assert.Contains("UnlockBundle", File.ReadAllText(saved));

@@ -55,7 +55,7 @@ public class CkBase
         var sb = new StringBuilder(method).Append(": ").Append(reason ?? "Success.");
         lock (detail) if (VerboseLogging) foreach (var d in detail) sb.Append('\n').Append(d);
         LastErrorText = sb.ToString();
-        foreach (var path in new[] { DebugLogFilePath, GlobalObj.I.DebugLogFilePath })
+        foreach (var path in new[] { DebugLogFilePath, GlobalObj.I.DebugLogFilePath }.Distinct())
             if (!string.IsNullOrEmpty(path))
                 try { File.AppendAllText(path, $"{DateTime.Now:O} {GetType().Name}.{LastErrorText}\n"); } catch (IOException) { }
         return r;
