@@ -36,7 +36,7 @@ public class Ftp2Tests
         var ftp = Connected();
         Assert.Equal("UNIX Type: L8", ftp.Syst());
         var task = ftp.SystAsync();
-        Assert.True(task.Run());
+        Assert.False(task.Run()); // already running
         Assert.Equal("UNIX Type: L8", task.Finish());
         Assert.True(ftp.Disconnect());
         Assert.Null(ftp.Syst());
@@ -63,7 +63,6 @@ public class Ftp2Tests
 
         string down = Path.Combine(Path.GetTempPath(), "ftp2-" + Guid.NewGuid());
         var task = ftp.SyncLocalDirAsync(down, 1);
-        Assert.True(task.Run());
         Assert.Equal(true, task.Finish());
         Assert.True(File.Exists(Path.Combine(down, "a.txt")));
         Assert.False(File.Exists(Path.Combine(down, "sub", "b.txt")));
@@ -79,11 +78,8 @@ public class Ftp2Tests
         Assert.Equal("local newer", File.ReadAllText(Path.Combine(Home, "sub", "b.txt")));
         Assert.Equal("only local", File.ReadAllText(Path.Combine(Home, "c.txt")));
         Put(Path.Combine(Home, "a.txt"), "REMOTE NEWER", Newer);
-        foreach (var t in new[] { ftp.SyncRemoteTreeAsync(down, 2), ftp.SyncLocalTreeAsync(local, 1), ftp.SyncRemoteTree2Async(local, 0, true, false) })
-        {
-            Assert.True(t.Run());
-            Assert.Equal(true, t.Finish());
-        }
+        foreach (var start in new Func<Task>[] { () => ftp.SyncRemoteTreeAsync(down, 2), () => ftp.SyncLocalTreeAsync(local, 1), () => ftp.SyncRemoteTree2Async(local, 0, true, false) })
+            Assert.Equal(true, start().Finish());
         Assert.Equal("REMOTE NEWER", File.ReadAllText(Path.Combine(Home, "a.txt")));
         Assert.Equal("REMOTE NEWER", File.ReadAllText(Path.Combine(local, "a.txt")));
         Assert.Equal("local newer", File.ReadAllText(Path.Combine(local, "sub", "b.txt")));

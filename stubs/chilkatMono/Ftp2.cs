@@ -109,17 +109,19 @@ static unsafe class Ftp2Api
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_DisconnectW")] static int Disconnect(IntPtr p) => N.B<Ftp2Obj>(p, o => o.Disconnect());
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_UnlockComponentW")] static int UnlockComponent(IntPtr p, IntPtr code) => N.Unlock(p, "UnlockComponent");
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncLocalDirAsyncW")] static IntPtr SyncLocalDirAsync(IntPtr p, IntPtr dir, int mode)
-    { var d = N.S(dir); return N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, false, false)); }
+    { var d = N.S(dir); return Running(N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, false, false))); }
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncLocalTreeW")] static int SyncLocalTree(IntPtr p, IntPtr dir, int mode) => N.B<Ftp2Obj>(p, o => o.Sync(N.S(dir), mode, true, false));
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncLocalTreeAsyncW")] static IntPtr SyncLocalTreeAsync(IntPtr p, IntPtr dir, int mode)
-    { var d = N.S(dir); return N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, true, false)); }
+    { var d = N.S(dir); return Running(N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, true, false))); }
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncRemoteTreeW")] static int SyncRemoteTree(IntPtr p, IntPtr dir, int mode) => N.B<Ftp2Obj>(p, o => o.Sync(N.S(dir), mode, true, false));
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncRemoteTreeAsyncW")] static IntPtr SyncRemoteTreeAsync(IntPtr p, IntPtr dir, int mode)
-    { var d = N.S(dir); return N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, true, false)); }
+    { var d = N.S(dir); return Running(N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, true, false))); }
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncRemoteTree2W")] static int SyncRemoteTree2(IntPtr p, IntPtr dir, int mode, int descend, int preview)
         => N.B<Ftp2Obj>(p, o => o.Sync(N.S(dir), mode, descend != 0, preview != 0));
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SyncRemoteTree2AsyncW")] static IntPtr SyncRemoteTree2Async(IntPtr p, IntPtr dir, int mode, int descend, int preview)
-    { var d = N.S(dir); return N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, descend != 0, preview != 0)); }
+    { var d = N.S(dir); return Running(N.Async<Ftp2Obj>(p, o => o.Sync(d, mode, descend != 0, preview != 0))); }
     [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_systW")] static IntPtr syst(IntPtr p) => N.Str<Ftp2Obj>(p, o => o.Syst(), null, "Syst");
-    [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SystAsyncW")] static IntPtr SystAsync(IntPtr p) => N.Async<Ftp2Obj>(p, o => o.Syst());
+    [UnmanagedCallersOnly(EntryPoint = "CkFtp2U_SystAsyncW")] static IntPtr SystAsync(IntPtr p) => Running(N.Async<Ftp2Obj>(p, o => o.Syst()));
+    /// <summary>Ftp2's tasks are handed back already running, as its wrapper says.</summary>
+    static IntPtr Running(IntPtr t) { N.Ref<CkTask>(t).Run(); return t; }
 }
