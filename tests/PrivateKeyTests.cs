@@ -50,6 +50,8 @@ public class PrivateKeyTests
         Assert.StartsWith("-----BEGIN ENCRYPTED PRIVATE KEY-----", pk.GetPkcs8EncryptedPem("pw"));
         pk.Pkcs8EncryptAlg = "rot13";
         Assert.Null(pk.GetPkcs8EncryptedPem("pw"));
+        Assert.Null(pk.GetPkcs8Encrypted("pw"));
+        Assert.Null(new PrivateKey().GetPkcs8());
         Assert.Contains("rot13", pk.LastErrorText);
     }
 
@@ -85,7 +87,8 @@ public class PrivateKeyTests
         var pk = Load(ec);
         Assert.Equal(("ecdsa", 256), (pk.KeyType, pk.BitLength));
         Assert.Contains("\"crv\":\"P-256\"", pk.GetJwk());
-        Assert.Empty(pk.GetPkcs1());
+        Assert.Null(pk.GetPkcs1());
+        Assert.Null(pk.GetRsaDer());
         Assert.False(pk.LastMethodSuccess);
         var back = new PrivateKey();
         Assert.True(back.LoadJwk(pk.GetJwk()), back.LastErrorText);

@@ -331,7 +331,7 @@ namespace Chilkat {
 		public byte[] GetPkcs1()
 		{
 		  IntPtr outBytes = newCkByteData();
-		  CkPrivateKeyU_GetPkcs1W(m_pObj, outBytes);
+		  if (CkPrivateKeyU_GetPkcs1W(m_pObj, outBytes) == 0) { disposeCkByteData(outBytes); return null; }
 		  byte[] result = ckToBytes(outBytes);
 		  disposeCkByteData(outBytes);
 		  return result;
@@ -377,7 +377,7 @@ namespace Chilkat {
 		public byte[] GetPkcs8()
 		{
 		  IntPtr outBytes = newCkByteData();
-		  CkPrivateKeyU_GetPkcs8W(m_pObj, outBytes);
+		  if (CkPrivateKeyU_GetPkcs8W(m_pObj, outBytes) == 0) { disposeCkByteData(outBytes); return null; }
 		  byte[] result = ckToBytes(outBytes);
 		  disposeCkByteData(outBytes);
 		  return result;
@@ -410,7 +410,7 @@ namespace Chilkat {
 		public byte[] GetPkcs8Encrypted(string password)
 		{
 		  IntPtr outBytes = newCkByteData();
-		  CkPrivateKeyU_GetPkcs8EncryptedW(m_pObj, password, outBytes);
+		  if (CkPrivateKeyU_GetPkcs8EncryptedW(m_pObj, password, outBytes) == 0) { disposeCkByteData(outBytes); return null; }
 		  byte[] result = ckToBytes(outBytes);
 		  disposeCkByteData(outBytes);
 		  return result;
@@ -482,7 +482,7 @@ namespace Chilkat {
 		public byte[] GetRsaDer()
 		{
 		  IntPtr outBytes = newCkByteData();
-		  CkPrivateKeyU_GetRsaDerW(m_pObj, outBytes);
+		  if (CkPrivateKeyU_GetRsaDerW(m_pObj, outBytes) == 0) { disposeCkByteData(outBytes); return null; }
 		  byte[] result = ckToBytes(outBytes);
 		  disposeCkByteData(outBytes);
 		  return result;
