@@ -158,6 +158,13 @@ public class TarTests
         Assert.Equal(xml, un.XmlListing);
 
         Assert.True(tar.VerifyTar(tarPath));
+        // A header whose checksum no longer matches (a.txt's first byte changed) is refused, by name.
+        tar.WriteTar(Path.Combine(d, "x.tar"));
+        var b = File.ReadAllBytes(Path.Combine(d, "x.tar"));
+        b[0] ^= 0x20;
+        File.WriteAllBytes(Path.Combine(d, "x.tar"), b);
+        Assert.False(tar.VerifyTar(Path.Combine(d, "x.tar")));
+        Assert.Contains("header checksum is wrong: A.txt", tar.LastErrorText);
         File.WriteAllBytes(tarPath, gz[..(gz.Length / 2)]);
         Assert.False(tar.VerifyTar(tarPath));
     }

@@ -195,11 +195,20 @@ public sealed partial class TarObj : CkBase
 
     public string ListXml(string path) { using var fs = File.OpenRead(path); Each(fs, 0, true, _ => true); return XmlListing; }
 
-    /// <summary>Reads every header (checksums) and every entry's data to its end.</summary>
+    /// <summary>Reads every entry's data to its end, then checks every header's checksum (SharpZipLib's TarHeader).</summary>
     public bool Verify(string path)
     {
         using var fs = File.OpenRead(path);
         Each(fs, 0, false, e => { e.DataStream?.CopyTo(System.IO.Stream.Null); return true; });
+        using var raw = Open(File.OpenRead(path), 0);
+        var blocks = ICSharpCode.SharpZipLib.Tar.TarBuffer.CreateInputTarBuffer(raw, 1);
+        for (byte[] b; !ICSharpCode.SharpZipLib.Tar.TarBuffer.IsEndOfArchiveBlock(b = blocks.ReadBlock());)
+        {
+            var h = new ICSharpCode.SharpZipLib.Tar.TarHeader();
+            h.ParseBuffer(b, Encoding.UTF8);
+            if (!h.IsChecksumValid) throw new InvalidDataException("header checksum is wrong: " + h.Name);
+            for (long n = (h.Size + 511) / 512; n > 0; n--) blocks.SkipBlock();
+        }
         return true;
     }
 
