@@ -74,6 +74,18 @@ public class TarTests
         Assert.False(tar.WriteTar(tarPath));
         Assert.Contains("unknown WriteFormat", tar.LastErrorText);
         Assert.False(new Tar().WriteTar(tarPath));
+
+        // Names are written and read in Charset: latin-1 is a byte a letter, also in a GNU long name.
+        var l1 = new Tar { Charset = "iso-8859-1" };
+        string longName = new string('é', 120) + ".txt";
+        l1.AddFile2(Path.Combine(d, "src", "a.txt"), "héllo.txt");
+        l1.AddFile2(Path.Combine(d, "src", "a.txt"), longName);
+        Assert.True(l1.WriteTar(tarPath), l1.LastErrorText);
+        Assert.Equal("68E96C6C6F2E74787400", Convert.ToHexString(File.ReadAllBytes(tarPath)[..10]));
+        Assert.True(l1.VerifyTar(tarPath), l1.LastErrorText);
+        string listed = l1.ListXml(tarPath);
+        Assert.Contains("path=\"héllo.txt\"", listed);
+        Assert.Contains("path=\"" + longName + "\"", listed);
     }
 
     [Fact]

@@ -7,6 +7,7 @@ using System.Text;
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.BZip2;
 using ICSharpCode.SharpZipLib.Lzw;
+using TarHeader = ICSharpCode.SharpZipLib.Tar.TarHeader;
 
 namespace ChilkatMono;
 
@@ -70,9 +71,11 @@ public sealed partial class TarObj : CkBase
         };
         var list = Entries().ToList();
         if (list.Count == 0) throw new InvalidOperationException("nothing to archive: call AddFile or AddDirRoot first");
+        var (enc, raw) = (N.Charset(Charset), new MemoryStream());
         using var fs = File.Create(path);
         using (var z = kind == 1 ? new GZipStream(fs, CompressionLevel.Optimal, true) : kind == 2 ? new BZip2OutputStream(fs) { IsStreamOwner = false } : (System.IO.Stream)fs)
-        using (var w = new TarWriter(z, format, true))
+        using (var w = new TarWriter(enc.CodePage == 65001 ? z : raw, format, true))
+        {
             for (int i = 0; i < list.Count; i++)
             {
                 var (src, name, dir) = list[i];
@@ -92,7 +95,39 @@ public sealed partial class TarObj : CkBase
                 w.WriteEntry(e);
                 Step(i + 1, list.Count);
             }
+            w.Dispose();
+            if (raw.Length > 0) z.Write(Recode(raw.ToArray(), enc));
+        }
         return true;
+    }
+
+    /// <summary>A tar as TarWriter wrote it (UTF-8 names), its name, link and ustar prefix fields and GNU long names
+    /// encoded with enc (Charset); pax records stay UTF-8, as pax says.</summary>
+    static byte[] Recode(byte[] tar, Encoding enc)
+    {
+        var o = new MemoryStream();
+        for (int i = 0; i + 512 <= tar.Length;)
+        {
+            var h = tar[i..(i += 512)];
+            if (h.All(b => b == 0)) { o.Write(h); continue; }
+            long size = TarHeader.ParseOctal(h, 124, 12);
+            var data = tar[i..(i + (int)size)];
+            i += (int)(size + 511) / 512 * 512;
+            if (h[156] is (byte)'L' or (byte)'K')
+                TarHeader.GetOctalBytes((data = enc.GetBytes(Encoding.UTF8.GetString(data))).Length, h, 124, 12);
+            else if (h[156] is not ((byte)'x' or (byte)'g'))
+                foreach (var (at, len) in new[] { (0, 100), (157, 100), (345, 155) })
+                {
+                    var f = enc.GetBytes(Encoding.UTF8.GetString(h, at, len).TrimEnd('\0'));
+                    if (f.Length > len) throw new ArgumentException("a name is too long in " + enc.WebName + ": " + Encoding.UTF8.GetString(h, at, len));
+                    Array.Clear(h, at, len);
+                    f.CopyTo(h, at);
+                }
+            h.AsSpan(148, 8).Fill((byte)' ');
+            Encoding.ASCII.GetBytes(Convert.ToString(h.Sum(b => b), 8).PadLeft(6, '0') + "\0 ").CopyTo(h, 148);
+            o.Write(h); o.Write(data); o.Write(new byte[(512 - data.Length % 512) % 512]);
+        }
+        return o.ToArray();
     }
 
     int lastPct = -1;
@@ -115,16 +150,24 @@ public sealed partial class TarObj : CkBase
         return found switch { 1 => new GZipStream(s, CompressionMode.Decompress), 2 => new BZip2InputStream(s), 3 => new LzwInputStream(s), _ => s };
     }
 
-    /// <summary>Runs f on each entry of the archive in s; records the XML listing when asked; PercentDone by the bytes read.</summary>
+    /// <summary>Runs f on each entry of the archive in s, names decoded with Charset (SharpZipLib's reader); records the XML listing when asked; PercentDone by the bytes read.</summary>
     void Each(System.IO.Stream s, int kind, bool listing, Func<TarEntry, bool> f)
     {
         lastPct = -1;
         var xml = new XElement("tar");
+        var names = new Queue<string>();
+        if (N.Charset(Charset) is var enc && enc.CodePage != 65001)
+        {
+            var t = new ICSharpCode.SharpZipLib.Tar.TarInputStream(Open(s, kind), enc);
+            for (ICSharpCode.SharpZipLib.Tar.TarEntry x; (x = t.GetNextEntry()) != null;) names.Enqueue(x.Name);
+            s.Position = 0;
+        }
         using var r = new TarReader(Open(s, kind));
         if (r.GetNextEntry() is not { } first) throw new InvalidDataException("not a tar archive, or an empty one");
         for (TarEntry e = first; e != null; e = r.GetNextEntry())
         {
             if (e.EntryType is TarEntryType.GlobalExtendedAttributes) continue;
+            if (names.TryDequeue(out var name)) e.Name = name;
             xml.Add(new XElement(e.EntryType == TarEntryType.Directory ? "dir" : "file", new XAttribute("path", e.Name), new XAttribute("size", e.Length),
                 new XAttribute("mode", Convert.ToString((int)e.Mode, 8)), new XAttribute("time", e.ModificationTime.UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ssZ"))));
             if (!f(e)) break;
@@ -204,7 +247,7 @@ public sealed partial class TarObj : CkBase
         var blocks = ICSharpCode.SharpZipLib.Tar.TarBuffer.CreateInputTarBuffer(raw, 1);
         for (byte[] b; !ICSharpCode.SharpZipLib.Tar.TarBuffer.IsEndOfArchiveBlock(b = blocks.ReadBlock());)
         {
-            var h = new ICSharpCode.SharpZipLib.Tar.TarHeader();
+            var h = new TarHeader();
             h.ParseBuffer(b, Encoding.UTF8);
             if (!h.IsChecksumValid) throw new InvalidDataException("header checksum is wrong: " + h.Name);
             for (long n = (h.Size + 511) / 512; n > 0; n--) blocks.SkipBlock();
