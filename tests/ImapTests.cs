@@ -114,6 +114,7 @@ public class ImapTests
         Assert.NotNull(imap.GetAllUids());
         Email e = imap.FetchSingle(2, true);
         Assert.Equal("beta", e.Subject);
+        Assert.Equal(2, e.GetImapUid());
         Assert.Contains("Subject: alpha", imap.FetchSingleAsMime(1, false));
         var sb = new Chilkat.StringBuilder();
         Assert.True(imap.FetchSingleAsMimeSb(3, false, sb));

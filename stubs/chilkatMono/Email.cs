@@ -96,7 +96,7 @@ static unsafe class EmailApi
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_languageW")] static IntPtr language(IntPtr p) => N.Str<EmailObj>(p, o => o.Field("Content-Language") ?? "", "");
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_uidlW")] static IntPtr uidl(IntPtr p) => N.Str<EmailObj>(p, o => o.Field("X-UIDL") ?? "", "");
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_UidlEqualsW")] static int UidlEquals(IntPtr p, IntPtr e) => N.B<EmailObj>(p, o => (o.Field("X-UIDL") ?? "") == (N.Ref<EmailObj>(e).Field("X-UIDL") ?? ""));
-    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetImapUidW")] static int GetImapUid(IntPtr p) => N.I<EmailObj>(p, o => int.Parse(o.Field("ckx-imap-uid") ?? throw new KeyNotFoundException("the email has no IMAP UID")), -1);
+    [UnmanagedCallersOnly(EntryPoint = "CkEmailU_GetImapUidW")] static int GetImapUid(IntPtr p) => N.I<EmailObj>(p, o => o.ImapUid != 0 ? (int)o.ImapUid : int.Parse(o.Field("ckx-imap-uid") ?? throw new KeyNotFoundException("the email has no IMAP UID")), -1);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_fileDistListW")] static IntPtr fileDistList(IntPtr p) => N.Base(p).Ret(N.Obj<EmailObj>(p).O.FileDistList);
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_putFileDistListW")] static void putFileDistList(IntPtr p, IntPtr v) => N.Obj<EmailObj>(p).O.FileDistList = N.S(v) ?? "";
     [UnmanagedCallersOnly(EntryPoint = "CkEmailU_getPrependHeadersW")] static int getPrependHeaders(IntPtr p) => N.Obj<EmailObj>(p).O.PrependHeaders ? 1 : 0;
