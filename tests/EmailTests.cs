@@ -301,6 +301,16 @@ public class EmailTests
         Assert.Equal(0, f.NumRelatedItems);
         Assert.DoesNotContain("multipart/related", f.GetMime());
         Assert.False(new Email().UnpackHtml(dir, "x.html", "p"));
+        var g = new Email();
+        g.AddRelatedFile(file);
+        Assert.Equal(1, g.NumRelatedItems);
+        g.SetHtmlBody("<img src=\"cid:x\">");
+        Assert.True(g.NumRelatedItems == 1 && g.GetMime().Contains("multipart/related"));
+        var h = new Email();
+        h.SetTextBody("t", "text/plain");
+        h.AddRelatedFile(file);
+        h.AddHtmlAlternativeBody("<b>x</b>");
+        Assert.True(h.NumRelatedItems == 1 && h.NumAlternatives == 2);
     }
 
     [Fact]

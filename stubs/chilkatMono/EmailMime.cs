@@ -46,7 +46,7 @@ public sealed partial class EmailObj
             case null: return;
             case MultipartRelated r when t.Rel == null && main:
                 t.Rel = r;
-                var root = r.Root;
+                var root = r.Root is Multipart or TextPart { IsHtml: true } ? r.Root : null;
                 Split(root, t, true);
                 foreach (var c in r) if (c != root) t.Related.Add(c);
                 return;
