@@ -330,6 +330,8 @@ public class ImapTests
         Assert.True(viaSocks.Login(User, Password));
 
         var viaSsh = new Imap { Port = 1143 };
+        Assert.False(viaSsh.SshOpenTunnel("127.0.0.1", 1));
+        Assert.Contains("refused", viaSsh.LastErrorText);
         Assert.True(viaSsh.SshOpenTunnel("127.0.0.1", 2222));
         Assert.False(viaSsh.SshAuthenticatePw(User, "wrong"));
         Assert.True(viaSsh.SshAuthenticatePw(User, Password), viaSsh.LastErrorText);

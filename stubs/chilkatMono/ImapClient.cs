@@ -144,7 +144,12 @@ public sealed partial class ImapObj : CkBase
 
     public bool IsConnected => stream != null && (tcp == null || tcp.Connected);
 
-    public bool SshOpenTunnel(string host, int port) { sshHost = host; sshPort = port; return true; }
+    public bool SshOpenTunnel(string host, int port)
+    {
+        using var probe = new TcpClient();
+        if (!probe.ConnectAsync(host, port).Wait(ConnectTimeout > 0 ? ConnectTimeout * 1000 : -1)) throw new TimeoutException($"no connection to {host}:{port} in {ConnectTimeout} s");
+        sshHost = host; sshPort = port; return true;
+    }
 
     public bool SshAuthenticate(string login, Renci.SshNet.AuthenticationMethod auth)
     {
