@@ -8,6 +8,7 @@ using Xunit;
 namespace Chilkat.Tests;
 
 // Against Debian's dovecot on 127.0.0.1 (.ci/start-imap): 1143 plain/STARTTLS, 1993 TLS, user ckimap.
+[Collection("TrustedRoots")]
 public class ImapTests
 {
     const string User = "ckimap", Password = "ckimap-pass";
@@ -65,6 +66,10 @@ public class ImapTests
         Assert.Contains("AUTHENTICATIONFAILED", bad.LastErrorText);
         var strict = new Imap { Port = 1993, Ssl = true, RequireSslCertVerify = true };
         Assert.False(strict.Connect("127.0.0.1"));
+        var roots = new TrustedRoots();
+        Assert.True(roots.LoadCaCertsPem("/etc/dovecot-ck/cert.pem") && roots.Activate());
+        try { Assert.True(strict.Connect("localhost"), strict.LastErrorText); } finally { roots.Deactivate(); }
+        Assert.False(strict.Connect("localhost"));
         Assert.False(new Imap { Port = 1, ConnectTimeout = 2 }.Connect("127.0.0.1"));
         Assert.False(new Imap().UnlockComponent("anything"));
     }

@@ -113,7 +113,7 @@ public sealed partial class ImapObj : CkBase
         var ssl = new SslStream(s, false, (_, cert, chain, errors) =>
         {
             ServerCert = cert == null ? null : new X509Certificate2(cert);
-            SslServerCertVerified = errors == SslPolicyErrors.None;
+            SslServerCertVerified = TrustedRootsObj.Verify(cert, chain, errors);
             if (TlsPinSet != "" && !TlsPinSet.Split(',').Select(x => x.Trim()).Contains(Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(ServerCert.PublicKey.ExportSubjectPublicKeyInfo()))))
                 return false;
             return SslServerCertVerified || !RequireSslCertVerify;

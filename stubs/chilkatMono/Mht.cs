@@ -161,7 +161,7 @@ public sealed partial class MhtObj : CkBase
             h.Proxy = new WebProxy(O.Proxy.Contains("://") ? O.Proxy : "http://" + O.Proxy) { Credentials = Cred(O.ProxyLogin, O.ProxyPassword) };
         h.Credentials = Cred(O.WebSiteLogin, O.WebSitePassword, O.WebSiteLoginDomain);
         h.PreAuthenticate = true;
-        if (!O.RequireSslCertVerify) h.SslOptions.RemoteCertificateValidationCallback = (_, _, _, _) => true;
+        h.SslOptions.RemoteCertificateValidationCallback = (_, c, ch, e) => !O.RequireSslCertVerify || TrustedRootsObj.Verify(c, ch, e);
         return new HttpClient(h) { Timeout = O.ReadTimeout > 0 ? TimeSpan.FromSeconds(O.ReadTimeout) : Timeout.InfiniteTimeSpan };
     }
 

@@ -30,6 +30,10 @@ public sealed partial class TrustedRootsObj : CkBase
         return Build(true) || a.TrustSystemCaRoots && Build(false);
     }
 
+    /// <summary>A TLS server's certificate: its name must match; its chain is judged by Check, else by the system.</summary>
+    public static bool Verify(X509Certificate cert, X509Chain chain, System.Net.Security.SslPolicyErrors errors) =>
+        (errors & ~System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors) == 0 && (Check(new X509Certificate2(cert), chain?.ChainPolicy.ExtraStore) ?? errors == 0);
+
     public X509Certificate2[] Snapshot() { lock (Certs) return Certs.ToArray(); }
 
     public bool Add(IEnumerable<X509Certificate2> certs)
