@@ -8,6 +8,7 @@ using Xunit;
 namespace Chilkat.Tests;
 
 // Against Debian's dovecot on 127.0.0.1 (.ci/start-imap): 1143 plain/STARTTLS, 1993 TLS, user ckimap.
+[Collection("TrustedRoots")]
 public class ImapTests
 {
     const string User = "ckimap", Password = "ckimap-pass";
@@ -65,6 +66,10 @@ public class ImapTests
         Assert.Contains("AUTHENTICATIONFAILED", bad.LastErrorText);
         var strict = new Imap { Port = 1993, Ssl = true, RequireSslCertVerify = true };
         Assert.False(strict.Connect("127.0.0.1"));
+        var roots = new TrustedRoots();
+        Assert.True(roots.LoadCaCertsPem("/etc/dovecot-ck/cert.pem") && roots.Activate());
+        try { Assert.True(strict.Connect("localhost"), strict.LastErrorText); } finally { roots.Deactivate(); }
+        Assert.False(strict.Connect("localhost"));
         Assert.False(new Imap { Port = 1, ConnectTimeout = 2 }.Connect("127.0.0.1"));
         Assert.False(new Imap().UnlockComponent("anything"));
     }
@@ -114,6 +119,7 @@ public class ImapTests
         Assert.NotNull(imap.GetAllUids());
         Email e = imap.FetchSingle(2, true);
         Assert.Equal("beta", e.Subject);
+        Assert.Equal(2, e.GetImapUid());
         Assert.Contains("Subject: alpha", imap.FetchSingleAsMime(1, false));
         var sb = new Chilkat.StringBuilder();
         Assert.True(imap.FetchSingleAsMimeSb(3, false, sb));
@@ -329,6 +335,8 @@ public class ImapTests
         Assert.True(viaSocks.Login(User, Password));
 
         var viaSsh = new Imap { Port = 1143 };
+        Assert.False(viaSsh.SshOpenTunnel("127.0.0.1", 1));
+        Assert.Contains("refused", viaSsh.LastErrorText);
         Assert.True(viaSsh.SshOpenTunnel("127.0.0.1", 2222));
         Assert.False(viaSsh.SshAuthenticatePw(User, "wrong"));
         Assert.True(viaSsh.SshAuthenticatePw(User, Password), viaSsh.LastErrorText);
