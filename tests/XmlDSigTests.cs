@@ -67,6 +67,9 @@ public class XmlDSigTests
         dsig.LoadSignature(Sign(Doc, cert.GetRSAPrivateKey(), byIssuer));
         Assert.False(dsig.VerifySignature(true));
         var vault = new XmlCertVault();
+        using var other = RSA.Create(2048); // another issuer's certificate with the same serial, first in the vault
+        vault.AddCertBinary(new CertificateRequest("CN=leaf.test", other, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1).Create(new X500DistinguishedName("CN=Other CA"),
+            X509SignatureGenerator.CreateForRSA(other, RSASignaturePadding.Pkcs1), DateTimeOffset.UtcNow, DateTimeOffset.UtcNow.AddDays(1), cert.SerialNumberBytes.ToArray()).RawData);
         vault.AddCertBinary(cert.RawData);
         Assert.True(dsig.UseCertVault(vault));
         Assert.True(dsig.VerifySignature(true));
@@ -132,12 +135,13 @@ public class XmlDSigTests
         string xml = "<a c='2'  b=\"1\"><!--x--><e/></a>";
         Assert.Equal("<a b=\"1\" c=\"2\"><e></e></a>", dsig.CanonicalizeXml(xml, "C14N", false));
         Assert.Equal("<a b=\"1\" c=\"2\"><!--x--><e></e></a>", dsig.CanonicalizeXml(xml, "C14N", true));
-        string frag = "<r xmlns:p=\"urn:p\" xmlns:q=\"urn:q\"><p:x Id=\"f\"><y/></p:x></r>";
+        string frag = "<r xmlns:p=\"urn:p\" xmlns:q=\"urn:q\" xml:lang=\"en\"><p:x Id=\"f\"><y/></p:x></r>";
         Assert.Equal("<p:x xmlns:p=\"urn:p\" Id=\"f\"><y></y></p:x>", dsig.CanonicalizeFragment(frag, "f", "EXCL_C14N", "", false));
         Assert.Equal("<p:x xmlns:p=\"urn:p\" xmlns:q=\"urn:q\" Id=\"f\"><y></y></p:x>", dsig.CanonicalizeFragment(frag, "f", "EXCL_C14N", "q", false));
-        Assert.Equal("<p:x xmlns:p=\"urn:p\" xmlns:q=\"urn:q\" Id=\"f\"><y></y></p:x>", dsig.CanonicalizeFragment(frag, "f", "C14N", "", false));
+        Assert.Equal("<p:x xmlns:p=\"urn:p\" xmlns:q=\"urn:q\" Id=\"f\" xml:lang=\"en\"><y></y></p:x>", dsig.CanonicalizeFragment(frag, "f", "C14N", "", false));
         Assert.Null(dsig.CanonicalizeFragment(frag, "nope", "C14N", "", false));
         Assert.Null(dsig.CanonicalizeXml(xml, "http://www.w3.org/2006/12/xml-c14n11", false));
+        Assert.Null(dsig.CanonicalizeXml(xml, "C14N_11", false));
         Assert.Contains("1.1", dsig.LastErrorText);
     }
 }

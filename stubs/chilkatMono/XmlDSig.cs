@@ -70,7 +70,8 @@ public sealed partial class XmlDSigObj : CkBase
         bool Named(X509Certificate2 c) => texts.Any(t => t switch
         {
             ("X509Certificate", var v) => Convert.ToBase64String(c.RawData) == v.Replace("\n", "").Replace("\r", "").Replace(" ", ""),
-            ("X509SerialNumber", var v) => System.Numerics.BigInteger.Parse(v) == new System.Numerics.BigInteger(c.GetSerialNumber(), isUnsigned: true),
+            ("X509SerialNumber", var v) => System.Numerics.BigInteger.Parse(v) == new System.Numerics.BigInteger(c.GetSerialNumber(), isUnsigned: true)
+                && texts.Any(i => i.LocalName == "X509IssuerName" && new X500DistinguishedName(i.Item2).Name == c.IssuerName.Name),
             ("X509SubjectName", var v) => new X500DistinguishedName(v).RawData.AsSpan().SequenceEqual(c.SubjectName.RawData),
             ("X509SKI", var v) => c.Extensions.OfType<X509SubjectKeyIdentifierExtension>().Any(s => Convert.ToBase64String(Convert.FromHexString(s.SubjectKeyIdentifier)) == v),
             _ => false,
@@ -78,15 +79,16 @@ public sealed partial class XmlDSigObj : CkBase
         return Vault.Certs.FirstOrDefault(Named) is { } cert ? Key(cert) : null;
     }
 
-    /// <summary>A copy of the element as a document of its own, with the namespaces declared above it.</summary>
-    static XmlDocument Alone(XmlElement e)
+    /// <summary>A copy of the element as a document of its own, with the namespaces declared above it (and, for inclusive
+    /// C14N, the inherited xml:* attributes).</summary>
+    static XmlDocument Alone(XmlElement e, Transform t)
     {
         var d = new XmlDocument { PreserveWhitespace = true, XmlResolver = null };
         var copy = (XmlElement)d.AppendChild(d.ImportNode(e, true));
         for (var p = e.ParentNode as XmlElement; p != null; p = p.ParentNode as XmlElement)
             foreach (XmlAttribute a in p.Attributes)
-                if ((a.Prefix == "xmlns" || a.Name == "xmlns") && !copy.HasAttribute(a.Name))
-                    copy.Attributes.Append(d.CreateAttribute(a.Name, "http://www.w3.org/2000/xmlns/")).Value = a.Value;
+                if ((a.Prefix == "xmlns" || a.Name == "xmlns" || a.Prefix == "xml" && t is not XmlDsigExcC14NTransform) && !copy.HasAttribute(a.Name))
+                    copy.Attributes.Append(d.CreateAttribute(a.Name, a.NamespaceURI)).Value = a.Value;
         return d;
     }
 
@@ -94,7 +96,7 @@ public sealed partial class XmlDSigObj : CkBase
     public static Transform C14n(string alg, bool comments, string prefixes = null)
     {
         alg = (alg ?? "").ToLowerInvariant();
-        if (alg.Contains("c14n11") || alg.Contains("1.1")) throw new NotSupportedException("C14N 1.1 is not supported (C14N 1.0 inclusive or exclusive)");
+        if (alg.Replace("_", "").Contains("c14n11") || alg.Contains("1.1")) throw new NotSupportedException("C14N 1.1 is not supported (C14N 1.0 inclusive or exclusive)");
         comments |= alg.EndsWith("#withcomments");
         if (alg.Contains("exc") || alg.Contains("excl")) return new XmlDsigExcC14NTransform(comments) { InclusiveNamespacesPrefixList = prefixes?.Replace(',', ' ') ?? "" };
         if (alg is "" or "c14n" or "1.0" || alg.Contains("c14n")) return comments ? new XmlDsigC14NWithCommentsTransform() : new XmlDsigC14NTransform();
@@ -114,10 +116,11 @@ public sealed partial class XmlDSigObj : CkBase
     {
         var d = new XmlDocument { PreserveWhitespace = true, XmlResolver = null };
         d.LoadXml(xml);
+        var t = C14n(version, comments, prefixes);
         if (id != null)
             d = Alone(d.SelectNodes("//*").Cast<XmlElement>().FirstOrDefault(e => e.GetAttribute("Id") == id || e.GetAttribute("ID") == id || e.GetAttribute("id") == id)
-                ?? throw new KeyNotFoundException("no element with the Id " + id));
-        return System.Text.Encoding.UTF8.GetString(Canon(d, C14n(version, comments, prefixes)));
+                ?? throw new KeyNotFoundException("no element with the Id " + id), t);
+        return System.Text.Encoding.UTF8.GetString(Canon(d, t));
     }
 
     static HashAlgorithmName Hash(string uri) => uri[(uri.LastIndexOfAny(['#', '-']) + 1)..] switch
@@ -146,9 +149,10 @@ public sealed partial class XmlDSigObj : CkBase
             var sig = copy.GetElementsByTagName("Signature", Ds).OfType<XmlElement>().ElementAt(Selector);
             if (algs.Any(a => a.EndsWith("enveloped-signature"))) sig.ParentNode.RemoveChild(sig);
             string id = uri.TrimStart('#');
+            var t = c14n != null ? Transform(c14n) : C14n("", WithComments && uri != "");
             var target = uri == "" ? copy : Alone(copy.SelectNodes("//*").Cast<XmlElement>().FirstOrDefault(e => e.GetAttribute("Id") == id || e.GetAttribute("ID") == id || e.GetAttribute("id") == id)
-                ?? throw new KeyNotFoundException("no element with the Id " + id + " for reference " + i));
-            data = Canon(target, c14n != null ? Transform(c14n) : C14n("", WithComments && uri != ""));
+                ?? throw new KeyNotFoundException("no element with the Id " + id + " for reference " + i), t);
+            data = Canon(target, t);
         }
         var digest = CryptographicOperations.HashData(Hash(Child(r, "DigestMethod")?.GetAttribute("Algorithm") ?? ""), data);
         if (!digest.AsSpan().SequenceEqual(Convert.FromBase64String(Child(r, "DigestValue")?.InnerText.Trim() ?? "")))
@@ -168,7 +172,8 @@ public sealed partial class XmlDSigObj : CkBase
     {
         var si = SignedInfo;
         var cm = Child(si, "CanonicalizationMethod") ?? throw new CryptographicException("the SignedInfo has no CanonicalizationMethod");
-        var data = Canon(Alone(si), Transform(cm));
+        var t = Transform(cm);
+        var data = Canon(Alone(si, t), t);
         string method = Child(si, "SignatureMethod")?.GetAttribute("Algorithm") ?? "";
         var hash = Hash(method);
         var sig = Convert.FromBase64String(Child(Sig, "SignatureValue")?.InnerText.Trim() ?? "");
