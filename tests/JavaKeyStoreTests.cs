@@ -31,8 +31,8 @@ public class JavaKeyStoreTests
         Assert.True(back.LoadBinary("storepw", bin));
         Assert.Equal(1, back.NumPrivateKeys);
         Assert.Equal(1, back.NumTrustedCerts);
-        Assert.Equal("MyKey", back.GetPrivateKeyAlias(0));
-        Assert.Equal("RootCA", back.GetTrustedCertAlias(0));
+        Assert.Equal("mykey", back.GetPrivateKeyAlias(0)); // lowercased in the file, as Java reads aliases
+        Assert.Equal("rootca", back.GetTrustedCertAlias(0));
         Assert.Null(back.GetPrivateKey("storepw", 0));
         Assert.Contains("wrong password", back.LastErrorText);
         Assert.Equal(TestCerts.Leaf.GetRSAPrivateKey().ExportPkcs8PrivateKey(), back.GetPrivateKey("keypw", 0).GetPkcs8());

@@ -1,5 +1,5 @@
 // Stand-in for the vendor's native library chilkatMono-9_5_0: class JavaKeyStore; hands the work to .NET. The JKS file
-// format (entries in order, aliases as given, Sun's key protector, the keyed SHA-1 digest) is written here by hand on
+// format (entries in order, aliases lowercased, Sun's key protector, the keyed SHA-1 digest) is written here by hand on
 // .NET's SHA-1 and System.Formats.Asn1; JWK sets with System.Text.Json.
 using System.Buffers.Binary;
 using System.Formats.Asn1;
@@ -112,7 +112,7 @@ public sealed partial class JavaKeyStoreObj : CkBase
         I(0xFEEDFEED, 4); I(2, 4); I(Entries.Count, 4);
         foreach (var e in Entries)
         {
-            I(e.Type == 0 ? 2 : 1, 4); U(e.Alias); I(e.Time, 8);
+            I(e.Type == 0 ? 2 : 1, 4); U(e.Alias.ToLowerInvariant()); I(e.Time, 8);
             if (e.Type == 1) { B(e.Protected); I(e.Chain.Count, 4); }
             foreach (var c in e.Chain) { U("X.509"); B(c.RawData); }
         }
