@@ -73,6 +73,7 @@ public class RsaTests
         Assert.True(rsa.VerifyString("signed text", "sha256", sig));
         Assert.True(rsa.VerifyHashENC(Convert.ToBase64String(SHA1.HashData(data)), "sha1", rsa.SignStringENC("signed text", "sha1")));
         Assert.Equal(rsa.SignHash(SHA256.HashData(data), "sha256"), sig);
+        Assert.True(net.VerifyData(data, rsa.SignBytes(data, "sha3-256"), HashAlgorithmName.SHA3_256, RSASignaturePadding.Pkcs1));
         Assert.False(rsa.VerifyBytes(data, "sha256", rsa.SignBytes(data, "sha1")));
         Assert.Contains("does not match", rsa.LastErrorText);
         Assert.Null(rsa.SignStringENC("x", "nohash"));

@@ -86,7 +86,7 @@ public static class Keys
     public static string Type(AsymmetricAlgorithm k) => k switch { RSA => "rsa", DSA => "dsa", ECDsa => "ecdsa", Ed25519Key => "ed25519", _ => "" };
     public static string Pem(string label, byte[] der) => PemEncoding.WriteString(label, der) + "\n";
     public static (string, byte[]) FromPem(string pem) { var f = PemEncoding.Find(pem); return (pem[f.Label], Convert.FromBase64String(pem[f.Base64Data])); }
-    public static HashAlgorithmName Hash(string name) => new((name ?? "").Replace("-", "").ToUpperInvariant());
+    public static HashAlgorithmName Hash(string name) => new((name ?? "").ToUpperInvariant().Replace("SHA-", "SHA"));
 
     /// <summary>The PKCS#8 DER of the first private key in a PEM text: PKCS#8 (plain or encrypted) by .NET, the older forms
     /// (RSA, DSA, EC, DEK-Info encrypted) by BouncyCastle.</summary>
