@@ -27,11 +27,15 @@ public class SshKeyTests
         key.Password = "pw";
         Assert.True(key.FromOpenSshPrivateKey(Ed25519), key.LastErrorText);
         Assert.True(key.IsPrivateKey);
-        Assert.Equal(Ed25519Pub, key.ToOpenSshPublicKey() + " made for SshKeyTests");
+        Assert.Equal(Ed25519Pub, key.ToOpenSshPublicKey());
         Assert.Equal("ssh-ed25519 256 1e:dd:42:6e:a3:19:c0:32:ab:c4:c7:5f:80:85:b6:80", key.GenFingerprint());
         var again = new SshKey();
         Assert.True(again.FromOpenSshPrivateKey(key.ToOpenSshPrivateKey(false)) && again.IsPrivateKey, again.LastErrorText);
-        Assert.Equal(key.GenFingerprint(), again.GenFingerprint());
+        Assert.Equal((key.GenFingerprint(), "made for SshKeyTests"), (again.GenFingerprint(), again.Comment));
+        string enc = key.ToOpenSshPrivateKey(true);
+        Assert.False(again.FromOpenSshPrivateKey(enc));
+        again.Password = "pw";
+        Assert.True(again.FromOpenSshPrivateKey(enc) && again.GenFingerprint() == key.GenFingerprint() && again.Comment == "made for SshKeyTests", again.LastErrorText);
         var pub = new SshKey();
         Assert.True(pub.FromOpenSshPublicKey(Ed25519Pub) && !pub.IsPrivateKey);
         Assert.Equal(("made for SshKeyTests", key.GenFingerprint()), (pub.Comment, pub.GenFingerprint()));

@@ -1,10 +1,10 @@
 // Stand-in for the vendor's native library chilkatMono-9_5_0: class SshKey; hands the work to BouncyCastle (SSH public key
-// blobs, old OpenSSH PEM, RSA generation with any exponent), SSH.NET (reading openssh-key-v1 and PuTTY keys) and .NET;
-// by hand: writing PuTTY .ppk (version 2) and RFC 4716 text.
+// blobs, old OpenSSH PEM, RSA generation with any exponent, AES-CTR), SSH.NET (reading openssh-key-v1 and PuTTY keys, its
+// bcrypt KDF) and .NET; by hand: writing PuTTY .ppk (version 2), RFC 4716 text and Ed25519 openssh-key-v1.
 using System.Buffers.Binary;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.RegularExpressions;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Parameters;
@@ -84,23 +84,52 @@ public sealed partial class SshKeyObj : CkBase
             ED25519Key d => new Ed25519Key(d.PrivateKey[..32], null),
             _ => throw new CryptographicException("unsupported key type " + key),
         }, true);
-        var c = Regex.Match(s, @"^Comment: (.*?)\r?$", RegexOptions.Multiline);
-        if (c.Success) Comment = c.Groups[1].Value;
+        Comment = key.Comment ?? "";
         return true;
     }
 
     /// <summary>The older OpenSSH PEM (RSA, DSA, EC PRIVATE KEY), encrypted with Password in AES-128-CBC when asked;
-    /// Ed25519 keys, which have no such form, as plain openssh-key-v1.</summary>
+    /// Ed25519 keys, which have no such form, as openssh-key-v1.</summary>
     public string OpenSshPrivate(bool encrypt)
     {
         var w = new StringWriter();
         var bc = Keys.ToBc(Priv, true);
         var pw = encrypt ? Pw ?? throw new CryptographicException("set Password to encrypt the key") : null;
-        if (bc is Ed25519PrivateKeyParameters)
-            return encrypt ? throw new CryptographicException("an Ed25519 key is written encrypted only by ToPuttyPrivateKey")
-                : Keys.Pem("OPENSSH PRIVATE KEY", OpenSshPrivateKeyUtilities.EncodePrivateKey(bc));
+        if (bc is Ed25519PrivateKeyParameters ed) return OpenSshV1(ed, pw);
         new PemWriter(w).WriteObject(encrypt ? new MiscPemGenerator(bc, "AES-128-CBC", pw.ToCharArray(), new SecureRandom()) : new MiscPemGenerator(bc));
         return w.ToString();
+    }
+
+    [UnsafeAccessor(UnsafeAccessorKind.Constructor)]
+    [return: UnsafeAccessorType("Renci.SshNet.Security.Cryptography.BCrypt, Renci.SshNet")]
+    static extern object NewBCrypt();
+    [UnsafeAccessor(UnsafeAccessorKind.Method, Name = "Pbkdf")]
+    static extern void Pbkdf([UnsafeAccessorType("Renci.SshNet.Security.Cryptography.BCrypt, Renci.SshNet")] object b, byte[] pw, byte[] salt, int rounds, byte[] output);
+
+    /// <summary>openssh-key-v1 of an Ed25519 key with Comment; with a password as ssh-keygen -N writes it (bcrypt KDF, 16 rounds, aes256-ctr).</summary>
+    string OpenSshV1(Ed25519PrivateKeyParameters k, string pw)
+    {
+        byte[] pub = k.GeneratePublicKey().GetEncoded(), salt = RandomNumberGenerator.GetBytes(16), check = RandomNumberGenerator.GetBytes(4), kiv = new byte[48];
+        var p = new MemoryStream();
+        p.Write([.. check, .. check]);
+        Str(p, "ssh-ed25519"); Str(p, pub); Str(p, [.. k.GetEncoded(), .. pub]); Str(p, Comment);
+        for (byte i = 1; p.Length % (pw == null ? 8 : 16) != 0; i++) p.WriteByte(i);
+        byte[] priv = p.ToArray();
+        var opts = new MemoryStream();
+        if (pw != null)
+        {
+            Str(opts, salt);
+            opts.Write([0, 0, 0, 16]);
+            Pbkdf(NewBCrypt(), Encoding.UTF8.GetBytes(pw), salt, 16, kiv);
+            var aes = CipherUtilities.GetCipher("AES/CTR/NoPadding");
+            aes.Init(true, new ParametersWithIV(new KeyParameter(kiv, 0, 32), kiv, 32, 16));
+            priv = aes.DoFinal(priv);
+        }
+        var m = new MemoryStream();
+        m.Write("openssh-key-v1\0"u8);
+        Str(m, pw == null ? "none" : "aes256-ctr"); Str(m, pw == null ? "none" : "bcrypt"); Str(m, opts.ToArray());
+        m.Write([0, 0, 0, 1]); Str(m, Blob); Str(m, priv);
+        return Keys.Pem("OPENSSH PRIVATE KEY", m.ToArray());
     }
 
     static void Str(Stream m, byte[] b) { var l = new byte[4]; BinaryPrimitives.WriteInt32BigEndian(l, b.Length); m.Write(l); m.Write(b); }
