@@ -341,7 +341,7 @@ public class RestTests
         var redirect = rest.FullRequestNoBodyAsync("GET", "/redirect");
         redirect.Finish();
         Assert.True(resp.LoadTaskResult(redirect));
-        Assert.Equal((302, "/moved?x=1"), (resp.StatusCode, resp.FinalRedirectUrl));
+        Assert.Equal((302, $"http://127.0.0.1:{w.Port}/moved?x=1"), (resp.StatusCode, resp.FinalRedirectUrl));
         Assert.False((bool)new Rest().SendReqNoBodyAsync("GET", "/").Finish());
     }
 

@@ -10,12 +10,12 @@ public sealed partial class HttpResponseObj : CkBase
     /// <summary>The HTTP response each finished Rest task keeps, for LoadTaskResult.</summary>
     public static readonly ConditionalWeakTable<CkTask, HttpResponseObj> Tasks = new();
     public int StatusCode;
-    public string StatusLine = "", StatusText = "", Header = "", Domain = "";
+    public string StatusLine = "", StatusText = "", Header = "", Domain = "", Url = "";
     public List<KeyValuePair<string, string>> Headers = new();
     public byte[] Body = Array.Empty<byte>();
 
     public void CopyFrom(HttpResponseObj r) =>
-        (StatusCode, StatusLine, StatusText, Header, Domain, Headers, Body) = (r.StatusCode, r.StatusLine, r.StatusText, r.Header, r.Domain, r.Headers, r.Body);
+        (StatusCode, StatusLine, StatusText, Header, Domain, Url, Headers, Body) = (r.StatusCode, r.StatusLine, r.StatusText, r.Header, r.Domain, r.Url, r.Headers, r.Body);
 
     public string Field(string name) => Headers.FirstOrDefault(h => h.Key.Equals(name, StringComparison.OrdinalIgnoreCase)).Value;
 
@@ -64,7 +64,7 @@ static unsafe class HttpResponseApi
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_getContentLengthW")] static uint getContentLength(IntPtr p) => uint.TryParse(N.Obj<HttpResponseObj>(p).Field("Content-Length"), out var n) ? n : (uint)N.Obj<HttpResponseObj>(p).Body.Length;
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_dateStrW")] static IntPtr dateStr(IntPtr p) => N.Base(p).Ret(N.Obj<HttpResponseObj>(p).Field("Date") ?? "");
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_domainW")] static IntPtr domain(IntPtr p) => N.Base(p).Ret(N.Obj<HttpResponseObj>(p).Domain);
-    [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_finalRedirectUrlW")] static IntPtr finalRedirectUrl(IntPtr p) => N.Base(p).Ret(N.Obj<HttpResponseObj>(p).StatusCode / 100 == 3 ? N.Obj<HttpResponseObj>(p).Field("Location") ?? "" : "");
+    [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_finalRedirectUrlW")] static IntPtr finalRedirectUrl(IntPtr p) => N.Str<HttpResponseObj>(p, o => o.StatusCode / 100 == 3 && o.Field("Location") is { } l ? new Uri(new Uri(o.Url), l).AbsoluteUri : "", "");
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_fullMimeW")] static IntPtr fullMime(IntPtr p) => N.Str<HttpResponseObj>(p, o => o.Header + "\r\n\r\n" + o.Text, "");
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_headerW")] static IntPtr header(IntPtr p) => N.Base(p).Ret(N.Obj<HttpResponseObj>(p).Header);
     [UnmanagedCallersOnly(EntryPoint = "CkHttpResponseU_getNumCookiesW")] static int getNumCookies(IntPtr p) => N.Obj<HttpResponseObj>(p).Headers.Count(h => h.Key.Equals("Set-Cookie", StringComparison.OrdinalIgnoreCase));

@@ -37,7 +37,7 @@ public sealed partial class RestObj : CkBase
     readonly List<KeyValuePair<string, string>> query = new();
     object auth;
     bool oauth1Header;
-    string hostname, verb;
+    string hostname, verb, url;
     int port;
     bool tls, autoReconnect, headerDue, bodyDue;
     System.IO.Stream conn;
@@ -288,7 +288,7 @@ public sealed partial class RestObj : CkBase
         LastRequestHeader = string.Join("\r\n", hs.Select(h => h.Key + ": " + Fold(h.Key, h.Value)));
         var head = Encoding.UTF8.GetBytes(LastRequestStartLine + "\r\n" + LastRequestHeader + "\r\n\r\n");
         if (VerboseLogging) Info(LastRequestStartLine);
-        (this.verb, headerDue, bodyDue) = (verb, true, false);
+        (this.verb, url, headerDue, bodyDue) = (verb, $"{(tls ? "https" : "http")}://{hostname}:{port}{target}", true, false);
         try
         {
             conn.Write(head);
@@ -344,8 +344,8 @@ public sealed partial class RestObj : CkBase
                     if (l[0] is ' ' or '\t' && hs.Count > 0) hs[^1] = new(hs[^1].Key, hs[^1].Value + " " + l.Trim());
                     else if (l.IndexOf(':') is int i and > 0) hs.Add(new(l[..i].Trim(), l[(i + 1)..].Trim()));
                 }
-                (Resp.StatusCode, Resp.StatusLine, Resp.StatusText, Resp.Headers, Resp.Header, Resp.Body, Resp.Domain) =
-                    (st, line, parts.Length > 2 ? parts[2] : "", hs, string.Join("\r\n", raw), Array.Empty<byte>(), hostname);
+                (Resp.StatusCode, Resp.StatusLine, Resp.StatusText, Resp.Headers, Resp.Header, Resp.Body, Resp.Domain, Resp.Url) =
+                    (st, line, parts.Length > 2 ? parts[2] : "", hs, string.Join("\r\n", raw), Array.Empty<byte>(), hostname, url);
             } while (Resp.StatusCode / 100 == 1 && Resp.StatusCode != 101);
         }
         catch { Disconnect(); throw; }
