@@ -71,7 +71,7 @@ public sealed partial class XmlDSigObj : CkBase
         {
             ("X509Certificate", var v) => Convert.ToBase64String(c.RawData) == v.Replace("\n", "").Replace("\r", "").Replace(" ", ""),
             ("X509SerialNumber", var v) => System.Numerics.BigInteger.Parse(v) == new System.Numerics.BigInteger(c.GetSerialNumber(), isUnsigned: true)
-                && texts.Any(i => i.LocalName == "X509IssuerName" && new X500DistinguishedName(i.Item2).Name == c.IssuerName.Name),
+                && texts.Any(i => i.LocalName == "X509IssuerName" && new X500DistinguishedName(i.Item2).Format(false) == c.IssuerName.Format(false)),
             ("X509SubjectName", var v) => new X500DistinguishedName(v).RawData.AsSpan().SequenceEqual(c.SubjectName.RawData),
             ("X509SKI", var v) => c.Extensions.OfType<X509SubjectKeyIdentifierExtension>().Any(s => Convert.ToBase64String(Convert.FromHexString(s.SubjectKeyIdentifier)) == v),
             _ => false,
