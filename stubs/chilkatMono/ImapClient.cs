@@ -88,7 +88,7 @@ public sealed partial class ImapObj : CkBase
             if (ClientIpAddress != "") tcp.Client.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(ClientIpAddress), 0));
             if (SoRcvBuf > 0) tcp.ReceiveBufferSize = SoRcvBuf;
             if (SoSndBuf > 0) tcp.SendBufferSize = SoSndBuf;
-            if (!tcp.ConnectAsync(addrs, port).Wait(ConnectTimeout > 0 ? ConnectTimeout * 1000 : -1)) throw new TimeoutException($"no connection to {host}:{port} in {ConnectTimeout} s");
+            Dial(tcp.ConnectAsync(addrs, port), host, port);
             s = tcp.GetStream();
         }
         sock = tcp?.Client ?? (s as NetworkStream)?.Socket;
@@ -144,10 +144,16 @@ public sealed partial class ImapObj : CkBase
 
     public bool IsConnected => stream != null && (tcp == null || tcp.Connected);
 
+    /// <summary>Waits for a TCP connection for ConnectTimeout seconds (0: for ever).</summary>
+    void Dial(System.Threading.Tasks.Task connect, string host, int port)
+    {
+        if (!connect.Wait(ConnectTimeout > 0 ? ConnectTimeout * 1000 : -1)) throw new TimeoutException($"no connection to {host}:{port} in {ConnectTimeout} s");
+    }
+
     public bool SshOpenTunnel(string host, int port)
     {
         using var probe = new TcpClient();
-        if (!probe.ConnectAsync(host, port).Wait(ConnectTimeout > 0 ? ConnectTimeout * 1000 : -1)) throw new TimeoutException($"no connection to {host}:{port} in {ConnectTimeout} s");
+        Dial(probe.ConnectAsync(host, port), host, port);
         sshHost = host; sshPort = port; return true;
     }
 
