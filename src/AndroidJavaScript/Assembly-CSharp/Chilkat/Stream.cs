@@ -237,6 +237,11 @@ namespace Chilkat {
 
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 
 		/// <summary>
 		/// Default constructor
@@ -292,6 +297,7 @@ namespace Chilkat {
 		/// </summary>		
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkStreamU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -301,6 +307,7 @@ namespace Chilkat {
 		/// </summary>		
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkStreamU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -310,6 +317,7 @@ namespace Chilkat {
 		/// </summary>		
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkStreamU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -319,6 +327,7 @@ namespace Chilkat {
 		/// </summary>		
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkStreamU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -328,6 +337,7 @@ namespace Chilkat {
 		/// </summary>		
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkStreamU_setFnTextDataW(m_pObj, callbackObj);
 		}
 
