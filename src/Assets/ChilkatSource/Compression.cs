@@ -6,6 +6,11 @@ namespace Chilkat {
 	{
         bool m_needDisposal;
 		IntPtr m_pObj;
+		AbortCheck m_abortCheckCb;
+		PercentDone m_percentDoneCb;
+		ProgressInfo m_progressInfoCb;
+		TaskIdCompleted m_taskIdCompletedCb;
+		TextData m_textDataCb;
 
 		[DllImport ( "chilkatMono-9_5_0", CharSet = CharSet.Unicode )]
 		static extern IntPtr CkCompressionU_Create2W(int bCallbackOwned);
@@ -1496,26 +1501,31 @@ namespace Chilkat {
 
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkCompressionU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkCompressionU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkCompressionU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkCompressionU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkCompressionU_setFnTextDataW(m_pObj,callbackObj);
 		}
 	}
