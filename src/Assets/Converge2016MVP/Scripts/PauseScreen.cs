@@ -223,7 +223,7 @@ public class PauseScreen : MonoBehaviour {
 				}
 			}
 
-			if (sceneName != "PrepareVRMode" || sceneName != "ResumeVRMode" || sceneName != "FeatureVRMode"|| sceneName != "NonVR" || sceneName != "FeatureVR" || sceneName != "ResumeNonVR") 
+			if (sceneName != "PrepareVRMode" && sceneName != "ResumeVRMode" && sceneName != "FeatureVRMode" && sceneName != "NonVR" && sceneName != "FeatureVR" && sceneName != "ResumeNonVR") 
 			{
 				GameObject PlayerObject = GameObject.FindWithTag ("Player");
 				if (PlayerObject) {
