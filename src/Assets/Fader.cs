@@ -18,6 +18,7 @@ public class Fader : MonoBehaviour
 		get {
 			if (!instance) {
 				instance = new GameObject("Fader").AddComponent<Fader>();
+				DontDestroyOnLoad(instance.gameObject);
 			}
 			return instance;
 		}

@@ -24,6 +24,9 @@ namespace UnityEngine
             if (o is Component c2) c2.gameObject.components.Remove(c2);
         }
 
+        /// <summary>LoadScene here destroys no objects, so every object already outlives a scene load.</summary>
+        public static void DontDestroyOnLoad(Object target) { }
+
         public static T[] FindObjectsOfType<T>() where T : Object =>
             typeof(T) == typeof(GameObject) ? GameObject.all.Where(g => g.activeSelf).Cast<T>().ToArray()
             : GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).OfType<T>().ToArray();
