@@ -316,7 +316,7 @@ public class GenericDownloader : MonoBehaviour
 
 
 		
-		FileInfo existingfileInfo = new FileInfo(Application.persistentDataPath + "/" + newFileName);
+		FileInfo existingfileInfo = new FileInfo((persistentDataPath ? Application.persistentDataPath : savePath) + "/" + newFileName);
 		Debug.Log("File Of Downloaded Size is: " + existingfileInfo.Length);
 
 		if(Mathf.RoundToInt(byteSize) == existingfileInfo.Length){
@@ -392,7 +392,7 @@ public class GenericDownloader : MonoBehaviour
 
 
 		
-		FileInfo fileInfo = new FileInfo(Application.persistentDataPath + "/" + newFileName);
+		FileInfo fileInfo = new FileInfo((persistentDataPath ? Application.persistentDataPath : savePath) + "/" + newFileName);
 		Debug.Log("File Of Downloaded Size is: " + fileInfo.Length);
 
 		if(Mathf.RoundToInt(byteSize) == fileInfo.Length){
