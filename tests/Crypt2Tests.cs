@@ -167,6 +167,13 @@ public class Crypt2Tests
         Assert.False(File.Exists(enc));
         Assert.False(c.CkEncryptFile(Tmp("missing"), enc));
         Assert.Empty(c.ReadFile(Tmp("missing")));
+        calls = 0;
+        void Register() => c.setPercentDoneCb((int pct, out bool abort) => { calls++; abort = false; });
+        Register();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        Assert.True(c.CkEncryptFile(src, enc));
+        Assert.True(calls > 0);
         GC.KeepAlive(count);
         GC.KeepAlive(info);
         GC.KeepAlive(stop);

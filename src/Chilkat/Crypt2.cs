@@ -10,6 +10,11 @@ namespace Chilkat {
 	{
 		private bool m_needDisposal;
 		private System.IntPtr m_pObj;
+		private TextData m_textDataCb;
+		private PercentDone m_percentDoneCb;
+		private AbortCheck m_abortCheckCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
 
 		[DllImport("chilkatMono-9_5_0", EntryPoint="CkCrypt2U_Create2W", CharSet = CharSet.Unicode)]
 		private static extern System.IntPtr CkCrypt2U_Create2W(int bCallbackOwned);
@@ -525,30 +530,35 @@ namespace Chilkat {
 
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkCrypt2U_setFnTextDataW(m_pObj,callbackObj);
 		}
 
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkCrypt2U_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
 
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkCrypt2U_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkCrypt2U_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkCrypt2U_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
