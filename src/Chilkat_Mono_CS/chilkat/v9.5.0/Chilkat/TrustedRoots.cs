@@ -43,6 +43,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(TrustedRoots.AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkTrustedRootsU_setFnAbortCheckW(m_pObj, callbackObj);
 		}
 
@@ -51,6 +52,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setPercentDoneCb(TrustedRoots.PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkTrustedRootsU_setFnPercentDoneW(m_pObj, callbackObj);
 		}
 
@@ -59,6 +61,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setProgressInfoCb(TrustedRoots.ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkTrustedRootsU_setFnProgressInfoW(m_pObj, callbackObj);
 		}
 
@@ -67,6 +70,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setTaskIdCompletedCb(TrustedRoots.TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkTrustedRootsU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 		}
 
@@ -75,8 +79,14 @@ namespace Chilkat {
 		/// </summary>
 		public void setTextDataCb(TrustedRoots.TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkTrustedRootsU_setFnTextDataW(m_pObj, callbackObj);
 		}
+		private TrustedRoots.AbortCheck m_abortCheckCb;
+		private TrustedRoots.PercentDone m_percentDoneCb;
+		private TrustedRoots.ProgressInfo m_progressInfoCb;
+		private TrustedRoots.TaskIdCompleted m_taskIdCompletedCb;
+		private TrustedRoots.TextData m_textDataCb;
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
 
