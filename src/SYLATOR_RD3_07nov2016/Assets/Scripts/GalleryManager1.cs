@@ -181,7 +181,7 @@ public class GalleryManager1 : MonoBehaviour
 	}
 	
 	public void IssueNumberThumbnail(int a){
-		for(int i = 0; i < menuGallery.Length; i++){
+		for(int i = 0; i < menuGallery.Length && menuFirstImg+i < images.Length; i++){
 			menuGallery[i].material.mainTexture = images[menuFirstImg+i];
 			print ("This is issue " + images[menuFirstImg+i]);
 
@@ -195,7 +195,7 @@ public class GalleryManager1 : MonoBehaviour
 		}
 		else{ 
 
-			for(int i = 0; i < menuGallery.Length; i++){
+			for(int i = 0; i < menuGallery.Length && menuFirstImg+i < images.Length; i++){
 			menuGallery[i].material.mainTexture = images[menuFirstImg+i];
 
 		}
