@@ -57,8 +57,11 @@ public class Bz2 : CkObject  {
     // AbortCheck delegate definition
     public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
 
+    private AbortCheck m_abortCheckCb;
+
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
+	    m_abortCheckCb = callbackObj;
 	    CkBz2U_setFnAbortCheckW(m_pObj,callbackObj);
     }
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
@@ -68,8 +71,11 @@ public class Bz2 : CkObject  {
     // PercentDone delegate definition
     public delegate void PercentDone([MarshalAs(UnmanagedType.I4)] int pctDone, [MarshalAs(UnmanagedType.Bool)] out bool abort);
 
+    private PercentDone m_percentDoneCb;
+
     public void setPercentDoneCb(PercentDone callbackObj)
     {
+	    m_percentDoneCb = callbackObj;
 	    CkBz2U_setFnPercentDoneW(m_pObj,callbackObj);
     }
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
@@ -79,8 +85,11 @@ public class Bz2 : CkObject  {
     // ProgressInfo delegate definition
     public delegate void ProgressInfo([MarshalAs(UnmanagedType.LPWStr)] string name, [MarshalAs(UnmanagedType.LPWStr)] string value);
 
+    private ProgressInfo m_progressInfoCb;
+
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
+	    m_progressInfoCb = callbackObj;
 	    CkBz2U_setFnProgressInfoW(m_pObj,callbackObj);
     }
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
@@ -90,8 +99,11 @@ public class Bz2 : CkObject  {
     // TaskCompleted delegate definition
     public delegate void TaskIdCompleted(int taskId);
 
+    private TaskIdCompleted m_taskIdCompletedCb;
+
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
+	    m_taskIdCompletedCb = callbackObj;
 	    CkBz2U_setFnTaskIdCompletedW(m_pObj,callbackObj);
     }
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
@@ -101,8 +113,11 @@ public class Bz2 : CkObject  {
     // TextData delegate definition
     public delegate void TextData([MarshalAs(UnmanagedType.LPWStr)] string data);
 
+    private TextData m_textDataCb;
+
     public void setTextDataCb(TextData callbackObj)
     {
+	    m_textDataCb = callbackObj;
 	    CkBz2U_setFnTextDataW(m_pObj,callbackObj);
     }
     [DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
