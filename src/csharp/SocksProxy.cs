@@ -8,6 +8,8 @@ namespace Chilkat {
 	public class SocksProxy : CkObject {
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private Chilkat.SocksProxy.AbortCheck m_abortCheckCb;
+		private Chilkat.SocksProxy.ProgressInfo m_progressInfoCb;
 
 		[DllImport("chilkatMono-9_5_0", EntryPoint = "CkSocksProxyU_Create2W", CharSet = CharSet.Unicode)]
         private static extern IntPtr CkSocksProxyU_Create2W(int bCallbackOwned);
@@ -133,6 +135,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setAbortCheckCb(Chilkat.SocksProxy.AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkSocksProxyU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
@@ -141,6 +144,7 @@ namespace Chilkat {
 		/// </summary>
 		public void setProgressInfoCb(Chilkat.SocksProxy.ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkSocksProxyU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
