@@ -8,6 +8,11 @@ namespace Chilkat {
 		// ***** Private Members *****
 		bool m_needDisposal;
 		IntPtr m_pObj;
+		AbortCheck m_abortCheckCb;
+		PercentDone m_percentDoneCb;
+		ProgressInfo m_progressInfoCb;
+		TaskIdCompleted m_taskIdCompletedCb;
+		TextData m_textDataCb;
 		[DllImport("chilkatMono-9_5_0", CharSet=CharSet.Unicode)]
 		static extern IntPtr CkRestU_Create2W(
 		    Int32 bCallbackOwned);
@@ -549,22 +554,27 @@ namespace Chilkat {
 
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{
+			m_abortCheckCb = callbackObj;
 			CkRestU_setFnAbortCheckW(m_pObj, callbackObj);
 			}
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{
+			m_percentDoneCb = callbackObj;
 			CkRestU_setFnPercentDoneW(m_pObj, callbackObj);
 			}
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{
+			m_progressInfoCb = callbackObj;
 			CkRestU_setFnProgressInfoW(m_pObj, callbackObj);
 			}
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{
+			m_taskIdCompletedCb = callbackObj;
 			CkRestU_setFnTaskIdCompletedW(m_pObj, callbackObj);
 			}
 		public void setTextDataCb(TextData callbackObj)
 		{
+			m_textDataCb = callbackObj;
 			CkRestU_setFnTextDataW(m_pObj, callbackObj);
 			}
 		public bool AllowHeaderFolding {
