@@ -548,6 +548,11 @@ namespace Chilkat {
 
 		private bool m_needDisposal;
 		private System.IntPtr m_pObj;
+		private Imap.AbortCheck m_abortCheckCb;
+		private Imap.PercentDone m_percentDoneCb;
+		private Imap.ProgressInfo m_progressInfoCb;
+		private Imap.TaskIdCompleted m_taskIdCompletedCb;
+		private Imap.TextData m_textDataCb;
 		//  Constructor
 		public Imap()
 		{ 
@@ -581,22 +586,27 @@ namespace Chilkat {
 
 
 		public void setAbortCheckCb(Imap.AbortCheck callbackObj) {
+			m_abortCheckCb = callbackObj;
 			CkImapU_setFnAbortCheckW(m_pObj,callbackObj);
 		}
 
 		public void setPercentDoneCb(Imap.PercentDone callbackObj) {
+			m_percentDoneCb = callbackObj;
 			CkImapU_setFnPercentDoneW(m_pObj,callbackObj);
 		}
 
 		public void setProgressInfoCb(Imap.ProgressInfo callbackObj) {
+			m_progressInfoCb = callbackObj;
 			CkImapU_setFnProgressInfoW(m_pObj,callbackObj);
 		}
 
 		public void setTaskIdCompletedCb(Imap.TaskIdCompleted callbackObj) {
+			m_taskIdCompletedCb = callbackObj;
 			CkImapU_setFnTaskIdCompletedW(m_pObj,callbackObj);
 		}
 
 		public void setTextDataCb(Imap.TextData callbackObj) {
+			m_textDataCb = callbackObj;
 			CkImapU_setFnTextDataW(m_pObj,callbackObj);
 		}
 	
