@@ -13,6 +13,12 @@ namespace Chilkat {
         // Create and maintain a C++ object.
         private bool m_needDisposal;
         private System.IntPtr m_pObj = IntPtr.Zero;
+        private AbortCheck m_abortCheckCb;
+        private NextTarFile m_nextTarFileCb;
+        private PercentDone m_percentDoneCb;
+        private ProgressInfo m_progressInfoCb;
+        private TaskIdCompleted m_taskIdCompletedCb;
+        private TextData m_textDataCb;
 
         [DllImport("chilkatMono-9_5_0", EntryPoint="CkTarU_Create2W", CharSet = CharSet.Unicode)]
         static extern System.IntPtr CkTarU_Create2W(int bCallbackOwned);
@@ -567,36 +573,42 @@ namespace Chilkat {
 
         public void setAbortCheckCb(AbortCheck callbackObj)
         {
+            m_abortCheckCb = callbackObj;
             CkTarU_setFnAbortCheckW(m_pObj, callbackObj);
         }
 
 
         public void setNextTarFileCb(NextTarFile callbackObj)
         {
+            m_nextTarFileCb = callbackObj;
             CkTarU_setFnNextTarFileW(m_pObj, callbackObj);
         }
 
 
         public void setPercentDoneCb(PercentDone callbackObj)
         {
+            m_percentDoneCb = callbackObj;
             CkTarU_setFnPercentDoneW(m_pObj, callbackObj);
         }
 
 
         public void setProgressInfoCb(ProgressInfo callbackObj)
         {
+            m_progressInfoCb = callbackObj;
             CkTarU_setFnProgressInfoW(m_pObj, callbackObj);
         }
 
 
         public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
         {
+            m_taskIdCompletedCb = callbackObj;
             CkTarU_setFnTaskIdCompletedW(m_pObj, callbackObj);
         }
 
 
         public void setTextDataCb(TextData callbackObj)
         {
+            m_textDataCb = callbackObj;
             CkTarU_setFnTextDataW(m_pObj, callbackObj);
         }
 
