@@ -261,6 +261,11 @@ static extern void CkMhtU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 
 		private bool m_needDisposal;
 		private IntPtr m_pObj;
+		private AbortCheck m_abortCheckCb;
+		private PercentDone m_percentDoneCb;
+		private ProgressInfo m_progressInfoCb;
+		private TaskIdCompleted m_taskIdCompletedCb;
+		private TextData m_textDataCb;
 		public Mht()
 		{
 			m_pObj = CkMhtU_Create2W(1);
@@ -294,22 +299,27 @@ static extern void CkMhtU_setFnTextDataW(IntPtr pObj, TextData delegateFn);
 		}
 		public void setAbortCheckCb(AbortCheck callbackObj)
 		{ CkMhtU_setFnAbortCheckW(m_pObj,  callbackObj);
+			m_abortCheckCb = callbackObj;
 		}
 
 		public void setPercentDoneCb(PercentDone callbackObj)
 		{ CkMhtU_setFnPercentDoneW(m_pObj,  callbackObj);
+			m_percentDoneCb = callbackObj;
 		}
 
 		public void setProgressInfoCb(ProgressInfo callbackObj)
 		{ CkMhtU_setFnProgressInfoW(m_pObj,  callbackObj);
+			m_progressInfoCb = callbackObj;
 		}
 
 		public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
 		{ CkMhtU_setFnTaskIdCompletedW(m_pObj,  callbackObj);
+			m_taskIdCompletedCb = callbackObj;
 		}
 
 		public void setTextDataCb(TextData callbackObj)
 		{ CkMhtU_setFnTextDataW(m_pObj,  callbackObj);
+			m_textDataCb = callbackObj;
 		}
 
 		public delegate void AbortCheck([MarshalAs(UnmanagedType.Bool)] out bool abort);
