@@ -48,6 +48,11 @@ public class UnixCompress : CkObject {
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]    private static extern void CkUnixCompressU_setFnTaskIdCompletedW(System.IntPtr pObj, TaskIdCompleted delegateFn);
     [System.Runtime.InteropServices.DllImport("chilkatMono-9_5_0", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]    private static extern void CkUnixCompressU_setFnTextDataW(System.IntPtr pObj, TextData delegateFn);
     private System.IntPtr m_pObj;
+    private AbortCheck m_abortCheckCb;
+    private PercentDone m_percentDoneCb;
+    private ProgressInfo m_progressInfoCb;
+    private TaskIdCompleted m_taskIdCompletedCb;
+    private TextData m_textDataCb;
 
     public UnixCompress()
     {
@@ -85,26 +90,31 @@ public class UnixCompress : CkObject {
 
     public void setAbortCheckCb(AbortCheck callbackObj)
     {
+        m_abortCheckCb = callbackObj;
         CkUnixCompressU_setFnAbortCheckW(m_pObj, callbackObj);
     }
 
     public void setPercentDoneCb(PercentDone callbackObj)
     {
+        m_percentDoneCb = callbackObj;
         CkUnixCompressU_setFnPercentDoneW(m_pObj, callbackObj);
     }
 
     public void setProgressInfoCb(ProgressInfo callbackObj)
     {
+        m_progressInfoCb = callbackObj;
         CkUnixCompressU_setFnProgressInfoW(m_pObj, callbackObj);
     }
 
     public void setTaskIdCompletedCb(TaskIdCompleted callbackObj)
     {
+        m_taskIdCompletedCb = callbackObj;
         CkUnixCompressU_setFnTaskIdCompletedW(m_pObj, callbackObj);
     }
 
     public void setTextDataCb(TextData callbackObj)
     {
+        m_textDataCb = callbackObj;
         CkUnixCompressU_setFnTextDataW(m_pObj, callbackObj);
     }
 
