@@ -50,6 +50,13 @@ public class UnityScriptsTests
         Assert.Equal(100_000, new FileInfo(Application.persistentDataPath + "/TheGreen1.unity3d").Length);
         Assert.Contains("TheGreen1", File.ReadAllText(Application.persistentDataPath + "/DownloadComplete_ann.dat"));
 
+        var saved = Scenes.Downloader("Download", "TheGreen1");
+        saved.persistentDataPath = false;
+        saved.savePath = Application.persistentDataPath + "/saved";
+        RunUntil(() => Scenes.Loaded.Count > 0);
+        Assert.Equal(new[] { "Download" }, Scenes.Loaded);
+        Assert.Equal(100_000, new FileInfo(saved.savePath + "/TheGreen1.unity3d").Length);
+
         var d = Scenes.Downloader("Download", "TheGreen2");
         RunUntil(() => PlayerPrefs.GetFloat("ProgressBar") > 0);
         d.CancelDownload();
@@ -80,6 +87,11 @@ public class UnityScriptsTests
         Input.deviceOrientation = DeviceOrientation.LandscapeRight;
         try { Scenes.Run(2.5f); } finally { Input.deviceOrientation = DeviceOrientation.Unknown; }
         Assert.Equal(new[] { "PrepareVRMode" }, Scenes.Loaded);
+
+        Scenes.Pause("PrepareVRMode", "Player");
+        Input.deviceOrientation = DeviceOrientation.Portrait;
+        try { Scenes.Run(2.5f); } finally { Input.deviceOrientation = DeviceOrientation.Unknown; }
+        Assert.Equal(new[] { "MainMenu" }, Scenes.Loaded);
 
         Scenes.Pause("Reader", null);
         PlayerPrefs.SetString("lastLoadedScene", "Library");
@@ -148,5 +160,10 @@ public class UnityScriptsTests
         Assert.Equal(-0.031f, Scenes.At("Record").y, 3);
         g.TotalBalance();
         Assert.Equal("12", Scenes.TextOf("balanceText"));
+
+        var two = Scenes.Gallery("TheGreen", 2, cost: 3, credit: 12);
+        Scenes.Run(0.1f);
+        two.IssueNumberThumbnail(0);
+        Assert.Equal("cover1", two.menuGallery[1].material.mainTexture.name);
     }
 }
