@@ -43,8 +43,9 @@ public class UnityScriptsTests
         server.Bundles["TheGreen2"] = new byte[400_000];
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
 
-        Scenes.Downloader("Download", "TheGreen1");
+        var first = Scenes.Downloader("Download", "TheGreen1");
         RunUntil(() => Scenes.Loaded.Count > 0);
+        Assert.StartsWith("https://www.evtenor.example/", first.downloadUrl);
         Assert.True(Scenes.Loaded.SequenceEqual(new[] { "Download" }), Scenes.TextOf("Title") + " / " + string.Join(",", Scenes.Loaded));
         Assert.Equal("Download Is Complete", Scenes.TextOf("Title"));
         Assert.Equal(100_000, new FileInfo(Application.persistentDataPath + "/TheGreen1.unity3d").Length);

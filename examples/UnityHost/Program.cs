@@ -1,8 +1,8 @@
 // Runs the VR comic reader's scripts in the Unity stand-in, one scene after the other, and prints what happened.
-// The comic downloads go to http://www.evtenor.example/...: set HTTP_PROXY=http://127.0.0.1:<port> to serve them here.
+// The comic downloads go to https://www.evtenor.example/...: set HTTPS_PROXY=http://127.0.0.1:<port> to serve them here.
 using UnityEngine;
 
-var proxy = Environment.GetEnvironmentVariable("HTTP_PROXY");
+var proxy = Environment.GetEnvironmentVariable("HTTPS_PROXY");
 using var server = proxy != null ? new ComicServer(new Uri(proxy).Port) : null;
 server?.Bundles.Add("TheGreen1", new byte[200_000]);
 
@@ -16,7 +16,7 @@ Scenes.FileCheck("TheGreen2", downloaded: false);
 Scenes.Run(1.5f);
 Console.WriteLine($"[host] Menu at {GameObject.Find("Menu").transform.position}, HUD shown: {GameObject.Find("HUD").activeSelf}");
 
-Console.WriteLine("== 2. GenericDownloader: download TheGreen1" + (server == null ? " (no HTTP_PROXY set: expect a connection error)" : ""));
+Console.WriteLine("== 2. GenericDownloader: download TheGreen1" + (server == null ? " (no HTTPS_PROXY set: expect a connection error)" : ""));
 var d = Scenes.Downloader("Download", "TheGreen1");
 for (int i = 0; i < 400 && Scenes.Loaded.Count == 0 && Scenes.TextOf("Title") != "Connection Error" + Environment.NewLine + "Retry"; i++)
 {

@@ -48,7 +48,7 @@ public static class Scenes
         return check;
     }
 
-    /// <summary>A download scene; the comic named by "Comic Issue To Read" comes from the server behind HTTP_PROXY.</summary>
+    /// <summary>A download scene; the comic named by "Comic Issue To Read" comes from the server behind HTTPS_PROXY.</summary>
     public static GenericDownloader Downloader(string sceneName, string comic)
     {
         string dir = NewScene(sceneName);

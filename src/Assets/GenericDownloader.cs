@@ -101,7 +101,7 @@ public class GenericDownloader : MonoBehaviour
         progressBar.value = 0;
 
 
-		downloadUrl = "http://www.evtenor.example/apk/Android/" + PlayerPrefs.GetString("Comic Issue To Read") + ".unity3d";
+		downloadUrl = "https://www.evtenor.example/apk/Android/" + PlayerPrefs.GetString("Comic Issue To Read") + ".unity3d";
 
 	uri = downloadUrl;
 
